@@ -1,0 +1,13 @@
+using System.IO.Ports;
+using BluetoothStream;
+using CommandTransactionLib;
+
+
+namespace QuabeVik
+{
+    class Modem: BluetoothStream.BluetoothStream, IModem
+    {
+        public bool SoftwareFlowControl { get; set; }
+        public bool UseCarrierDetect;
+    }
+}

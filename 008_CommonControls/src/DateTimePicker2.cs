@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+
+using System.Drawing;
+
+namespace CommonControls
+{
+    public class DateTimePicker2 : OpenNETCF.Windows.Forms.DateTimePicker2
+    {
+        public event EventHandler<TextEventArgs> TextChanged;
+        bool isChanged;
+        bool isNotValid;
+        Color oryginalBackColor;
+        public DateTimePicker2()
+        {
+            this.oryginalBackColor = this.BackColor;
+            this.IsChangedColor = Color.Yellow;
+            this.IsNotValidColor = Color.Red;
+        }
+
+        private void UpdateBackColor()
+        {
+            if (this.isNotValid)
+            {
+                this.BackColor = this.IsNotValidColor;
+            }
+            else if (this.isChanged)
+            {
+                this.BackColor = this.IsChangedColor;
+            }
+            else
+            {
+                this.BackColor = this.oryginalBackColor;
+            }
+        }
+        public bool IsChanged
+        {
+            set
+            {
+                this.isChanged = value;
+                this.UpdateBackColor();
+            }
+        }
+        public bool IsNotValid
+        {
+            set
+            {
+                this.isNotValid = value;
+                this.UpdateBackColor();
+            }
+        }
+
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (this.TextChanged != null)
+                this.TextChanged(this, new TextEventArgs(this.Value.ToString("yyyy-MM-dd")));
+        }
+
+
+
+        public Color IsChangedColor { get; set; }
+        public Color IsNotValidColor { get; set; }
+        
+    }
+
+}

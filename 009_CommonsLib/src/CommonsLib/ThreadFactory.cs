@@ -1,0 +1,14 @@
+using System.Threading;
+
+namespace CommonsLib
+{
+	public class ThreadFactory
+	{
+        public static Thread GetThread(ThreadStart threadStart)
+        {
+            Thread thread = new Thread(threadStart);
+            
+            return thread;
+        }
+	}
+}

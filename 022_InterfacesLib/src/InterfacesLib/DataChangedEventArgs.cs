@@ -1,0 +1,8 @@
+namespace InterfacesLib
+{
+
+    public class DataChangedEventArgs : System.EventArgs
+    {
+        public bool DataValid { get; set;}
+    }
+}

@@ -1,0 +1,8 @@
+namespace InterfacesLib
+{
+    public interface IUpdater
+    {
+        void CheckUpdates();
+        event System.EventHandler UpdatesChecked;
+    }
+}

@@ -1,0 +1,8 @@
+namespace SerializeHelper
+{
+    public abstract class SerializeProxyDevice
+    {
+        protected SerializeProxyDevice() { }
+    }
+
+}

@@ -1,0 +1,24 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Absolute
+{
+    public class InH2O : AbsoluteValueWithUnit
+    {
+        public InH2O(double value) : base(value, UnitsCodes.inH2O_68dF_1) { }
+        public static explicit operator InH2O(double value)
+        {
+            return new InH2O(value);
+        }
+
+        public static implicit operator InH2O(Pascal value)
+        {
+            return new InH2O((double)(ValueWithUnit)value / 248.6);
+        }
+
+        public static implicit operator Pascal(InH2O value)
+        {
+            return new Pascal((double)(ValueWithUnit)value * 248.6);
+        }
+        public override double BaseValue => (double)(ValueWithUnit)(Pascal)this;
+    }
+}

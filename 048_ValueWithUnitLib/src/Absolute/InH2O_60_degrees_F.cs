@@ -1,0 +1,24 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Absolute
+{
+    public class InH2O_60_degrees_F : AbsoluteValueWithUnit
+    {
+        public InH2O_60_degrees_F(double value) : base(value, UnitsCodes.inH2O_60dF_145) { }
+        public static explicit operator InH2O_60_degrees_F(double value)
+        {
+            return new InH2O_60_degrees_F(value);
+        }
+
+        public static implicit operator InH2O_60_degrees_F(Pascal value)
+        {
+            return new InH2O_60_degrees_F((double)(ValueWithUnit)value / 248.843);
+        }
+
+        public static implicit operator Pascal(InH2O_60_degrees_F value)
+        {
+            return new Pascal((double)(ValueWithUnit)value * 248.843);
+        }
+        public override double BaseValue => (double)(ValueWithUnit)(Pascal)this;
+    }
+}

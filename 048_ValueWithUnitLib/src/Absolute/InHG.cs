@@ -1,0 +1,24 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Absolute
+{
+    public class InHG : AbsoluteValueWithUnit
+    {
+        public InHG(double value) : base(value, UnitsCodes.inHG_32dF_2) { }
+        public static explicit operator InHG(double value)
+        {
+            return new InHG(value);
+        }
+
+        public static implicit operator InHG(Pascal value)
+        {
+            return new InHG((double)(ValueWithUnit)value / 3386.38866667);
+        }
+
+        public static implicit operator Pascal(InHG value)
+        {
+            return new Pascal((double)(ValueWithUnit)value * 3386.38866667);
+        }
+        public override double BaseValue => (double)(ValueWithUnit)(Pascal)this;
+    }
+}

@@ -1,0 +1,24 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Absolute
+{
+    public class MmH2O : AbsoluteValueWithUnit
+    {
+        public MmH2O(double value) : base(value, UnitsCodes.mmH2O_68dF_4) { }
+        public static explicit operator MmH2O(double value)
+        {
+            return new MmH2O(value);
+        }
+
+        public static implicit operator MmH2O(Pascal value)
+        {
+            return new MmH2O((double)(ValueWithUnit)value / 9.80665);
+        }
+
+        public static implicit operator Pascal(MmH2O value)
+        {
+            return new Pascal((double)(ValueWithUnit)value * 9.80665);
+        }
+        public override double BaseValue => (double)(ValueWithUnit)(Pascal)this;
+    }
+}

@@ -1,0 +1,18 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Relative
+{
+    public class FtH2O : RelativeValueWithUnit
+    {
+        public FtH2O(double value)
+            : base(value, UnitsCodes.Ft_H2O)
+        { }
+
+        public static explicit operator FtH2O(double value) { return new FtH2O(value); }
+
+        public static implicit operator FtH2O(Pascal value) { return new FtH2O(value.Value / 2989.0669); }
+        public static implicit operator Pascal(FtH2O value) { return new Pascal(value.Value * 2989.0669); }
+
+        public override double BaseValue { get { return (Pascal)this; } }
+    }
+}

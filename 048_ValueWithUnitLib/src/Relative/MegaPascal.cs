@@ -1,0 +1,25 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Relative
+{
+    public class MegaPascal : RelativeValueWithUnit
+    {
+        public MegaPascal(double value) : base(value, UnitsCodes.MegaPascal_237) { }
+        public static explicit operator MegaPascal(double value)
+        {
+            return new MegaPascal(value);
+        }
+
+        public static implicit operator Pascal(MegaPascal value)
+        {
+            return new Pascal((double)(ValueWithUnit)value * 1000000);
+        }
+
+        public static implicit operator MegaPascal(Pascal value)
+        {
+            return new MegaPascal((double)(ValueWithUnit)value / 1000000);
+        }
+
+        public override double BaseValue => (double)(ValueWithUnit)(Pascal)this;
+    }
+}

@@ -1,0 +1,15 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Relative
+{
+    public class Ohm : RelativeValueWithUnit
+    {
+        public Ohm(double value)
+            : base(value, UnitsCodes.Ohms)
+        { }
+
+        public static explicit operator Ohm(double value) { return new Ohm(value); }
+
+        public override double BaseValue { get { return this; } }
+    }
+}

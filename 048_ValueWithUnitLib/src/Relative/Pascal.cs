@@ -1,0 +1,15 @@
+using HartUniversalCommandsLib;
+
+namespace ValueWithUnitLib.Relative
+{
+    public class Pascal : RelativeValueWithUnit
+    {
+        public Pascal(double value) : base(value, UnitsCodes.Pa_11) { }
+        public static explicit operator Pascal(double value)
+        {
+            return new Pascal(value);
+        }
+
+        public override double BaseValue => (double)(ValueWithUnit)this;
+    }
+}
