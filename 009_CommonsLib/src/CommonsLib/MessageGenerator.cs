@@ -7,6 +7,14 @@ namespace CommonsLib
 {
     public class MessageGenerator
     {
+        public enum ErrorType
+        {
+        }
+
+        public class ExceptionMessage
+        {
+        }
+
         /// <summary>
         /// Displays the exception message together with its inner exception messages
         /// </summary>

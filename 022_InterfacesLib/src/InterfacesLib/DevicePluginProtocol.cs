@@ -55,7 +55,14 @@ namespace InterfacesLib
         public static ICollection<ICommand> Empty=new ICommand[] { };
     }
 
-    public interface IDevicePlugin
+    /// <summary>
+    /// Marker of every plug-in's visitor interface.
+    /// </summary>
+    public interface PluginVisitor
+    {
+    }
+
+    public interface IDevicePlugin : IPlugin
     {
         IDevice Device { set; }
         
@@ -91,7 +98,7 @@ namespace InterfacesLib
         IDevice CreateDevice(object proxyViewKeeper);
     }
 
-    public interface IModemPlugin
+    public interface IModemPlugin : IPlugin
     {
         IModem Modem { get; }
         string Status { get; }
