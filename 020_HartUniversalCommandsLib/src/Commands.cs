@@ -70,7 +70,8 @@ namespace HartUniversalCommandsLib
         protected override void SetCommandStatus()
         {
             commandStatus = rxFrame.Status.CommandStatus;
-            command.InjectStatusDescription(commandStatus as CommandSpecificStatus);
+            if (commandStatus is CommandSpecificStatus)
+                command.InjectStatusDescription((CommandSpecificStatus)commandStatus);
         }
 
         #endregion -----------------------------------------------------------------
@@ -668,6 +669,263 @@ namespace HartUniversalCommandsLib
             if (data.Length >= 1)
             {
                 e.NumberOfPreambles = data[0];
+                return true;
+            }
+            return false;
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    /// <summary>
+    /// A command sent in a short frame to a polling address: command 0 finds the devices on the bus.
+    /// </summary>
+    public class HartShortCommandTransaction : CommandTransaction
+    {
+        protected readonly HartUniversalDevice device;
+
+        HartCommand    command;
+        protected ShortFrame      txFrame;
+        protected ShortReplyFrame rxFrame;
+
+        //--------------------------------------------------------------------------
+        public HartShortCommandTransaction(IModem modem, HartUniversalDevice device, HartCommand cmd, string description):
+            base(modem, device)
+        {
+            this.device      = device;
+            command          = cmd;
+            this.description = description;
+        }
+
+        //--------------------------------------------------------------------------
+        protected override void InitTxFrame()
+        {
+            txFrame          = new ShortFrame(device.NumberOfPreambles);
+            txFrame.Address  = (byte)(0x80 | device.PollingAddress);
+            txFrame.Command  = command.CmdNo;
+            txFrame.Data     = command.GetData();
+            base.txFrame     = txFrame.Buffer;
+        }
+
+        //--------------------------------------------------------------------------
+        protected override void InitRxFrame()
+        {
+            base.rxFrame = new byte[48 + device.NumberOfPreambles];
+        }
+
+        //--------------------------------------------------------------------------
+        protected override bool IsRxFrameValid()
+        {
+            return ShortReplyFrame.TryParse(base.rxFrame, out rxFrame);
+        }
+
+        //--------------------------------------------------------------------------
+        protected override bool ProcessRxFrame()
+        {
+            device.FieldDeviceStatus = rxFrame.Status.FieldDeviceStatus;
+            return command.SetData(rxFrame.Data);
+        }
+
+        //--------------------------------------------------------------------------
+        protected override void SetCommandStatus()
+        {
+            commandStatus = rxFrame.Status.CommandStatus;
+            if (commandStatus is CommandSpecificStatus)
+                command.InjectStatusDescription((CommandSpecificStatus)commandStatus);
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    /// <summary>
+    /// Offers a device type without a device: it sends nothing and always succeeds, so that the
+    /// device can be chosen and configured offline.
+    /// </summary>
+    public class SpecCommand : CommandTransaction
+    {
+        public SpecCommand(IModem modem, HartUniversalDevice device):
+            base(modem, device)
+        {
+            description = device.ToString();
+        }
+
+        public override void Execute()
+        {
+            commandStatus = CommandTransactionLib.CommandStatus.Ok();
+        }
+
+        protected override void InitTxFrame() { }
+        protected override void InitRxFrame() { }
+        protected override bool IsRxFrameValid() { return true; }
+        protected override bool ProcessRxFrame() { return true; }
+        protected override void SetCommandStatus() { }
+    }
+
+    //------------------------------------------------------------------------------
+    public class Command1 : HartCommand
+    {
+        public Command1(HartUniversalDevice device):
+            base(1, device, StringRes.Command1Description)
+        {
+        }
+
+        public override bool SetData(byte[] data)
+        {
+            if (data.Length >= 5)
+            {
+                e.PVUnitsCode     = (UnitsCodes)data[0];
+                e.PrimaryVariable = Converters.GetFloat(data, 1);
+                return true;
+            }
+            return false;
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    public class Command2 : HartCommand
+    {
+        public Command2(HartUniversalDevice device):
+            base(2, device, StringRes.Command2Description)
+        {
+        }
+
+        public override bool SetData(byte[] data)
+        {
+            if (data.Length >= 8)
+            {
+                e.Current        = Converters.GetFloat(data, 0);
+                e.PercentOfRange = Converters.GetFloat(data, 4);
+                return true;
+            }
+            return false;
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    public class Command3 : HartCommand
+    {
+        public Command3(HartUniversalDevice device):
+            base(3, device, StringRes.Command3Description)
+        {
+        }
+
+        public override bool SetData(byte[] data)
+        {
+            if (data.Length >= 9)
+            {
+                e.Current         = Converters.GetFloat(data, 0);
+                e.PVUnitsCode     = (UnitsCodes)data[4];
+                e.PrimaryVariable = Converters.GetFloat(data, 5);
+                if (data.Length >= 14)
+                {
+                    e.SVUnitsCode    = (UnitsCodes)data[9];
+                    e.SecondVariable = Converters.GetFloat(data, 10);
+                }
+                if (data.Length >= 19)
+                {
+                    e.TVUnitsCode   = (UnitsCodes)data[14];
+                    e.ThirdVariable = Converters.GetFloat(data, 15);
+                }
+                if (data.Length >= 24)
+                {
+                    e.FVUnitsCode    = (UnitsCodes)data[19];
+                    e.FourthVariable = Converters.GetFloat(data, 20);
+                }
+                return true;
+            }
+            return false;
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    public class Command6 : HartCommand
+    {
+        byte pollingAddress;
+
+        public Command6(HartUniversalDevice device, byte pollingAddress):
+            base(6, device, StringRes.Command6Description)
+        {
+            this.pollingAddress = pollingAddress;
+        }
+
+        public override byte[] GetData()
+        {
+            return new byte[] { pollingAddress };
+        }
+
+        public override bool SetData(byte[] data)
+        {
+            if (data.Length >= 1)
+            {
+                e.PollingAddress = data[0];
+                return true;
+            }
+            return false;
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    public class Command18 : HartCommand
+    {
+        PackedAscii tag;
+        PackedAscii descriptor;
+        DateTime date;
+
+        public Command18(HartUniversalDevice device, string tag, string descriptor, DateTime date):
+            base(18, device, StringRes.Command18Description)
+        {
+            this.tag        = new PackedAscii(tag, 8);
+            this.descriptor = new PackedAscii(descriptor, 16);
+            this.date       = date;
+        }
+
+        public override byte[] GetData()
+        {
+            var data = new byte[21];
+
+            tag.Buffer.CopyTo(data, 0);
+            descriptor.Buffer.CopyTo(data, 6);
+            data[18] = (byte)date.Day;
+            data[19] = (byte)date.Month;
+            data[20] = (byte)(date.Year - 1900);
+
+            return data;
+        }
+
+        public override bool SetData(byte[] data)
+        {
+            if (data.Length >= 21)
+            {
+                e.Tag        = new PackedAscii(data,  0, 6);
+                e.Descriptor = new PackedAscii(data,  6, 12);
+                e.Date       = new DateTime   (data[20] + 1900, data[19], data[18]);
+
+                return true;
+            }
+            return false;
+        }
+    }
+
+    //------------------------------------------------------------------------------
+    public class Command19 : HartCommand
+    {
+        uint finalAssemblyNumber;
+
+        public Command19(HartUniversalDevice device, uint finalAssemblyNumber):
+            base(19, device, StringRes.Command19Description)
+        {
+            this.finalAssemblyNumber = finalAssemblyNumber;
+        }
+
+        public override byte[] GetData()
+        {
+            var bytes = BitConverter.GetBytes(finalAssemblyNumber);
+            return new byte[] { bytes[2], bytes[1], bytes[0] };
+        }
+
+        public override bool SetData(byte[] data)
+        {
+            if (data.Length >= 3)
+            {
+                e.FinalAssemblyNumber = Converters.GetInt24(data, 0);
                 return true;
             }
             return false;

@@ -84,7 +84,37 @@ namespace HartUniversalCommandsLib
         [Description("None")]
         None = 0xFB,
         [Description("Unknown")]
-        Unknown = 0xFC
+        Unknown = 0xFC,
+
+        // The names the callers use for the same values.
+        [Description("Linear")]
+        LINEAR = Linear,
+        [Description("Square")]
+        SquareRoot = Square,
+        [Description("Square(x^3)")]
+        SquareRoot3_20 = Square3,
+        [Description("Square(x^3)")]
+        SquareRootByThird = Square3,
+        [Description("Square(x^5)")]
+        SquareRoot5_20 = Square5,
+        [Description("Square(x^5)")]
+        SquareRootByFh = Square5,
+        [Description("Square(x^5)")]
+        FifthD = Square5,
+        [Description("Special")]
+        SquareRoot8_20 = Special,
+        [Description("Special")]
+        Other = Special,
+        [Description("Special")]
+        OUTPUT_LIN_TABLE = Special,
+        [Description("Equal percentage 1:25")]
+        Equalpercentage = 10,
+        [Description("Equal percentage 1:33")]
+        EqualpercentageB = 11,
+        [Description("Equal percentage 1:50")]
+        EqualpercentageC = 12,
+        [Description("Equal percentage")]
+        EqualpercentageD = 13
     }
     public enum UnitsCodes : byte
     {
@@ -146,6 +176,202 @@ namespace HartUniversalCommandsLib
         [Description("InH20 (4°C)")]
         in_H2O_4_degrees_C = 238,
         [Description("mmH20 (4°C)")]
-        mm_H2O_4_degrees_C = 239
+        mm_H2O_4_degrees_C = 239,
+
+        // The names the callers use for the same values.
+        [Description("-")]
+        NONE = None,
+        [Description("InH2O")]
+        inH2O_68dF_1 = InH2O,
+        [Description("InH2O")]
+        InchesOfWater = InH2O,
+        [Description("InH2O")]
+        inH2O = InH2O,
+        [Description("InHg")]
+        InHG = InHg,
+        [Description("InHg")]
+        inHG_32dF_2 = InHg,
+        [Description("InHg")]
+        InchesOfMercury0Celsius = InHg,
+        [Description("InHg")]
+        InchesOfMercury = InHg,
+        [Description("InHg")]
+        inHg = InHg,
+        [Description("FtH2O")]
+        Ft_H2O = FtH2O,
+        [Description("FtH2O")]
+        ftH2O_68dF_3 = FtH2O,
+        [Description("FtH2O")]
+        FeetOfWater = FtH2O,
+        [Description("FtH2O")]
+        ftH2O = FtH2O,
+        [Description("mmH2O")]
+        m_H2O = mmH2O,
+        [Description("mmH2O")]
+        mmH2O_68dF_4 = mmH2O,
+        [Description("mmH2O")]
+        MillimetersOfWater = mmH2O,
+        [Description("mmHg")]
+        mmHg_5 = mmHg,
+        [Description("mmHg")]
+        MillimetersOfMercury = mmHg,
+        [Description("mmHg")]
+        mmhg = mmHg,
+        [Description("psi")]
+        Psi = psi,
+        [Description("psi")]
+        psi_6 = psi,
+        [Description("psi")]
+        PoundsPerSquareInch = psi,
+        [Description("psi")]
+        psig = psi,
+        [Description("bar")]
+        bar_7 = bar,
+        [Description("bar")]
+        Bars = bar,
+        [Description("bar")]
+        barg = bar,
+        [Description("mbar")]
+        mbar_8 = mbar,
+        [Description("mbar")]
+        Millibars = mbar,
+        [Description("mbar")]
+        mbarg = mbar,
+        [Description("mbar")]
+        hPa = mbar,
+        [Description("g/cm2")]
+        g_per_SqCm_9 = g_SqCm,
+        [Description("g/cm2")]
+        ATM_Standard = g_SqCm,
+        [Description("g/cm2")]
+        GramsPerSquareCM = g_SqCm,
+        [Description("g/cm2")]
+        g_per_square_inch = g_SqCm,
+        [Description("kg/cm2")]
+        kg_cm2 = kg_SqCm,
+        [Description("kg/cm2")]
+        kg_per_SqCm_10 = kg_SqCm,
+        [Description("kg/cm2")]
+        KilogramsPerSquareCM = kg_SqCm,
+        [Description("kg/cm2")]
+        kg_per_square_cm = kg_SqCm,
+        [Description("kg/cm2")]
+        kgsqcm = kg_SqCm,
+        [Description("kg/cm2")]
+        at = kg_SqCm,
+        [Description("Pa")]
+        Pa = PA,
+        [Description("Pa")]
+        Pa_11 = PA,
+        [Description("Pa")]
+        Pascal = PA,
+        [Description("kPa")]
+        KPa = kPA,
+        [Description("kPa")]
+        kPa_12 = kPA,
+        [Description("kPa")]
+        kPa = kPA,
+        [Description("kPa")]
+        KILOPASCALS = kPA,
+        [Description("torr")]
+        Torr = torr,
+        [Description("torr")]
+        Torr_13 = torr,
+        [Description("atm")]
+        atm_14 = ATM,
+        [Description("atm")]
+        Atmospheres = ATM,
+        [Description("atm")]
+        atm = ATM,
+        [Description("°C")]
+        Degrees_C = Celsius,
+        [Description("°C")]
+        Degrees_C_32 = Celsius,
+        [Description("°C")]
+        Degrees_Celsius = Celsius,
+        [Description("°C")]
+        GRAD_C = Celsius,
+        [Description("°C")]
+        DegreesCelsius = Celsius,
+        [Description("°C")]
+        degC = Celsius,
+        [Description("°C")]
+        UNIT_DEG_C = Celsius,
+        [Description("°F")]
+        Degrees_F = Fahrenheit,
+        [Description("°F")]
+        Degrees_F_33 = Fahrenheit,
+        [Description("°F")]
+        GRAD_F = Fahrenheit,
+        [Description("°F")]
+        degF = Fahrenheit,
+        [Description("°Rk")]
+        Degrees_R = Rankine,
+        [Description("°Rk")]
+        Rankine_34 = Rankine,
+        [Description("°Rk")]
+        GRAD_R = Rankine,
+        [Description("°Rk")]
+        degR = Rankine,
+        [Description("K")]
+        Degrees_K = Kelvin,
+        [Description("K")]
+        Kelvin_35 = Kelvin,
+        [Description("K")]
+        K = Kelvin,
+        [Description("mV")]
+        MilliVolt = mV,
+        [Description("mV")]
+        mV_60 = mV,
+        [Description("mV")]
+        Millivolts = mV,
+        [Description("mV")]
+        mvolt = mV,
+        [Description("Ω")]
+        Ohms = Ohm,
+        [Description("Ω")]
+        Ohms_37 = Ohm,
+        [Description("Ω")]
+        UNIT_OHM = Ohm,
+        [Description("V")]
+        Volt_58 = Volt,
+        [Description("V")]
+        Volts = Volt,
+        [Description("kΩ")]
+        KiloOhms = kOhm,
+        [Description("kΩ")]
+        kOhms_163 = kOhm,
+        [Description("InH20 (60°F)")]
+        InH2O_60_degrees_F = in_H2O_60_degrees_F,
+        [Description("InH20 (60°F)")]
+        inH2O_60dF_145 = in_H2O_60_degrees_F,
+        [Description("mH2O (4°C)")]
+        mH2O_68dF_171 = m_H2O_4_degrees_C,
+        [Description("mH2O (4°C)")]
+        MetersOfWaterAt4Celsius = m_H2O_4_degrees_C,
+        [Description("MPa")]
+        MegaPascal = MPa,
+        [Description("MPa")]
+        MegaPascal_237 = MPa,
+        [Description("InH20 (4°C)")]
+        InH2O_4_degrees_C = in_H2O_4_degrees_C,
+        [Description("InH20 (4°C)")]
+        inH2O_68dF_238 = in_H2O_4_degrees_C,
+        [Description("InH20 (4°C)")]
+        InchesOfWaterAt4Celsius = in_H2O_4_degrees_C,
+        [Description("mmH20 (4°C)")]
+        mmH2O_68dF_239 = mm_H2O_4_degrees_C,
+        [Description("mmH20 (4°C)")]
+        MilliMetersOfWaterAt4Celsius = mm_H2O_4_degrees_C,
+        [Description("mm")]
+        Millimeters = 49,
+        [Description("SGU")]
+        For_Transmitters_with_Specific_Gravity = 90,
+        [Description("Special")]
+        Special = 253,
+        [Description("Special")]
+        Not_Used_253 = Special,
+        [Description("Special")]
+        otherUnit = Special
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using HartCommandsLib;
 
 namespace Li24HartCommandsLib
 {
@@ -94,16 +93,6 @@ namespace Li24HartCommandsLib
 
         [System.ComponentModel.Description("TC Ni/NiMo")]
         TC_Ni_NiMo = 144
-    }
-    
-    /// <summary>
-    /// Типы для сброса назад
-    /// </summary>
-    public enum UndoType : byte
-    {
-        UndoAll = 0x00,
-        UndoSensorTrim = 0x01,
-        UndoAnalogOutputTrim = 0x02
     }
     
     [Flags]

@@ -93,7 +93,7 @@ namespace AutoUpdater
 
         private void RunMainApplication()
         {
-            ProcessStartInfo info = new ProcessStartInfo(Path.GetFullPath(Application.StartupPath) + @"\Raport2.exe");
+            ProcessStartInfo info = new ProcessStartInfo(Path.GetFullPath(Application.StartupPath) + Path.DirectorySeparatorChar + "Raport2.exe");
             info.RedirectStandardOutput = true;
             info.WindowStyle = ProcessWindowStyle.Hidden;
             info.UseShellExecute = false;

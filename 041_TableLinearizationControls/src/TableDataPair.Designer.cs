@@ -31,8 +31,6 @@ namespace TableLinearizationControls
             this.label = new System.Windows.Forms.Label();
             this.textBoxY = new CommonControls.TextBox();
             this.textBoxX = new CommonControls.TextBox();
-            ((System.ComponentModel.ISupportInitialize)(this.textBoxY.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textBoxX.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // label
@@ -51,10 +49,7 @@ namespace TableLinearizationControls
             this.textBoxY.IsNotValidColor = System.Drawing.Color.Red;
             this.textBoxY.Location = new System.Drawing.Point(103, 0);
             this.textBoxY.Name = "textBoxY";
-            // 
-            // textBoxY.Properties
-            // 
-            this.textBoxY.Properties.MaxLength = 16;
+            this.textBoxY.MaxLength = 16;
             this.textBoxY.ReadOnly = false;
             this.textBoxY.Size = new System.Drawing.Size(61, 20);
             this.textBoxY.TabIndex = 6;
@@ -66,10 +61,7 @@ namespace TableLinearizationControls
             this.textBoxX.IsNotValidColor = System.Drawing.Color.Red;
             this.textBoxX.Location = new System.Drawing.Point(36, 0);
             this.textBoxX.Name = "textBoxX";
-            // 
-            // textBoxX.Properties
-            // 
-            this.textBoxX.Properties.MaxLength = 16;
+            this.textBoxX.MaxLength = 16;
             this.textBoxX.ReadOnly = false;
             this.textBoxX.Size = new System.Drawing.Size(61, 20);
             this.textBoxX.TabIndex = 5;
@@ -85,8 +77,6 @@ namespace TableLinearizationControls
             this.Controls.Add(this.label);
             this.Name = "TableDataPair";
             this.Size = new System.Drawing.Size(165, 20);
-            ((System.ComponentModel.ISupportInitialize)(this.textBoxY.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textBoxX.Properties)).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -120,7 +120,7 @@ namespace TableLinearizationControls
         /// <summary>
         /// Gets or sets usable pair points.
         /// </summary>
-        public Point[] Points
+        public CommonsLib.Point[] Points
         {
             get
             {
@@ -179,7 +179,7 @@ namespace TableLinearizationControls
         /// <summary>
         /// Get or set value of one pair of points.
         /// </summary>
-        public Point this[int index]
+        public CommonsLib.Point this[int index]
         {
             get
             {
@@ -243,7 +243,7 @@ namespace TableLinearizationControls
             return focused;
         }
                 
-        Point GetDataPairValuesByIndex(int index)
+        CommonsLib.Point GetDataPairValuesByIndex(int index)
         {
             try
             {
@@ -252,18 +252,18 @@ namespace TableLinearizationControls
                 {
                     // A row with an empty X or Y is read as (0, 0), never as a parse error.
                     if (string.IsNullOrEmpty(c.XValue) || string.IsNullOrEmpty(c.YValue))
-                        return new Point(); //all values are 0
+                        return new CommonsLib.Point(); //all values are 0
                 }
                 
-                return new Point(float.Parse(c.XValue), float.Parse(c.YValue));
+                return new CommonsLib.Point(float.Parse(c.XValue), float.Parse(c.YValue));
             }
             catch (FormatException)
             {
-                return new Point();
+                return new CommonsLib.Point();
             }
         }
 
-        void SetDataPairValuesByIndex(int index, Point point)
+        void SetDataPairValuesByIndex(int index, CommonsLib.Point point)
         {
             TableDataPair c = GetTableDataPair(index);
             if (c != null)
@@ -274,15 +274,15 @@ namespace TableLinearizationControls
             }
         }
 
-        Point[] GetPoints()
+        CommonsLib.Point[] GetPoints()
         {
-            Point[] d = new Point[Count];
+            CommonsLib.Point[] d = new CommonsLib.Point[Count];
             for (int i = 0; i < Count; i++)
                 d[i] = this[i];
             return d;
         }
 
-        void SetPoints(Point[] points)
+        void SetPoints(CommonsLib.Point[] points)
         {
             // The grid grows or shrinks one row at a time until it matches the array length, and
             // then every row is overwritten. A null array throws here.

@@ -4,6 +4,7 @@
  * pushes into the panel.
  */
 using System;
+using TableLinearizationControls;
 
 namespace TablePluginGui
 {
@@ -17,6 +18,9 @@ namespace TablePluginGui
         event EventHandler AddNewClicked;
         event EventHandler OpenClicked;
         event EventHandler SaveClicked;
+        event TableEditorEventHandler PointChanged;
+
+        CommonsLib.Point[] Points { get; set; }
 
         int SelectedPointIndex { get; }
 

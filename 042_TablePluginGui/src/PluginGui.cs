@@ -17,7 +17,7 @@ using DevExpress.XtraEditors;
 
 namespace TablePluginGui
 {
-    public partial class PluginGui : XtraUserControl, IPluginView
+    public partial class PluginGui : XtraUserControl, IPluginView, Raport2_GUI.IGui, Raport2_GUI.IHelpSupportedGui
     {
         /// <summary>
         /// InitializeComponent must run first because it creates userTableEditControl. Subscribing
@@ -55,7 +55,7 @@ namespace TablePluginGui
         /// </summary>
         public event TableEditorEventHandler PointChanged
         {
-            // Not part of IPluginView. It shares ValueChanged with the chart sync handler.
+            // It shares ValueChanged with the chart sync handler.
             // Delegates run in the order they were added, so the constructor's chart refresh runs
             // before any handler attached here.
             add { userTableEditControl.ValueChanged += value; }
@@ -125,6 +125,12 @@ namespace TablePluginGui
         #endregion
 
         #region Properties
+        /// <summary>
+        /// Set by the plug-in that shows this panel.
+        /// </summary>
+        public string TabLabel { get; set; }
+        public Image Icon { get; set; }
+
         /// <summary>
         /// Liste der Punkte
         /// </summary>
@@ -298,6 +304,12 @@ namespace TablePluginGui
             this.Size = new System.Drawing.Size(907, 583);
             this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private TableLinearizationControls.UserTableChartControl userTableChartControl;
+        private TableLinearizationControls.UserTableEditButtonsControl userTableEditButtonsControl;
+        private TableLinearizationControls.UserTableStatusControl userTableStatusControl;
+        private TableLinearizationControls.UserTableEditControl userTableEditControl;
         #endregion
     }
 }

@@ -12,10 +12,10 @@ namespace ValueWithUnitLib
         public static RelativeValueWithUnit GetInUnit(this RelativeValueWithUnit value, UnitsCodes unit)
         { return ValueWithUnitLib.Relative.UnitConverter.ConvertToUnit(value, unit); }
 
-        public static AbsoluteValueWithUnit CreateAbsoluteValueWithUnit(double value, UnitsCodes unit)
+        public static AbsoluteValueWithUnit CreateAbsoluteValueWithUnit(this double value, UnitsCodes unit)
         { return ValueWithUnitLib.Absolute.Factory.CreateValueWithUnit(value, unit); }
 
-        public static RelativeValueWithUnit CreateRelativeValueWithUnit(double value, UnitsCodes unit)
+        public static RelativeValueWithUnit CreateRelativeValueWithUnit(this double value, UnitsCodes unit)
         { return ValueWithUnitLib.Relative.Factory.CreateValueWithUnit(value, unit); }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using ValueWithUnitLib.Properties;
 using HartUniversalCommandsLib;
+using Resource = ValueWithUnitLib.Properties.Resource;
 
 namespace ValueWithUnitLib
 {

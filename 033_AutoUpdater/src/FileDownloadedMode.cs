@@ -1,0 +1,8 @@
+namespace AutoUpdater
+{
+    public enum FileDownloadedMode
+    {
+        Install,
+        Uninstall
+    }
+}

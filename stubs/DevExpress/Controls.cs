@@ -1,0 +1,80 @@
+// Stand-in for DevExpress.XtraEditors.Controls (DevExpress WinForms): the editor buttons, look-up
+// columns and enums Raport2's look-up editors are given.
+using System.Collections.ObjectModel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>
+    /// The kind of an editor button; a look-up editor's drop-down button is Combo.
+    /// </summary>
+    public enum ButtonPredefines
+    {
+        Combo
+    }
+
+    public enum BestFitMode
+    {
+        None,
+        BestFitResizePopup
+    }
+
+    public enum SearchMode
+    {
+        AutoComplete
+    }
+
+    public class EditorButton
+    {
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+    }
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (EditorButton button in buttons)
+                Add(button);
+        }
+    }
+
+    /// <summary>
+    /// A column of a look-up editor's list: the field it shows, with caption, width, format and
+    /// alignment.
+    /// </summary>
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
+        {
+            FieldName = fieldName;
+            Caption = caption;
+            Width = width;
+            FormatType = formatType;
+            FormatString = formatString;
+            Visible = visible;
+            Alignment = alignment;
+        }
+
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; }
+        public bool Visible { get; set; }
+        public HorzAlignment Alignment { get; set; }
+    }
+
+    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
+    {
+        public void AddRange(LookUpColumnInfo[] columns)
+        {
+            foreach (LookUpColumnInfo column in columns)
+                Add(column);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for DevExpress.Utils (DevExpress WinForms): the enums and appearance objects Raport2's
+// editors take.
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean
+    {
+        True,
+        False,
+        Default
+    }
+
+    public enum FormatType
+    {
+        None,
+        Numeric,
+        DateTime,
+        Custom
+    }
+
+    public enum HorzAlignment
+    {
+        Default,
+        Near,
+        Center,
+        Far
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseBackColor { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        public Color BackColor { get; set; }
+        public Font Font { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+}

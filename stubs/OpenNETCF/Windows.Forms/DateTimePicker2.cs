@@ -1,0 +1,8 @@
+// Stand-in for OpenNETCF.Windows.Forms.DateTimePicker2 (OpenNETCF Smart Device Framework): Raport2
+// uses only what the desktop DateTimePicker has, so it is that DateTimePicker.
+namespace OpenNETCF.Windows.Forms
+{
+    public class DateTimePicker2 : System.Windows.Forms.DateTimePicker
+    {
+    }
+}

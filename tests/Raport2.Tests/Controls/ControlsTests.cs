@@ -1,0 +1,92 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using ChartControl;
+using TableLinearizationControls;
+using TablePluginGui;
+using Xunit;
+using Point = CommonsLib.Point;
+
+namespace Raport2.Tests.Controls
+{
+    /// <summary>
+    /// The table panel (042 over 041) and the chart (034), each shown in a form under Xvfb.
+    /// </summary>
+    public class ControlsTests
+    {
+        static T Find<T>(Control root) where T : Control
+        {
+            return root.Controls.OfType<T>().FirstOrDefault() ?? root.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+        }
+
+        static Form Shown(Control control)
+        {
+            Form form = new Form { Size = new Size(900, 600) };
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void TablePanelTakesPointsAndGivesBackTheEditedOnes()
+        {
+            PluginGui gui = new PluginGui();
+            using (Shown(gui))
+            {
+                Point[] points = { new Point(0, 0), new Point(40.5f, 25), new Point(100, 100) };
+                gui.Points = points;
+                Assert.Equal(points, gui.Points);
+                Assert.Equal(3, Find<UserTableChartControl>(gui).Count);
+
+                TableEditorEventArgs changed = null;
+                gui.PointChanged += e => changed = e;
+                TableDataPair row = Find<UserTableEditControl>(gui).Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<Panel>())
+                    .SelectMany(p => p.Controls.OfType<TableDataPair>()).Single(r => r.Index == 1);
+                row.Controls.OfType<CommonControls.TextBox>().Single(t => t.Name == "textBoxY").Text = "30";
+
+                Assert.Equal(new Point(40.5f, 30), gui.Points[1]);
+                Assert.Equal(1, changed.Index);
+                Assert.Equal("30", changed.YValue);
+            }
+        }
+
+        [Fact]
+        public void TableChartLeavesOutPointsThatAreNotNumbers()
+        {
+            UserTableChartControl chart = new UserTableChartControl();
+            using (Shown(chart))
+            {
+                chart.Points = new[] { new Point(0, 0), new Point(float.NaN, 5), new Point(50, float.PositiveInfinity), new Point(100, 100) };
+                Assert.Equal(2, chart.Count);
+            }
+        }
+
+        [Fact]
+        public void ChartTakesASeriesAndDrawsIt()
+        {
+            ChartControl.Chart chart = new ChartControl.Chart();
+            using (Shown(chart))
+            {
+                chart.AddChartArea(new ChartArea(TypeOfChart.PV.ToString()));
+                chart.AddSeries(new Series(TypeOfChart.PV.ToString()) { ChartArea = "PV", ChartType = SeriesChartType.Line, Color = Color.Red, BorderWidth = 3 });
+                chart.DataBindXYByTypeOfChart(TypeOfChart.PV, new double[] { 0, 1, 2, 3 }, new double[] { 1, 4, 2, 5 });
+                Application.DoEvents();
+
+                var inner = chart.Controls.OfType<System.Windows.Forms.DataVisualization.Charting.Chart>().Single();
+                Assert.Equal(new double[] { 1, 4, 2, 5 }, inner.Series["PV"].Points.Select(p => p.YValues[0]));
+                using (Bitmap bitmap = new Bitmap(inner.Width, inner.Height))
+                {
+                    inner.DrawToBitmap(bitmap, new Rectangle(0, 0, inner.Width, inner.Height));
+                    bool red = false;
+                    for (int x = 0; x < bitmap.Width && !red; x++)
+                        for (int y = 0; y < bitmap.Height && !red; y++)
+                            red = bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+                    Assert.True(red, "the series' line is drawn");
+                }
+            }
+        }
+    }
+}
