@@ -57,7 +57,7 @@ namespace HartCommonFunctionsPlugin
         /// <summary>
         /// Gets or sets PluginCommonPractice.
         /// </summary>
-        public DevicePlugin CommonPracticeDevicePlugin
+        public HartCommonPracticeDevicePlugin.DevicePlugin CommonPracticeDevicePlugin
         {
             // This property is used after the range wizard closes to reread device values, and by
             // the null-checked refresh helper.

@@ -7,6 +7,7 @@ using HartUniversalCommandsLib;
 using InterfacesLib;
 using CommonsLib;
 using HartCommonPracticeDevicePlugin.Resources;
+using Resource = HartCommonPracticeDevicePlugin.Resources.Resource;
 using CommonControls;
 
 namespace HartCommonPracticeDevicePlugin

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using CommonControls;
 using Raport2_GUI;
 using HartCommonPracticeDevicePlugin.Resources;
+using Resource = HartCommonPracticeDevicePlugin.Resources.Resource;
 using HartUniversalCommandsLib;
 using System.Runtime.CompilerServices;
 

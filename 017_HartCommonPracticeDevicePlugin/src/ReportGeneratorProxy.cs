@@ -4,6 +4,7 @@ using HartUniversalCommandsLib;
 using InterfacesLib;
 using ConvertersLib;
 using HartCommonPracticeDevicePlugin.Resources;
+using Resource = HartCommonPracticeDevicePlugin.Resources.Resource;
 using CommonsLib;
 using System.Windows.Forms;
 using CommonControls;

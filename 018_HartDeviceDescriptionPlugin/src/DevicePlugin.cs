@@ -5,7 +5,6 @@ using InterfacesLib;
 using HartUniversalCommandsLib;
 using CommandTransactionLib;
 using _hart=HartFrameLib;
-using PluginGuiInterface;
 
 namespace HartDeviceDescriptionPlugin
 {

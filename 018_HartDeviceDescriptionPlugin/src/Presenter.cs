@@ -5,7 +5,7 @@ using SerializeHelper;
 using HartUniversalCommandsLib;
 using InterfacesLib;
 using CommonsLib;
-using HartDeviceDescriptionPlugin.Properties;
+using Resource = HartDeviceDescriptionPlugin.Properties.Resource;
 
 namespace HartDeviceDescriptionPlugin
 {

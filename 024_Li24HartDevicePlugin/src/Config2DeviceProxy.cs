@@ -2,6 +2,7 @@ using System;
 using InterfacesLib;
 using HartUniversalCommandsLib;
 using Li24HartCommandsLib;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 using ValueWithUnitLib;
 
 namespace Li24HartDevicePlugin

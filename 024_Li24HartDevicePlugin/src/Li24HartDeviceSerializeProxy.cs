@@ -7,6 +7,7 @@ using HartUniversalCommandsLib;
 using CommonsLib;
 using ConvertersLib;
 using CommandTransactionLib;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 
 namespace Li24HartDevicePlugin
 {

@@ -2,10 +2,10 @@ using System;
 using Li24HartCommandsLib;
 using InterfacesLib;
 using Raport2;
-using HartUniversalCommandsLib.Device;
 using ValueWithUnitLib;
 using SerializeHelper;
 using MeasureTypeCodes = Li24HartCommandsLib.MeasureTypeCodes;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 using CommonControls;
 using ConvertersLib;
 using System.Xml.Serialization;
@@ -1570,5 +1570,81 @@ namespace Li24HartDevicePlugin
         #endregion
 
         #endregion
+    }
+
+    public class SensorTypeStruct
+    {
+        private SensorTypes code;
+        private string description;
+
+        // ENUM DESCRIPTION
+        private string enumDescription;
+        public SensorTypeStruct(SensorTypes code, string desc, string enumDesc)
+        {
+            this.code = code;
+            description = desc;
+            this.enumDescription = enumDesc;
+        }
+        public SensorTypes Code
+        {
+            get
+            {
+                return code;
+            }
+        }
+        public string Description
+        {
+            get
+            {
+                return description;
+            }
+        }
+        public string EnumDescription
+        {
+            get
+            {
+                return enumDescription;
+            }
+        }
+
+    }
+
+
+    public class MeasureTypeStruct
+    {
+        private MeasureTypeCodes code;
+        private string description;
+
+        // ENUM DESCRIPTION
+
+        private string enumDescription;
+        public MeasureTypeStruct(MeasureTypeCodes code, string desc, string enumDesc)
+        {
+            this.code = code;
+            description = desc;
+            this.enumDescription = enumDesc;
+        }
+        public MeasureTypeCodes Code
+        {
+            get
+            {
+                return code;
+            }
+        }
+        public string Description
+        {
+            get
+            {
+                return description;
+            }
+        }
+        public string EnumDescription
+        {
+            get
+            {
+                return enumDescription;
+            }
+        }
+
     }
 }

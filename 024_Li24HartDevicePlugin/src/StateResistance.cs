@@ -1,3 +1,4 @@
+using Li24HartCommandsLib;
 using ConvertersLib;
 using System.Drawing;
 using Li24HartDevicePlugin.Properties;

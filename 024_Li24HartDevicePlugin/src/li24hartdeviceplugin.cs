@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CommonControls;
 using InterfacesLib;
 using Li24HartCommandsLib;
-using PluginGuiInterface;
 using SerializeHelper;
 
 namespace Li24HartDevicePlugin

@@ -136,7 +136,7 @@ namespace AutoUpdater
                             unistall.Name = fileName;
                             unistall.Hash = md5;
                             unistall.Version = string.Empty;
-                            if (File.Exists(Path.GetFullPath(Application.StartupPath) + Path.DirectorySeparatorChar + fileName))
+                            if (File.Exists(Path.GetFullPath(Application.StartupPath) + @"\" + fileName))
                             {
                                 filesToDownload.Add(unistall);
                             }
@@ -153,7 +153,7 @@ namespace AutoUpdater
                             else
                             {
                                 MD5 md5Hash = new MD5();
-                                string md5OfFile = md5Hash.GetMD5SumFromFile(Path.GetFullPath(Application.StartupPath) + Path.DirectorySeparatorChar + fileName);
+                                string md5OfFile = md5Hash.GetMD5SumFromFile(Path.GetFullPath(Application.StartupPath) + @"\" + fileName);
                                 isUpdateNecessary = md5 != md5OfFile;
                             }
                             if (isUpdateNecessary)
@@ -175,7 +175,7 @@ namespace AutoUpdater
 
         public bool CheckVersion(string filePath, string newFileVersion)
         {
-            string file = Path.GetFullPath( Application.StartupPath) + Path.DirectorySeparatorChar + filePath;
+            string file = Path.GetFullPath( Application.StartupPath) + @"\" + filePath;
             
             if (File.Exists(file))
             {

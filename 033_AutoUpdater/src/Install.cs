@@ -23,7 +23,7 @@ namespace AutoUpdater
 
         public void Run()
         {
-            string updatePath = Path.GetFullPath(Application.StartupPath) + Path.DirectorySeparatorChar + "update";
+            string updatePath = Path.GetFullPath(Application.StartupPath) + @"\update";
             DirectoryInfo dir = null;
             string additionalFolders = "";
             if (Directory.Exists(updatePath))
@@ -55,36 +55,36 @@ namespace AutoUpdater
                 {
                     try
                     {
-                        File.Copy(fi.FullName,pAdditionalFolders + Path.DirectorySeparatorChar + fi.Name,true);
+                        File.Copy(fi.FullName,pAdditionalFolders + @"\" + fi.Name,true);
                         File.Delete(fi.FullName);
-                        this.view.AddItem(pAdditionalFolders + Path.DirectorySeparatorChar + fi.Name);
+                        this.view.AddItem(pAdditionalFolders + @"\" + fi.Name);
                     }
                     catch (IOException ioe)
                     {
                         this.view.AddItem(Resource.FileCannotBeInstalled + @" " + pAdditionalFolders
- + Path.DirectorySeparatorChar + fi.Name+ioe.Message+ioe.InnerException+ioe.StackTrace );
+ + @"\" + fi.Name+ioe.Message+ioe.InnerException+ioe.StackTrace );
                     }
                     catch (Exception e)
                     {
                         this.view.AddItem(Resource.FileCannotBeInstalled + @" " + pAdditionalFolders
- + Path.DirectorySeparatorChar + fi.Name + e.Message + e.InnerException);
+ + @"\" + fi.Name + e.Message + e.InnerException);
                     }
                 }
 
                 foreach (DirectoryInfo di in diParent.GetDirectories())
                 {
-                    if (!Directory.Exists(pAdditionalFolders + Path.DirectorySeparatorChar + di.Name ))
+                    if (!Directory.Exists(pAdditionalFolders + @"\" + di.Name ))
                     {
                         try
                         {
-                            Directory.CreateDirectory(pAdditionalFolders + Path.DirectorySeparatorChar + di.Name);
+                            Directory.CreateDirectory(pAdditionalFolders + @"\" + di.Name);
                         }
                         catch
                         {
                             MessageBox.Show(Resource.CannotInstallUpdates);
                         }
                     }
-                    this.RunInstallation(di, pAdditionalFolders + Path.DirectorySeparatorChar + di.Name);
+                    this.RunInstallation(di, pAdditionalFolders + @"\" + di.Name);
                 }
             }
         }
@@ -96,10 +96,10 @@ namespace AutoUpdater
             {
                 try
                 {
-                    if (IsInsideFolder(appPath, file) && File.Exists(appPath + Path.DirectorySeparatorChar + file))
+                    if (IsInsideFolder(appPath, file) && File.Exists(appPath + @"\" + file))
                     {
-                        File.Delete(appPath + Path.DirectorySeparatorChar + file);
-                        this.view.AddItem(appPath + Path.DirectorySeparatorChar + file);
+                        File.Delete(appPath + @"\" + file);
+                        this.view.AddItem(appPath + @"\" + file);
                     }
                 }
                 catch (Exception e)

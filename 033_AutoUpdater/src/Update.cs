@@ -41,7 +41,7 @@ namespace AutoUpdater
             }
             foreach (FileToDownload f in removeFiles)
             {
-                this.view.AddItem(Path.GetFullPath(Application.StartupPath) + Path.DirectorySeparatorChar + f.Name + Resource.ToRemove);
+                this.view.AddItem(Path.GetFullPath(Application.StartupPath) + @"\" + f.Name + Resource.ToRemove);
             }
 
             return isSuccessFull;
@@ -63,7 +63,7 @@ namespace AutoUpdater
 
         private bool DownloadFileFromServer(FileToDownload fileToDownload)
         {
-            string basePath = Path.GetFullPath(Application.StartupPath) + Path.DirectorySeparatorChar + "update";
+            string basePath = Path.GetFullPath(Application.StartupPath) + @"\update";
             if (!IsInsideFolder(basePath, fileToDownload.Name))
             {
                 this.view.AddItem(Resource.CannotInstallUpdates + @": " + fileToDownload.Name);
@@ -99,14 +99,14 @@ namespace AutoUpdater
                     nameFile = f;
                     break;
                 }
-                basePath += Path.DirectorySeparatorChar + f;
+                basePath += @"\" + f;
                 number++;
             }
             {
                 {
                     {
                         {
-                            if (File.Exists(basePath + Path.DirectorySeparatorChar + nameFile)==false)
+                            if (File.Exists(basePath + @"\" + nameFile)==false)
                             {
                                 Uri uri = null;
                                 uri = new Uri(ConfigurationManager.AppSettings["downloadPath"] + @"//" + fileToDownload.Name);
@@ -114,25 +114,25 @@ namespace AutoUpdater
                                 {
                                     try
                                     {
-                                        this.webClient.DownloadFile(uri, basePath + Path.DirectorySeparatorChar + nameFile);
+                                        this.webClient.DownloadFile(uri, basePath + @"\" + nameFile);
                                         MD5 md5Hash = new MD5();
-                                        string hashFlie = md5Hash.GetMD5SumFromFile(basePath + Path.DirectorySeparatorChar + nameFile);
+                                        string hashFlie = md5Hash.GetMD5SumFromFile(basePath + @"\" + nameFile);
                                         if (hashFlie != fileToDownload.Hash)
                                         {
-                                            this.view.AddItem("Error has occurred during the file download: " + basePath + Path.DirectorySeparatorChar + nameFile);
-                                            if (File.Exists(basePath + Path.DirectorySeparatorChar + nameFile))
+                                            this.view.AddItem("Error has occurred during the file download: " + basePath + @"\" + nameFile);
+                                            if (File.Exists(basePath + @"\" + nameFile))
                                             {
                                                 try
                                                 {
-                                                    File.Delete(basePath + Path.DirectorySeparatorChar + nameFile);
+                                                    File.Delete(basePath + @"\" + nameFile);
                                                 }
                                                 catch (UnauthorizedAccessException unauthorizedAccess)
                                                 {
-                                                    this.view.AddItem(basePath + Path.DirectorySeparatorChar + nameFile + @": " + unauthorizedAccess.Source + unauthorizedAccess.InnerException + unauthorizedAccess.Message + unauthorizedAccess.StackTrace);
+                                                    this.view.AddItem(basePath + @"\" + nameFile + @": " + unauthorizedAccess.Source + unauthorizedAccess.InnerException + unauthorizedAccess.Message + unauthorizedAccess.StackTrace);
                                                 }
                                                 catch (Exception e)
                                                 {
-                                                    this.view.AddItem(basePath + Path.DirectorySeparatorChar + nameFile + @": " + e.Source + e.InnerException + e.Message + e.StackTrace);
+                                                    this.view.AddItem(basePath + @"\" + nameFile + @": " + e.Source + e.InnerException + e.Message + e.StackTrace);
                                                 }
                                             }
                                         }
@@ -143,17 +143,17 @@ namespace AutoUpdater
                                                 this.view.AddHItem(Resource.DownloadingFiles);
                                                 this.firstFileDownloaded = true;
                                             }
-                                            this.view.AddItem(basePath + Path.DirectorySeparatorChar + nameFile + " v. " + fileToDownload.Version);
+                                            this.view.AddItem(basePath + @"\" + nameFile + " v. " + fileToDownload.Version);
                                         }
                                     }
                                     catch (WebException exc)
                                     {
-                                        this.view.AddItem("Uri: " + uri + ", path: " + basePath + Path.DirectorySeparatorChar + nameFile + ",errors: " + exc.Message + exc.InnerException + exc.Source + exc.Status + exc.Response + exc.StackTrace);
+                                        this.view.AddItem("Uri: " + uri + ", path: " + basePath + @"\" + nameFile + ",errors: " + exc.Message + exc.InnerException + exc.Source + exc.Status + exc.Response + exc.StackTrace);
                                         return false;
                                     }
                                     catch (Exception ex)
                                     {
-                                        this.view.AddItem("Uri: " + uri + ", path: " + basePath + Path.DirectorySeparatorChar + nameFile + ",errors: " + ex.Message + ex.InnerException + ex.Source + ex.StackTrace);
+                                        this.view.AddItem("Uri: " + uri + ", path: " + basePath + @"\" + nameFile + ",errors: " + ex.Message + ex.InnerException + ex.Source + ex.StackTrace);
                                         return false;
                                     }
                                 }

@@ -12,24 +12,6 @@ namespace HartProcessVariablePlugin
 	using System.Windows.Forms;
 	using InterfacesLib;
 	using HartUniversalCommandsLib;
-using PluginGuiInterface;
-
-	/// <summary>
-	/// This is an interface for the forms so the view can update depending on the EVENT_PV status
-	/// </summary>
-	public interface ISeparateView
-	{
-		event EventHandler OnLoad;
-		event EventHandler OnClose;
-		string CurrentValue {set;}
-		string PVValue {set;}
-		string CurrentUnit {set;}
-		string PVUnit {set;}
-		event EventHandler OnCheckOnTop;
-		bool OnTop {get;set;}
-		void Close();
-		bool ContinousReadingIsInactive{set;}
-	}
 
 
 	/// <summary>

@@ -119,10 +119,10 @@ namespace HartProcessVariablePlugin
                         // Values are parsed as float and widened to double, so they keep only
                         // float precision. The unit text becomes a UnitsCodes through
                         // ConvertersLib.Enum.Parse with the plugin resources.
-                        d.Values.Add(TypeOfChart.PvChart, ((double)float.Parse(pv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), upv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
-                        d.Values.Add(TypeOfChart.SvChart, ((double)float.Parse(sv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), usv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
-                        d.Values.Add(TypeOfChart.TvChart, ((double)float.Parse(tv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), utv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
-                        d.Values.Add(TypeOfChart.FvChart, ((double)float.Parse(fv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), ufv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.PV, ((double)float.Parse(pv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), upv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.SV, ((double)float.Parse(sv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), usv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.TV, ((double)float.Parse(tv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), utv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.FV, ((double)float.Parse(fv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), ufv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
                         listOfData.Add(d);
                     }
                     // Checked after every line, matched or not, so cancelling discards everything

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using CommonControls;
+using TextBox = System.Windows.Forms.TextBox;
 using Raport2_GUI;
 
 namespace HartProcessVariablePlugin

@@ -6,6 +6,7 @@ using ConvertersLib;
 using CommonControls;
 using CommandExeLib;
 using HartProcessVariablePlugin.Resources;
+using Resource = HartProcessVariablePlugin.Resources.Resource;
 
 namespace HartProcessVariablePlugin
 {

@@ -11,7 +11,7 @@ using Raport2_GUI.MainForm;
 using Raport2_Application.Search;
 using Raport2_GUI.Search;
 using Raport2_Application.ModemConfigForm;
-using Raport2_GUI.ModemConfig;
+using Raport2_GUI.ModemConfigForm;
 using Raport2_Application.About;
 using Raport2_GUI.About;
 using Raport2_Application.CommandExecuting;

@@ -186,7 +186,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             using (Pen gridX = NewPen(area.AxisX.MajorGrid.LineColor, area.AxisX.MajorGrid.LineWidth, ChartDashStyle.Solid))
             using (Pen gridY = NewPen(area.AxisY.MajorGrid.LineColor, area.AxisY.MajorGrid.LineWidth, ChartDashStyle.Solid))
             {
-                foreach (double v in Ticks(range.XMin, range.XMax, area.AxisX.Interval))
+                foreach (double v in Ticks(range.XMin, range.XMax, area.AxisX.Interval, range.XIsTime))
                 {
                     float x = range.ToPixelX(v);
                     g.DrawLine(gridX, x, plot.Top, x, plot.Bottom);
@@ -194,7 +194,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     SizeF size = g.MeasureString(label, Font);
                     g.DrawString(label, Font, text, x - size.Width / 2, plot.Bottom + 2);
                 }
-                foreach (double v in Ticks(range.YMin, range.YMax, area.AxisY.Interval))
+                foreach (double v in Ticks(range.YMin, range.YMax, area.AxisY.Interval, false))
                 {
                     float y = range.ToPixelY(v);
                     g.DrawLine(gridY, plot.Left, y, plot.Right, y);
@@ -359,15 +359,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
             float top = 8 + (Titles.Any(t => t.DockedToChartArea == area.Name && area.Name.Length > 0) ? Font.Height + 4 : 0);
             float left = 50 + (area.AxisY.Title.Length > 0 ? Font.Height + 4 : 0);
             float bottom = Font.Height + 6 + (area.AxisX.Title.Length > 0 ? area.AxisX.TitleFont.Height + 4 : 0);
-            return RectangleF.FromLTRB(r.Left + left, r.Top + top, r.Right - 12, r.Bottom - bottom);
+            return RectangleF.FromLTRB(r.Left + left, r.Top + top, r.Right - 24, r.Bottom - bottom);
         }
 
         /// <summary>
-        /// About five steps of 1, 2 or 5 times a power of ten, or the axis' own interval.
+        /// About five steps of 1, 2 or 5 times a power of ten (of seconds on a time axis), or the
+        /// axis' own interval.
         /// </summary>
-        private static System.Collections.Generic.IEnumerable<double> Ticks(double min, double max, double interval)
+        private static System.Collections.Generic.IEnumerable<double> Ticks(double min, double max, double interval, bool time)
         {
-            double step = interval > 0 ? interval : NiceStep(max - min);
+            double step = interval > 0 ? interval : time ? NiceStep((max - min) * 86400) / 86400 : NiceStep(max - min);
             if (step <= 0 || (max - min) / step > 100)
                 yield break;
             for (double v = Math.Ceiling(min / step - 1e-9) * step; v <= max + step * 1e-9; v += step)
@@ -411,11 +412,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 this.plot = plot;
                 DataPoint[] points = chart.SeriesIn(area).SelectMany(s => s.Points).ToArray();
                 XIsTime = chart.SeriesIn(area).Any(s => s.XValueType == ChartValueType.Time);
-                Axis(area.AxisX, points.Select(p => p.XValue), out XMin, out XMax);
-                Axis(area.AxisY, points.Select(p => p.YValues[0]), out YMin, out YMax);
+                Axis(area.AxisX, points.Select(p => p.XValue), XIsTime ? 86400 : 1, out XMin, out XMax);
+                Axis(area.AxisY, points.Select(p => p.YValues[0]), 1, out YMin, out YMax);
             }
 
-            private static void Axis(Axis axis, System.Collections.Generic.IEnumerable<double> values, out double min, out double max)
+            /// <summary>
+            /// Unit: values per step unit (86400 for a time axis stepped in seconds).
+            /// </summary>
+            private static void Axis(Axis axis, System.Collections.Generic.IEnumerable<double> values, double unit, out double min, out double max)
             {
                 double[] data = values.Where(v => !double.IsNaN(v) && !double.IsInfinity(v)).ToArray();
                 min = data.Length > 0 ? data.Min() : 0;
@@ -425,7 +429,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     min -= 1;
                     max += 1;
                 }
-                double step = axis.Interval > 0 ? axis.Interval : NiceStep(max - min);
+                double step = axis.Interval > 0 ? axis.Interval : NiceStep((max - min) * unit) / unit;
                 min = double.IsNaN(axis.Minimum) ? Math.Floor(min / step) * step : axis.Minimum;
                 max = double.IsNaN(axis.Maximum) ? Math.Ceiling(max / step) * step : axis.Maximum;
                 if (axis.ScaleView.IsZoomed)

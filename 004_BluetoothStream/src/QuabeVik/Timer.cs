@@ -3,7 +3,7 @@
  * rate that Current divides by.
  */
 using System;
-using System.Runtime.InteropServices;
+using System.Diagnostics;
 
 
 
@@ -13,11 +13,9 @@ namespace QuabeVik {
 		private static long counter;
 		private static long freq;
 
-		[DllImport("coredll.dll", EntryPoint = "QueryPerformanceCounter")]
-		private static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+		private static bool QueryPerformanceCounter(out long lpPerformanceCount) { lpPerformanceCount = Stopwatch.GetTimestamp(); return true; }
 
-		[DllImport("coredll.dll", EntryPoint="QueryPerformanceFrequency")]
-		private static extern bool QueryPerformanceFrequency(out long lpFrequency);
+		private static bool QueryPerformanceFrequency(out long lpFrequency) { lpFrequency = Stopwatch.Frequency; return true; }
 
 		public Timer() {
 			if(!QueryPerformanceFrequency(out freq)) {

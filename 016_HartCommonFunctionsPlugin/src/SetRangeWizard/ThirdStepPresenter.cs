@@ -58,7 +58,7 @@ namespace HartCommonFunctionsPlugin.SetRangeWizard
 			this.view.BtnSetText = SetRangeWizardResource.BtnSetText3Step;
 			// The callback is owned by the view control, so its Invoke and Handle go to that
 			// control; its abort flag is what End raises when this page is left.
-			this.nullProgressView = new NullProgressView((Control)this.view);
+			this.nullProgressView = new HartCommonFunctionsPlugin.NullProgressView((Control)this.view);
 			this.view.SetValuesClicked += this.view_SetValuesClicked;
 
 			// The executor receives the logic's commands in the order GetCommand1, then

@@ -26,7 +26,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
 
         public bool ExitFixedCurrentMode()
         {
-            if ((device.FieldDeviceStatus.Value & 8) != 0)
+            if ((device.FieldDeviceStatus.Value & HartFrameLib.FieldDeviceStatusFlags.PrimaryVariableAnalogOutputFixed) != 0)
             {
                 return DoCommand40(0f);
             }

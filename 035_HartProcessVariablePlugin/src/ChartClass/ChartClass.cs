@@ -13,6 +13,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using HartProcessVariablePlugin.Resources;
 using ConvertersLib;
 using ChartControl;
+using Chart = ChartControl.Chart;
 
 namespace HartProcessVariablePlugin.ChartClass
 {

@@ -1,5 +1,5 @@
 /*
- * Chart type strategy that plots the value stored under FvChart for each point, with times as OLE
+ * Chart type strategy that plots the value stored under FV for each point, with times as OLE
  * Automation dates, building a new Points object on every call.
  */
 using System.Collections.Generic;
@@ -19,8 +19,8 @@ namespace HartProcessVariablePlugin.ChartTypeStrategy
             foreach (var d in data)
             {
                 point.time[i] = d.Time.ToOADate();
-                // A point without an FvChart entry throws KeyNotFoundException.
-                point.value[i] = d.Values[TypeOfChart.FvChart].Value;
+                // A point without an FV entry throws KeyNotFoundException.
+                point.value[i] = d.Values[TypeOfChart.FV].Value;
                 i++;
             }
             return point;

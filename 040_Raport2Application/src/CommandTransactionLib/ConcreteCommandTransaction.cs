@@ -5,11 +5,6 @@
  */
 namespace CommandTransactionLib
 {
-    using CommonsLib.Interfaces;
-    using CommonsLib.TransactionBase;
-    using InterfacesLib.Commands;
-    using InterfacesLib.Commons;
-    using InterfacesLib.Connection;
 
     internal class ConcreteCommandTransaction : CommandTransaction
     {

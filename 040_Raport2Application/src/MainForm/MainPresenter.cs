@@ -29,7 +29,7 @@ namespace Raport2_Application.MainForm
 		private List<IDevicePlugin> devicePlugins = new List<IDevicePlugin>();
 		private IDeviceIdentificationPlugin deviceIdentityPlugin;
 		private Type[] availablePlugins = new Type[0];
-		private string pluginsPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+		private string pluginsPath = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 		private IViewFactory viewFactory;
 		private string protocolName;
 		private string modemPluginName;

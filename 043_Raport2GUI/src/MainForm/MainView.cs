@@ -257,6 +257,18 @@ namespace Raport2_GUI.MainForm
         }
 
         /// <summary>
+        /// Raises ViewShown when the window is first shown.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (ViewShown != null)
+            {
+                ViewShown(this, e);
+            }
+        }
+
+        /// <summary>
         /// The interface's Closing event is raised from Closed, after the window has already
         /// closed. The reason passed is always UserClosing, even when Exit calls Close. The null
         /// check covers the case where nobody subscribed.

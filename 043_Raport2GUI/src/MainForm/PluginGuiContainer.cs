@@ -1,5 +1,4 @@
 using DevExpress.XtraTab;
-using PluginGuiInterface;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

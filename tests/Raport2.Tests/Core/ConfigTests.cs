@@ -22,11 +22,11 @@ namespace Raport2.Tests.Core
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Raport2", "RaportConfig.xml");
         readonly byte[] kept = File.Exists(Path) ? File.ReadAllBytes(Path) : null;
 
-        public ConfigFile() { File.Delete(Path); }
+        public ConfigFile() { if (File.Exists(Path)) File.Delete(Path); }
 
         public void Dispose()
         {
-            if (kept != null) File.WriteAllBytes(Path, kept); else File.Delete(Path);
+            if (kept != null) File.WriteAllBytes(Path, kept); else if (File.Exists(Path)) File.Delete(Path);
         }
     }
 

@@ -1,0 +1,19 @@
+/*
+ * The GetDescription() extension its callers use on any enum value (017, 016, 001, 035, 037):
+ * the [Description] text, or the member name, through ConvertersLib.Enum.GetDescription.
+ */
+namespace ConvertersLib
+{
+    public static class EnumExtensions
+    {
+        public static string GetDescription(this System.Enum value)
+        {
+            return Enum.GetDescription(value);
+        }
+
+        public static string GetDescription(this System.Enum value, System.Resources.ResourceManager resource)
+        {
+            return Enum.GetDescription(value, resource);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using CommonWizard;
+using System.Windows.Forms;
+
+namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
+{
+    public class StepNo3Presenter : IStep
+    {
+        private IWizard wizard;
+        private WizardLogic logic;
+        private IStepNo3View view;
+
+        public StepNo3Presenter(WizardLogic logic)
+        {
+            this.logic = logic;
+            view = new StepNo3();
+            view.CurrentValue = logic.Device.Current.ToString("0.000");
+            view.FixedModeImage = logic.IsOutputFixedFlagSet() ? Properties.Resource.fix_current : null;
+        }
+
+        public IWizard Wizard
+        {
+            set
+            {
+                wizard = value;
+                wizard.ButtonPreviousEnabled = true;
+                wizard.ButtonNextText = Properties.Resource.End;
+            }
+        }
+
+        public Control Gui
+        {
+            get { return view as Control; }
+        }
+
+        public void Next()
+        {
+            wizard.EndWizard();
+        }
+
+        public void Previous()
+        {
+            wizard.ButtonNextText = Properties.Resource.Next;
+            wizard.SetStep(new StepNo2Presenter(logic));
+        }
+
+        public void Cancel()
+        {
+            logic.Cancel_FixedCurrentInLineModeWizard();
+        }
+
+        public string StepDescription
+        {
+            get { return Properties.Resource.EndCurrentWizard; }
+        }
+    }
+}
