@@ -352,6 +352,7 @@ namespace HartCommonFunctionsPlugin
 				wizardView.Dispose();
                 // odczyt wartości
 			    this.CommonPracticeDevicePlugin.ReadValuesFromCommand15();
+			    this.UpdateCommonPracticeDevicePluginView();
 			}
 		}
         

@@ -273,6 +273,8 @@ namespace HartUniversalCommandsLib
         kPa = kPA,
         [Description("kPa")]
         KILOPASCALS = kPA,
+        [Description("kPa")]
+        kPag = kPA,
         [Description("torr")]
         Torr = torr,
         [Description("torr")]

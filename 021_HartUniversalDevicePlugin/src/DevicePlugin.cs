@@ -7,6 +7,7 @@ using PluginManager;
 using SerializeHelper;
 using CommonsLib;
 using HartUniversalCommandsLib;
+using FieldDeviceStatus = HartFrameLib.FieldDeviceStatus;
 
 namespace HartUniversalDevicePlugin
 {

@@ -13,7 +13,12 @@ namespace Li24HartCommandsLib
 		[System.ComponentModel.Description("Resistance")]
 		Resistance,
 		[System.ComponentModel.Description("Voltage")]
-		Voltage
+		Voltage,
+
+		// Names the plug-ins use: the same codes under other names
+		[System.ComponentModel.Description("Resistance")] Ohm = Resistance,
+		[System.ComponentModel.Description("Resistance")] Diferencial = Resistance,
+		[System.ComponentModel.Description("Voltage")] mA_V = Voltage
 	}
 
 	public enum InputRanges : byte
@@ -30,6 +35,27 @@ namespace Li24HartCommandsLib
 		_zero_100mV = 0xF0,
 		[System.ComponentModel.Description("0 - 1 V")]
 		_zero_1V,
+
+		// Names the plug-ins use: the same codes under other names, then codes of their own
+		[System.ComponentModel.Description("100 mV")] range_100mV = _100_mV,
+		[System.ComponentModel.Description("100 mV")] _100mV = _100_mV,
+		[System.ComponentModel.Description("100 mV")] mV_100 = _100_mV,
+		[System.ComponentModel.Description("1 V")] range_1V = _1_V,
+		[System.ComponentModel.Description("1 V")] _1V = _1_V,
+		[System.ComponentModel.Description("1 V")] V_1 = _1_V,
+		[System.ComponentModel.Description("400 Ohm")] range_400_ohm = _400_Ohm,
+		[System.ComponentModel.Description("400 Ohm")] Ohm_400 = _400_Ohm,
+		[System.ComponentModel.Description("2200 Ohm")] range_2200_ohm = _2200_Ohm,
+		[System.ComponentModel.Description("2200 Ohm")] Ohm_2200 = _2200_Ohm,
+		[System.ComponentModel.Description("Voltage 50")] Voltage50 = 0x02,
+		[System.ComponentModel.Description("Voltage 70")] Voltage70 = 0x03,
+		[System.ComponentModel.Description("Voltage 100")] Voltage100 = 0x04,
+		[System.ComponentModel.Description("Voltage 500")] Voltage500 = 0x05,
+		[System.ComponentModel.Description("Current 20 mA")] Current_20 = 0x06,
+		[System.ComponentModel.Description("Current 80 mA")] Current_80 = 0x07,
+		[System.ComponentModel.Description("TC, 4-20 mA, -2880..96 mV, 100..2880 mV")] diTc_4_20mA_N2880mV_96mv_100_2880mV = 0x08,
+		[System.ComponentModel.Description("Resistance 2000 Ohm")] Resistance2000Ohm = 0x82,
+		[System.ComponentModel.Description("Resistance 2000 Ohm, no CJ")] Resistance2000OhmNoCJ = 0x83
 	}
 
 	public enum SensorConnections : byte
@@ -43,7 +69,14 @@ namespace Li24HartCommandsLib
 		[System.ComponentModel.Description("2 x 2 wire")]
 		_2x2_Wire,
 		[System.ComponentModel.Description("2 x 3 wire")]
-		_2x3_Wire
+		_2x3_Wire,
+
+		// Names the plug-ins use: the same codes under other names
+		[System.ComponentModel.Description("2 wire")] Wire2 = _2_Wire,
+		[System.ComponentModel.Description("3 wire")] Wire3 = _3_Wire,
+		[System.ComponentModel.Description("4 wire")] Wire4 = _4_Wire,
+		[System.ComponentModel.Description("2 x 2 wire")] Wire2x2 = _2x2_Wire,
+		[System.ComponentModel.Description("2 x 3 wire")] Wire2x3 = _2x3_Wire
 	}
 
 	public enum CJCTypes : byte
@@ -51,6 +84,14 @@ namespace Li24HartCommandsLib
 		NoCJC,
 		WithCJC,
 		ExternalCJC,
+
+		// Names the plug-ins use: the same codes under other names
+		CELSIUS_36 = NoCJC,
+		CELSIUS_60 = WithCJC,
+		FAHERENHEIT = ExternalCJC,
+		dInternalCJC = WithCJC,
+		dRemoteCJC = WithCJC,
+		dExternCJC = ExternalCJC
 	}
 
 	public enum MyCJCTypes : byte
@@ -66,7 +107,30 @@ namespace Li24HartCommandsLib
 		[System.ComponentModel.Description("2x TC, Internal/Remote CJC")]
 		TCX2_INTERNAL_REMOTE_CJC,
 		[System.ComponentModel.Description("2x TC, External CJC")]
-		TCX2_EXTERNAL_CJC
+		TCX2_EXTERNAL_CJC,
+
+		// Names the plug-ins use: the same codes under other names, then codes of their own
+		[System.ComponentModel.Description("TC, No CJC")] MV_NoCJC = TC_NO_CJC,
+		[System.ComponentModel.Description("TC, Internal/Remote CJC")] MV_InternalRemote = TC_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("TC, External CJC")] MV_External = TC_EXTERNAL_CJC,
+		[System.ComponentModel.Description("2x TC, No CJC")] _2xMV_NoCJC = TCX2_NO_CJC,
+		[System.ComponentModel.Description("2x TC, Internal/Remote CJC")] _2xMV_InternalRemote = TCX2_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("2x TC, External CJC")] _2xMV_External = TCX2_EXTERNAL_CJC,
+		[System.ComponentModel.Description("2x TC, No CJC")] _2xTC_NO_CJC = TCX2_NO_CJC,
+		[System.ComponentModel.Description("2x TC, Internal/Remote CJC")] _2xTC_INTERNAL_REMOTE_CJC = TCX2_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("2x TC, External CJC")] _2xTC_EXTERNAL_CJC = TCX2_EXTERNAL_CJC,
+		[System.ComponentModel.Description("TC, No CJC")] __ONLY_WHEN_TWO_WIRE_CJC_60_CELSIUS__ = TC_NO_CJC,
+		[System.ComponentModel.Description("TC, Internal/Remote CJC")] INTERNAL_CELSIUS = TC_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("TC, External CJC")] INTERNAL_FAHERENHEIT = TC_EXTERNAL_CJC,
+		[System.ComponentModel.Description("2x TC, No CJC")] THREE_WIRE_EXTERNAL_36_CELSIUS = TCX2_NO_CJC,
+		[System.ComponentModel.Description("2x TC, Internal/Remote CJC")] THREE_WIRE_EXTERNAL_CELSIUS = TCX2_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("2x TC, External CJC")] THREE_WIRE_EXTERNAL_FAHERENHEIT = TCX2_EXTERNAL_CJC,
+		[System.ComponentModel.Description("TC, Internal/Remote CJC")] dRemoteCJC = TC_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("TC, External CJC")] dExternCJC = TC_EXTERNAL_CJC,
+		[System.ComponentModel.Description("2x TC, Internal/Remote CJC")] d2xTC_remoteCJC = TCX2_INTERNAL_REMOTE_CJC,
+		[System.ComponentModel.Description("2x TC, External CJC")] d2xTC_externCJC = TCX2_EXTERNAL_CJC,
+		[System.ComponentModel.Description("TC, Internal CJC")] dInternalCJC = 6,
+		[System.ComponentModel.Description("2x TC, Internal CJC")] d2xTC_internalCJC = 7
 	}
 
 	public enum MeasureTypeCodes : byte
@@ -86,7 +150,17 @@ namespace Li24HartCommandsLib
 		[System.ComponentModel.Description("Min")]
 		Min = 0xDC,
 		[System.ComponentModel.Description("Max")]
-		Max
+		Max,
+
+		// Names the plug-ins use: the same codes under other names
+		[System.ComponentModel.Description("SV1")] NONE = SV1,
+		[System.ComponentModel.Description("SV2")] DC_mA = SV2,
+		[System.ComponentModel.Description("SV1 - SV2")] DC_mV = SV1_minus_SV2,
+		[System.ComponentModel.Description("SV2 - SV1")] DC_V = SV2_minus_SV1,
+		[System.ComponentModel.Description("Average")] R_4W_10mA = Average,
+		[System.ComponentModel.Description("Average if both valid")] R_4W_1mA = AverageIfBothValid,
+		[System.ComponentModel.Description("Min")] R_2W_2V5 = Min,
+		[System.ComponentModel.Description("Max")] R_3W_2V5 = Max
 	}
 
 	[Flags]
@@ -139,6 +213,13 @@ namespace Li24HartCommandsLib
 		ALARM_LIMITS_CUSTOM = 0x10,
 		[System.ComponentModel.Description("Alarm current last value")]
 		ALARM_CURRENT_LAST_VALUE = 0x8,
+
+		// Names the plug-ins use: the same codes under other names
+		[System.ComponentModel.Description("Alarm current hi")] Burn_in_22_5mA = ALARM_CURRENT_HI,
+		[System.ComponentModel.Description("Alarm current custom")] Burn_in_21_75mA = ALARM_CURRENT_CUSTOM,
+		[System.ComponentModel.Description("Alarm limits custom")] Burn_in_3_6mA = ALARM_LIMITS_CUSTOM,
+		[System.ComponentModel.Description("Alarm current last value")] Burn_in_3_55mA = ALARM_CURRENT_LAST_VALUE,
+		Analog_Out = 0
 	}
 
 	#endregion

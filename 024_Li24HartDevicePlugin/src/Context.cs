@@ -53,9 +53,9 @@ namespace Li24HartDevicePlugin
         /// This input type is one of our input types we implemented as states.
         /// </summary>
         /// <param name="inputType">our Input Type</param>
-        public void SetInputType(InputType inputType)
+        public void SetInputType(InputNames inputType)
         {
-            State.SetInputType(inputType, this);
+            State.SetInputType((InputType)inputType, this);
         }
 
         /// <summary>

@@ -29,9 +29,9 @@ namespace Li24HartDevicePlugin
 
         private HartCommonPracticeDevicePlugin.DevicePlugin commonPracticePlugin;
 
-        private static readonly UnitsCodes[] unitsSet;
+        private static readonly UnitsCodes[] unitsSet = { UnitsCodes.GRAD_C, UnitsCodes.GRAD_F, UnitsCodes.GRAD_R, UnitsCodes.K, UnitsCodes.mV, UnitsCodes.Ohm };
 
-        private static readonly TransferFunctionCodes[] transferFunctionSet;
+        private static readonly TransferFunctionCodes[] transferFunctionSet = { TransferFunctionCodes.LINEAR, TransferFunctionCodes.OUTPUT_LIN_TABLE };
 
         private IModem modem
         {
@@ -221,7 +221,7 @@ namespace Li24HartDevicePlugin
         {
             if (visitor is ILi24DevicePluginVisitor)
             {
-                ((visitor as ILi24DevicePluginVisitor).Visit(this));
+                (visitor as ILi24DevicePluginVisitor).Visit(this);
             }
         }
 

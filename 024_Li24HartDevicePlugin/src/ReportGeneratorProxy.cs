@@ -149,47 +149,47 @@ namespace Li24HartDevicePlugin
 			SSModFlags flags = 0x0;
 			if (ramTestError)
 			{
-				flags |= SSModFlags.RamTest;
+				flags |= SSModFlags.RAM_TEST_ERROR;
 			}
 			if (codeCRCError)
 			{
-				flags |= SSModFlags.CodeCRC;
+				flags |= SSModFlags.FLASH_CRC_ERROR;
 			}
 			if (flashCRCError)
 			{
-				flags |= SSModFlags.FlashCRC;
+				flags |= SSModFlags.BADCRC_IN_SEGMENT_INFO;
 			}
 			if (hartModemError)
 			{
-				flags |= SSModFlags.HartModem;
+				flags |= SSModFlags.HT430_INIT_ERROR;
 			}
 			if (sensorFailure)
 			{
-				flags |= SSModFlags.SensorFault;
+				flags |= SSModFlags.SENSOR_FAILURE;
 			}
 			if (sensorNotConnected)
 			{
-				flags |= SSModFlags.SensNotConnected;
+				flags |= SSModFlags.SENSOR_NOT_CONNECTED;
 			}
 			if (pVNotValid)
 			{
-				flags |= SSModFlags.PVNotValid;
+				flags |= SSModFlags.PRIMARY_VARIABLE_NOT_VALID;
 			}
 			if (pVOutOfLimits)
 			{
-				flags |= SSModFlags.PVOolRange;
+				flags |= SSModFlags.PRIMARY_VARIABLE_OUT_OF_LIMITS;
 			}
 			if (sVOutOfLimits)
 			{
-				flags |= SSModFlags.SVOolRange;
+				flags |= SSModFlags.SECONDARY_VARIABLE_OUT_OF_LIMITS;
 			}
 			if (aDCInterfaceError)
 			{
-				flags |= SSModFlags.AdcInterface;
+				flags |= (SSModFlags)0x00E0;
 			}
 			if (oscilatorFault)
 			{
-				flags |= SSModFlags.OsciFault;
+				flags |= SSModFlags.OSCILLATOR_FAULT;
 			}
 			string flagsNames = ConvertersLib.Enum.GetFlagsNames(typeof(SSModFlags), 
 				                                                 flags, 

@@ -697,16 +697,16 @@ namespace Li24HartDevicePlugin
             set
             {
                 checkRamError.Checked = (value & SSModFlags.RAM_TEST_ERROR) == SSModFlags.RAM_TEST_ERROR;
-                checkCRCError.Checked = (value & SSModFlags.CODE_CRC_ERROR) == SSModFlags.CODE_CRC_ERROR;
+                checkCRCError.Checked = (value & SSModFlags.FLASH_CRC_ERROR) == SSModFlags.FLASH_CRC_ERROR;
                 checkCRCFlashError.Checked = (value & SSModFlags.FLASH_CRC_ERROR) == SSModFlags.FLASH_CRC_ERROR;
-                checkModemError.Checked = (value & SSModFlags.HART_MODEM_ERROR) == SSModFlags.HART_MODEM_ERROR;
+                checkModemError.Checked = (value & SSModFlags.HT430_INIT_ERROR) == SSModFlags.HT430_INIT_ERROR;
                 checkSensorError.Checked = (value & SSModFlags.SENSOR_FAILURE) == SSModFlags.SENSOR_FAILURE;
-                checkSensorNotConnected.Checked = (value & SSModFlags.SENSOR_NOT_CONNECTED) != SSModFlags.NONE;
-                checkPVError.Checked = (value & SSModFlags.PV_NOT_VALID) == SSModFlags.PV_NOT_VALID;
-                checkPVOutOfRange.Checked = (value & SSModFlags.PV_OUT_OF_LIMITS) == SSModFlags.PV_OUT_OF_LIMITS;
-                checkSVOutOfRange.Checked = (value & SSModFlags.SV_OUT_OF_LIMITS) == SSModFlags.SV_OUT_OF_LIMITS;
-                checkOptoisolationError.Checked = (value & SSModFlags.ADC_INTERFACE_ERROR) == SSModFlags.ADC_INTERFACE_ERROR;
-                checkOscilatorError.Checked = (value & SSModFlags.OSCILATOR_FAULT) == SSModFlags.OSCILATOR_FAULT;
+                checkSensorNotConnected.Checked = (value & SSModFlags.SENSOR_NOT_CONNECTED) != 0;
+                checkPVError.Checked = (value & SSModFlags.PRIMARY_VARIABLE_NOT_VALID) == SSModFlags.PRIMARY_VARIABLE_NOT_VALID;
+                checkPVOutOfRange.Checked = (value & SSModFlags.PRIMARY_VARIABLE_OUT_OF_LIMITS) == SSModFlags.PRIMARY_VARIABLE_OUT_OF_LIMITS;
+                checkSVOutOfRange.Checked = (value & SSModFlags.SECONDARY_VARIABLE_OUT_OF_LIMITS) == SSModFlags.SECONDARY_VARIABLE_OUT_OF_LIMITS;
+                checkOptoisolationError.Checked = (value & (SSModFlags)0x00E0) == (SSModFlags)0x00E0;
+                checkOscilatorError.Checked = (value & SSModFlags.OSCILLATOR_FAULT) == SSModFlags.OSCILLATOR_FAULT;
             }
         }
 

@@ -9,8 +9,8 @@ namespace Li24HartDevicePlugin
 {
     public abstract class State
     {
-        internal InType[] InTypes = {new InType(InputNames.Voltage, Enum.GetDescription(InputNames.Voltage)),
-                                     new InType(InputNames.Resistance,Enum.GetDescription(InputNames.Resistance)) };
+        internal InType[] InTypes = {new InType(InputNames.Resistance,Enum.GetDescription(InputNames.Resistance)),
+                                     new InType(InputNames.Voltage, Enum.GetDescription(InputNames.Voltage)) };
         internal abstract void SetInputType(InputType inputType, Context context);
         internal abstract void SetInputRanges(InputRanges inputRanges, Context context);
         internal abstract void SetSensorType(SensorTypes sensorType, Context context);

@@ -21,6 +21,9 @@ namespace Li24HartDevicePlugin
         ALARM_LIMITS_CUSTOM = 16,
         ALARM_CURRENT_LAST_VALUE = 8,
         ALARM_CURRENT_LOW = 0,
+        AlarmHigh = ALARM_CURRENT_HI,
+        AlarmLastReadValue = ALARM_CURRENT_LAST_VALUE,
+        AlarmOtherValue = ALARM_CURRENT_CUSTOM,
     }
     
     public enum SensorConnection : byte

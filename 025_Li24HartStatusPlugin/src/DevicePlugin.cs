@@ -20,6 +20,7 @@ namespace Li24HartStatusPlugin
         private readonly Dictionary<string, string> dConfigValues;
         private PluginGui gui;
         private Presenter presenter;
+        private IPluginHost host;
 
         public DevicePlugin()
         {
@@ -56,7 +57,11 @@ namespace Li24HartStatusPlugin
 
         public void SetPluginHost(IPluginHost pluginHost)
         {
-            presenter.Host = pluginHost;
+            if (host != null)
+                host.OnEndRead -= host_OnEndRead;
+            host = presenter.Host = pluginHost;
+            if (host != null)
+                host.OnEndRead += host_OnEndRead;
         }
 
         private void host_OnEndRead(object sender)

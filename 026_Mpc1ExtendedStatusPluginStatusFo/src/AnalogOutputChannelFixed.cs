@@ -9,11 +9,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommandTransactionLib.FormsApp;
 using InterfacesLib;
-using InterfaceForm;
 using StatusCheckBoxList;
-using HartUniversalCommandsLib.UniversalApp;
 
 namespace Mpc1ExtendedStatusPlugin.StatusForms
 {

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using InterfacesLib;
-using HartUniversalCommandsLib.UniversalApp;
 using CommandTransactionLib;
 
 namespace Mpc1ExtendedStatusPlugin.StatusForms

@@ -13,6 +13,8 @@ namespace Mpc5ExtendedStatusPlugin
     using System.Collections.Generic;
     using System.Windows.Forms;
     using global::Mpc5ExtendedStatusPlugin.StatusForms;
+    using DeviceSpecificStatusDevSpecStatus = global::Mpc1ExtendedStatusPlugin.StatusForms.DeviceSpecificStatusDevSpecStatus;
+    using OperationalModes = global::Mpc1ExtendedStatusPlugin.StatusForms.OperationalModes;
     using global::Mpc5ExtendedStatusPlugin.Resources;
     using CommonControls;
     using Raport2_GUI;

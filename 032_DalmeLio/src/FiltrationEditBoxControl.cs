@@ -1,7 +1,7 @@
 using System;
 using CommonControls;
 using System.Windows.Forms;
-using Resources;
+using DalmeLio.Properties;
 using System.Drawing;
 
 namespace DalmeLio

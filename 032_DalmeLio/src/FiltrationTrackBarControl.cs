@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Resources;
+using DalmeLio.Properties;
 using CommonControls;
 using System.Drawing;
 

@@ -264,7 +264,7 @@ namespace DalmeLio
         {
             set
             {
-                this.filtrationControl_PDA1.ControlType = value ? FiltrationControlType.TrackBar : FiltrationControlType.CheckBoxes;
+                this.filtrationControl_PDA1.ControlType = value ? FiltrationControlType.TrackBar : FiltrationControlType.TextBox;
             }
         }
 

@@ -8,6 +8,8 @@ using CommandTransactionLib;
 using HartUniversalCommandsLib;
 using MpcCommandsLib;
 using Raport2;
+using Math = System.Math;
+using Boolean = System.Boolean;
 using InterfacesLib;
 
 namespace DalmeLio
@@ -137,11 +139,11 @@ namespace DalmeLio
                 UndoType undoType;
 
                 if (view.UndoAnalogOutputTrim)
-                    undoType = UndoType.AnalogOutputTrim;
+                    undoType = UndoType.UndoAnalogOutputTrim;
                 else if (view.UndoSensorTrim)
-                    undoType = UndoType.SensorTrim;
+                    undoType = UndoType.UndoSensorTrim;
                 else
-                    undoType = UndoType.Factory;
+                    undoType = UndoType.UndoZeroTrim;
 
 
                 ICommand[] commands = { new HartLongCommandTransaction(host.Modem, device, new Command138(device, undoType)) };
@@ -234,14 +236,14 @@ namespace DalmeLio
         {
             if (e.Value.ToString() == Properties.Resource.LowAlarmCurrent)
             {
-                alarmConfiguration |= AlarmConfigFlags.AlarmCurrent;
+                alarmConfiguration |= AlarmConfigFlags.ALARM_CURRENT_LOW;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.AlarmCurrent;
+                alarmConfiguration &= ~AlarmConfigFlags.ALARM_CURRENT_LOW;
             }
 
-            alarmCurrentChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.AlarmCurrent) != 0;
+            alarmCurrentChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.ALARM_CURRENT_LOW) != 0;
             view.AlarmCurrentChanged = alarmCurrentChanged;
             UpdateViewAfterChange();
         }
@@ -250,14 +252,14 @@ namespace DalmeLio
         {
             if (e.Value.ToString() == Properties.Resource.NamurCurrentMode)
             {
-                alarmConfiguration |= AlarmConfigFlags.CurrentMode;
+                alarmConfiguration |= AlarmConfigFlags.NAMUR_MODE;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.CurrentMode;
+                alarmConfiguration &= ~AlarmConfigFlags.NAMUR_MODE;
             }
 
-            currentModeChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.CurrentMode) != 0;
+            currentModeChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.NAMUR_MODE) != 0;
             view.CurrentModeChanged = currentModeChanged;
             UpdateViewAfterChange();
         }
@@ -279,14 +281,14 @@ namespace DalmeLio
         {
             if (Boolean.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.Adc7794DynError;
+                alarmConfiguration |= AlarmConfigFlags.ADC7794_DYN_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.Adc7794DynError;
+                alarmConfiguration &= ~AlarmConfigFlags.ADC7794_DYN_ERROR;
             }
 
-            adc7794DynChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.Adc7794DynError) != 0;
+            adc7794DynChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.ADC7794_DYN_ERROR) != 0;
             view.AdcDynErrorChanged = adc7794DynChanged;
             UpdateViewAfterChange();
         }
@@ -295,14 +297,14 @@ namespace DalmeLio
         {
             if (Boolean.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.AdcError;
+                alarmConfiguration |= AlarmConfigFlags.ADC7794_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.AdcError;
+                alarmConfiguration &= ~AlarmConfigFlags.ADC7794_ERROR;
             }
 
-            adcErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.AdcError) != 0;
+            adcErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.ADC7794_ERROR) != 0;
             view.AdcErrorChanged = adcErrorChanged;
             UpdateViewAfterChange();
 
@@ -312,14 +314,14 @@ namespace DalmeLio
         {
             if (Boolean.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.EepromError;
+                alarmConfiguration |= AlarmConfigFlags.EEPROM_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.EepromError;
+                alarmConfiguration &= ~AlarmConfigFlags.EEPROM_ERROR;
             }
 
-            eepromErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.EepromError) != 0;
+            eepromErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.EEPROM_ERROR) != 0;
             view.EepromErrorChanged = eepromErrorChanged;
             UpdateViewAfterChange();
         }
@@ -328,14 +330,14 @@ namespace DalmeLio
         {
             if (Boolean.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.OscillatorError;
+                alarmConfiguration |= AlarmConfigFlags.OSCILLATOR_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.OscillatorError;
+                alarmConfiguration &= ~AlarmConfigFlags.OSCILLATOR_ERROR;
             }
 
-            oscillatorErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.OscillatorError) != 0;
+            oscillatorErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.OSCILLATOR_ERROR) != 0;
             view.OscillatorErrorChanged = oscillatorErrorChanged;
             UpdateViewAfterChange();
         }
@@ -344,14 +346,14 @@ namespace DalmeLio
         {
             if (Boolean.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.HartModemError;
+                alarmConfiguration |= AlarmConfigFlags.HART_MODEM_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.HartModemError;
+                alarmConfiguration &= ~AlarmConfigFlags.HART_MODEM_ERROR;
             }
 
-            hartModemErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.HartModemError) != 0;
+            hartModemErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.HART_MODEM_ERROR) != 0;
             view.HartModemErrorChanged = hartModemErrorChanged;
             UpdateViewAfterChange();
         }
@@ -424,14 +426,14 @@ namespace DalmeLio
                 view.TemperatureToUnit = ConvertersLib.Enum.GetDescription(device.MaxWorkTemperatureUnit, HartUniversalCommandsLib.Resource.ResourceManager);
 
                 alarmConfiguration = device.AlarmConfiguration;
-                view.AlarmCurrent = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.AlarmCurrent) ? Properties.Resource.LowAlarmCurrent : Properties.Resource.HighAlarmCurrent;
-                view.CurrentMode = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.CurrentMode) ? Properties.Resource.NamurCurrentMode : Properties.Resource.NormalCurrentMode;
+                view.AlarmCurrent = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ALARM_CURRENT_LOW) ? Properties.Resource.LowAlarmCurrent : Properties.Resource.HighAlarmCurrent;
+                view.CurrentMode = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.NAMUR_MODE) ? Properties.Resource.NamurCurrentMode : Properties.Resource.NormalCurrentMode;
 
-                view.AdcDynError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.Adc7794DynError);
-                view.AdcError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.AdcError);
-                view.EepromError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.EepromError);
-                view.OscillatorError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.OscillatorError);
-                view.HartError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.HartModemError);
+                view.AdcDynError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ADC7794_DYN_ERROR);
+                view.AdcError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ADC7794_ERROR);
+                view.EepromError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.EEPROM_ERROR);
+                view.OscillatorError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.OSCILLATOR_ERROR);
+                view.HartError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.HART_MODEM_ERROR);
                 
                 view.LongTagChanged = longTagChanged;
                 view.StartPointRadChanged = startPointRadChanged;

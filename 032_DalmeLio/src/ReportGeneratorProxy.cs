@@ -120,15 +120,15 @@ namespace DalmeLio
 
                 AlarmConfigFlags alarms = 0;
 
-                if (adcError) alarms |= AlarmConfigFlags.AlarmConfig_ADCCriticalError;
+                if (adcError) alarms |= AlarmConfigFlags.ADC7794_ERROR;
 
-                if (eepromError) alarms |= AlarmConfigFlags.AlarmConfig_EEPROMError;
+                if (eepromError) alarms |= AlarmConfigFlags.EEPROM_ERROR;
 
-                if (oscillatorError) alarms |= AlarmConfigFlags.AlarmConfig_OscillatorError;
+                if (oscillatorError) alarms |= AlarmConfigFlags.OSCILLATOR_ERROR;
 
-                if (adcDynError) alarms |= AlarmConfigFlags.AlarmConfig_ADCDynError;
+                if (adcDynError) alarms |= AlarmConfigFlags.ADC7794_DYN_ERROR;
 
-                if (hartErrorEnabled) if (hartError) alarms |= AlarmConfigFlags.AlarmConfig_HARTError;
+                if (hartErrorEnabled) if (hartError) alarms |= AlarmConfigFlags.HART_MODEM_ERROR;
 
                 elements.Add(new ReportElement(Resource.Alarms,
                         "Alarm", ConvertersLib.Enum.GetFlagsNames(typeof(AlarmConfigFlags), alarms,

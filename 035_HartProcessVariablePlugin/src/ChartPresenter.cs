@@ -12,6 +12,7 @@ using ChartControl;
 using ValueWithUnitLib;
 using Resource = HartProcessVariablePlugin.Resources.Resource;
 using Buffer = HartProcessVariablePlugin.BufferStrategy.Buffer;
+using Charts = HartProcessVariablePlugin.ChartClass.Charts;
 
 namespace HartProcessVariablePlugin
 {
@@ -85,25 +86,37 @@ namespace HartProcessVariablePlugin
         }
 
         /// <summary>
-        /// Waits for the Buffer to signal new data (or a changed view) and plots the checked charts.
+        /// Waits for the Buffer to signal new data (or a changed view), takes the points of the
+        /// checked charts and plots them on the chart's own thread, which alone touches the charts.
         /// </summary>
         private void Draw()
         {
             while (!disposed)
             {
                 List<Data> points = buffer.Get();
-                if (disposed)
-                    break;
+                Dictionary<TypeOfChart, Points> plots = new Dictionary<TypeOfChart, Points>();
+                Dictionary<TypeOfChart, string> units;
                 lock (sync)
                 {
                     chartTypeBuffer.Data = points;
                     foreach (TypeOfChart t in shownCharts)
                     {
                         chartTypeBuffer.ChartTypeStrategy = chartTypeStrategies[t];
-                        Points p = chartTypeBuffer.Get();
-                        charts.SetDataSource(t, p.time, p.value);
+                        plots[t] = chartTypeBuffer.Get();
                     }
+                    units = new Dictionary<TypeOfChart, string>(unitsCodes);
                 }
+                if (disposed || !view.Chart.IsHandleCreated)
+                    continue;
+                view.Chart.Invoke(new System.Windows.Forms.MethodInvoker(delegate
+                {
+                    foreach (KeyValuePair<TypeOfChart, Points> p in plots)
+                    {
+                        if (units.ContainsKey(p.Key))
+                            charts.SetUnitsCode(p.Key, units[p.Key]);
+                        charts.SetDataSource(p.Key, p.Value.time, p.Value.value);
+                    }
+                }));
             }
         }
 
@@ -139,18 +152,12 @@ namespace HartProcessVariablePlugin
                 foreach (DynamicValue dv in dynamicValues.Values)
                 {
                     dv.ConvertValuesIfDifferent(d.Values[dv.TypeOfChart].Unit);
-                    SetUnitsCode(dv.TypeOfChart, dv.CurrentUnitsCode);
+                    unitsCodes[dv.TypeOfChart] = dv.CurrentUnitsCode;
                 }
-                SetUnitsCode(TypeOfChart.Current, currentUnitsCode);
-                SetUnitsCode(TypeOfChart.PercentOfRange, porUnitsCode);
+                unitsCodes[TypeOfChart.Current] = currentUnitsCode;
+                unitsCodes[TypeOfChart.PercentOfRange] = porUnitsCode;
                 buffer.Add(d);
             }
-        }
-
-        private void SetUnitsCode(TypeOfChart typeOfChart, string unitsCode)
-        {
-            unitsCodes[typeOfChart] = unitsCode;
-            charts.SetUnitsCode(typeOfChart, unitsCode);
         }
 
         internal bool ImportEnabled
@@ -167,18 +174,14 @@ namespace HartProcessVariablePlugin
             lock (sync)
             {
                 if (isChecked)
-                {
-                    charts.AddChart(typeOfChart);
-                    if (unitsCodes.ContainsKey(typeOfChart))
-                        charts.SetUnitsCode(typeOfChart, unitsCodes[typeOfChart]);
                     shownCharts.Add(typeOfChart);
-                }
                 else
-                {
-                    charts.RemoveChart(typeOfChart);
                     shownCharts.Remove(typeOfChart);
-                }
             }
+            if (isChecked)
+                charts.AddChart(typeOfChart);
+            else
+                charts.RemoveChart(typeOfChart);
             buffer.SetEvent();
         }
 

@@ -47,7 +47,7 @@ namespace HartProcessVariablePlugin
             using(StreamWriter sw = new StreamWriter(fileName, false, System.Text.Encoding.Default))
             {
                 string values = "";
-                sw.WriteLine("Time,Current,PoR,PV,Unit PV,SV,Unit SV,FV,Unit FV,TV,Unit TV");
+                sw.WriteLine("Time,Current,PoR,PV,Unit PV,SV,Unit SV,TV,Unit TV,FV,Unit FV");
                 for (int i = 0; i < points.Count; i++)
                 {
                     values = "";

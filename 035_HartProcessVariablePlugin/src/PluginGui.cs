@@ -12,7 +12,7 @@ namespace HartProcessVariablePlugin
     /// <summary>
     /// Plugin representing Current and dynamic variables
     /// </summary>
-    public class PluginGui : UserControl, IPluginView, IGui, Progress.IProgressCallback, IWin32Window
+    public class PluginGui : UserControl, IPluginView, IChartView, IGui, Progress.IProgressCallback, IWin32Window
     {
         private ManualResetEvent initEvent = new ManualResetEvent(false);
         private ManualResetEvent abortEvent = new ManualResetEvent(false);
@@ -220,6 +220,14 @@ namespace HartProcessVariablePlugin
         private System.Windows.Forms.Label lblTV;
         private System.Windows.Forms.Label lblFV;
         private System.Windows.Forms.CheckBox checkSeparateWindow;
+        private System.Windows.Forms.Label lblSelectCharts;
+        private System.Windows.Forms.CheckedListBox checkedListBoxCharts;
+        private System.Windows.Forms.Label lblRangeTime;
+        private System.Windows.Forms.ComboBox cbxRangeTime;
+        private System.Windows.Forms.Button btnClearCharts;
+        private System.Windows.Forms.Button btnExportValues;
+        private System.Windows.Forms.Button btnImportValues;
+        private ChartControl.Chart chart;
 
         private void InitializeComponent()
         {
@@ -245,6 +253,14 @@ namespace HartProcessVariablePlugin
             this.lblTV = new System.Windows.Forms.Label();
             this.lblFV = new System.Windows.Forms.Label();
             this.checkSeparateWindow = new System.Windows.Forms.CheckBox();
+            this.lblSelectCharts = new System.Windows.Forms.Label();
+            this.checkedListBoxCharts = new System.Windows.Forms.CheckedListBox();
+            this.lblRangeTime = new System.Windows.Forms.Label();
+            this.cbxRangeTime = new System.Windows.Forms.ComboBox();
+            this.btnClearCharts = new System.Windows.Forms.Button();
+            this.btnExportValues = new System.Windows.Forms.Button();
+            this.btnImportValues = new System.Windows.Forms.Button();
+            this.chart = new ChartControl.Chart();
             this.SuspendLayout();
             // 
             // lblHead
@@ -348,7 +364,7 @@ namespace HartProcessVariablePlugin
             // 
             this.btnRefresh.Location = new System.Drawing.Point(145, 250);
             this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(72, 20);
+            this.btnRefresh.Size = new System.Drawing.Size(72, 23);
             this.btnRefresh.TabIndex = 13;
             this.btnRefresh.Text = "Refresh";
             // 
@@ -413,11 +429,87 @@ namespace HartProcessVariablePlugin
             this.checkSeparateWindow.Text = "Show separate window";
             this.checkSeparateWindow.CheckStateChanged += new System.EventHandler(this.checkSeparateWindow_CheckStateChanged);
             // 
+            // lblSelectCharts
+            // 
+            this.lblSelectCharts.Location = new System.Drawing.Point(230, 0);
+            this.lblSelectCharts.Name = "lblSelectCharts";
+            this.lblSelectCharts.Size = new System.Drawing.Size(150, 20);
+            this.lblSelectCharts.Text = Resources.CtrlTags.SelectChartsWhichWillBeDisplayed;
+            // 
+            // checkedListBoxCharts
+            // 
+            this.checkedListBoxCharts.CheckOnClick = true;
+            this.checkedListBoxCharts.Location = new System.Drawing.Point(230, 20);
+            this.checkedListBoxCharts.Name = "checkedListBoxCharts";
+            this.checkedListBoxCharts.Size = new System.Drawing.Size(150, 100);
+            this.checkedListBoxCharts.TabIndex = 23;
+            foreach (ChartControl.TypeOfChart t in System.Enum.GetValues(typeof(ChartControl.TypeOfChart)))
+                this.checkedListBoxCharts.Items.Add(ConvertersLib.Enum.GetDescription(t, Resources.Resource.ResourceManager));
+            this.checkedListBoxCharts.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBoxCharts_ItemCheck);
+            // 
+            // lblRangeTime
+            // 
+            this.lblRangeTime.Location = new System.Drawing.Point(230, 125);
+            this.lblRangeTime.Name = "lblRangeTime";
+            this.lblRangeTime.Size = new System.Drawing.Size(150, 20);
+            this.lblRangeTime.Text = Resources.CtrlTags.RangeTime;
+            // 
+            // cbxRangeTime
+            // 
+            this.cbxRangeTime.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxRangeTime.Location = new System.Drawing.Point(230, 145);
+            this.cbxRangeTime.Name = "cbxRangeTime";
+            this.cbxRangeTime.Size = new System.Drawing.Size(150, 21);
+            this.cbxRangeTime.TabIndex = 24;
+            foreach (ChartRanges r in System.Enum.GetValues(typeof(ChartRanges)))
+                this.cbxRangeTime.Items.Add(ConvertersLib.Enum.GetDescription(r));
+            this.cbxRangeTime.SelectedIndex = 0;
+            // 
+            // btnClearCharts
+            // 
+            this.btnClearCharts.Location = new System.Drawing.Point(230, 175);
+            this.btnClearCharts.Name = "btnClearCharts";
+            this.btnClearCharts.Size = new System.Drawing.Size(150, 23);
+            this.btnClearCharts.TabIndex = 25;
+            this.btnClearCharts.Text = Resources.CtrlTags.ClearCharts;
+            // 
+            // btnExportValues
+            // 
+            this.btnExportValues.Location = new System.Drawing.Point(230, 203);
+            this.btnExportValues.Name = "btnExportValues";
+            this.btnExportValues.Size = new System.Drawing.Size(150, 23);
+            this.btnExportValues.TabIndex = 26;
+            this.btnExportValues.Text = Resources.CtrlTags.ExportValues;
+            // 
+            // btnImportValues
+            // 
+            this.btnImportValues.Location = new System.Drawing.Point(230, 231);
+            this.btnImportValues.Name = "btnImportValues";
+            this.btnImportValues.Size = new System.Drawing.Size(150, 23);
+            this.btnImportValues.TabIndex = 27;
+            this.btnImportValues.Text = Resources.CtrlTags.ImportValues;
+            // 
+            // chart
+            // 
+            this.chart.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.chart.Location = new System.Drawing.Point(386, 0);
+            this.chart.Name = "chart";
+            this.chart.Size = new System.Drawing.Size(400, 278);
+            this.chart.TabIndex = 28;
+            // 
             // PluginGui
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
+            this.Controls.Add(this.chart);
+            this.Controls.Add(this.btnImportValues);
+            this.Controls.Add(this.btnExportValues);
+            this.Controls.Add(this.btnClearCharts);
+            this.Controls.Add(this.cbxRangeTime);
+            this.Controls.Add(this.lblRangeTime);
+            this.Controls.Add(this.checkedListBoxCharts);
+            this.Controls.Add(this.lblSelectCharts);
             this.Controls.Add(this.checkSeparateWindow);
             this.Controls.Add(this.lblFV);
             this.Controls.Add(this.lblTV);
@@ -441,7 +533,7 @@ namespace HartProcessVariablePlugin
             this.Controls.Add(this.lblCurrent);
             this.Controls.Add(this.lblHead);
             this.Name = "PluginGui";
-            this.Size = new System.Drawing.Size(224, 278);
+            this.Size = new System.Drawing.Size(786, 278);
             this.ResumeLayout(false);
 
         }
@@ -554,6 +646,84 @@ namespace HartProcessVariablePlugin
                 SeparateWindowChecked(sender, new ObjectEventArgs(checkSeparateWindow.Checked));
             }
         }
+
+        #region IChartView Members
+
+        public ChartControl.Chart Chart
+        {
+            get { return chart; }
+        }
+
+        public ChartRanges RangeOfTime
+        {
+            get { return (ChartRanges)ConvertersLib.Enum.Parse(typeof(ChartRanges), (string)cbxRangeTime.SelectedItem); }
+        }
+
+        public string CheckedListBoxSelectedItem
+        {
+            get { return (string)checkedListBoxCharts.SelectedItem; }
+        }
+
+        public IWin32Window Owner
+        {
+            get { return this; }
+        }
+
+        public event CheckedListBoxItemClickedHandler CheckedListBoxItemCliked;
+
+        private void checkedListBoxCharts_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (CheckedListBoxItemCliked != null)
+            {
+                CheckedListBoxItemCliked(sender, e, e.NewValue == CheckState.Checked, (string)checkedListBoxCharts.Items[e.Index]);
+            }
+        }
+
+        public event EventHandler ClearValuesInChartClicked
+        {
+            add { btnClearCharts.Click += value; }
+            remove { btnClearCharts.Click -= value; }
+        }
+
+        public event EventHandler ExportValuesClicked
+        {
+            add { btnExportValues.Click += value; }
+            remove { btnExportValues.Click -= value; }
+        }
+
+        public event EventHandler ImportValuesClicked
+        {
+            add { btnImportValues.Click += value; }
+            remove { btnImportValues.Click -= value; }
+        }
+
+        public event EventHandler ChangeRangeOfTimeInChartClicked
+        {
+            add { cbxRangeTime.SelectedIndexChanged += value; }
+            remove { cbxRangeTime.SelectedIndexChanged -= value; }
+        }
+
+        public bool BtnExportValuesEnabled
+        {
+            set { btnExportValues.Enabled = value; }
+        }
+
+        public bool BtnImportValuesEnabled
+        {
+            set { btnImportValues.Enabled = value; }
+        }
+
+        public bool BtnClearValuesInChartEnabled
+        {
+            set { btnClearCharts.Enabled = value; }
+        }
+
+        public bool CbxRangeTimeEnabled
+        {
+            set { cbxRangeTime.Enabled = value; }
+        }
+
+        #endregion
 
         #region IGui Members
 

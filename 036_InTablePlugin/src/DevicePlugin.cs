@@ -11,6 +11,7 @@ using CommonsLib;
 using Li24HartDevicePlugin;
 using System.Windows.Forms;
 using ConvertersLib;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 
 
 namespace InTablePlugin

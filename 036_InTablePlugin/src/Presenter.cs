@@ -11,6 +11,9 @@ using System.Linq;
 using System.Windows.Forms;
 using TableLinearizationControls;
 using TablePluginGui;
+using Point = CommonsLib.Point;
+using Math = System.Math;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 
 
 namespace InTablePlugin

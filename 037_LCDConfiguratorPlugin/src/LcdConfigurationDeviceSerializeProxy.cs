@@ -17,15 +17,15 @@ namespace LCDConfiguratorPlugin
     {
         /// <summary>
         /// The public fields carry the XML data because the matching properties are get-only and
-        /// marked XmlIgnore. Object-typed settings start as null, and XmlSerializer writes no
-        /// element for a null field, so a setting that was never filled in loads back as null.
+        /// marked XmlIgnore. The enum settings start at 0; the user unit starts as null, and
+        /// XmlSerializer writes no element for a null field, so one never filled in loads back as null.
         /// </summary>
         [XmlElementAttribute]
-        public LcdLocalControl lCDControlMode = null;
+        public LcdLocalControl lCDControlMode;
         [XmlElementAttribute]
-        public LcdMeterConfiguration lCDMeterConfiguration = null;
+        public LcdMeterConfiguration lCDMeterConfiguration;
         [XmlElementAttribute]
-        public LcdMeterDisplayMode lCDMeterDisplayMode = null;
+        public LcdMeterDisplayMode lCDMeterDisplayMode;
         /// <summary>
         /// Value-typed fields default to 0, so after loading an unset count cannot be told apart
         /// from an explicit 0.
@@ -33,9 +33,9 @@ namespace LCDConfiguratorPlugin
         [XmlElementAttribute]
         public byte lCDMeterDispEBiasCnt = 0;
         [XmlElementAttribute]
-        public LcdMeterDisplayVariable lCDMeterDisplayVariable = null;
+        public LcdMeterDisplayVariable lCDMeterDisplayVariable;
         [XmlElementAttribute]
-        public LcdMeterDisplayDecimalPoint lCDMeterDisplayDecimalPoint = null;
+        public LcdMeterDisplayDecimalPoint lCDMeterDisplayDecimalPoint;
         [XmlElementAttribute]
         public string userUnit = null;
         [XmlElementAttribute]

@@ -23,6 +23,8 @@ namespace LCDConfiguratorPlugin
         public PluginGui()
         {
             InitializeComponent();
+            // The lists stay bound while the host keeps this control out of its window.
+            this.BindingContext = new BindingContext();
             this.MeterDisplayModeEnabled = false;
         }
 

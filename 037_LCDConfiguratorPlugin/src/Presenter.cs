@@ -423,7 +423,7 @@ namespace LCDConfiguratorPlugin
 
         private void view_MeterConfigurationChange(object sender, ObjectEventArgs e)
         {
-            _deviceSerializeProxy.lCDMeterConfiguration = (LcdMeterConfiguration)ConvertersLib.Enum.Parse(typeof(LcdMeterConfiguration), e.Value.ToString(), Properties.Resources.ResourceManager);
+            _deviceSerializeProxy.lCDMeterConfiguration = ParseStringToLcdMeterConfiguration(e.Value.ToString());
             view.MeterConfigurationChanged = meterConifgurationChanged;
             view.MeterConfigurationInvalid = meterConfigurationInvalid;
             UpdateViewAfterChange();

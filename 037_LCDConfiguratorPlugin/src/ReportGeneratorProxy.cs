@@ -54,7 +54,7 @@ namespace LCDConfiguratorPlugin
             try
             {
                 info.Add(new ReportElement(lblLocalOperation, "LCDControlMode", localControl, ConvertersLib.Enum.Parse(typeof(LcdLocalControl), localControl, Resources.ResourceManager)));
-                info.Add(new ReportElement(lblMeterInformationConf, "LCDMeterConfiguration", meterConfiguration, ConvertersLib.Enum.Parse(typeof(LcdMeterConfiguration), meterConfiguration, Resources.ResourceManager)));
+                info.Add(new ReportElement(lblMeterInformationConf, "LCDMeterConfiguration", meterConfiguration, device.LCDMeterConfiguration));
                 info.Add(new ReportElement(lblLCD1DisplayVar, "lCD1DisplayVar", lCD1DisplayVar, lCD1DisplayVar));
                 if (!IsMpc2Device && !IsMpc4Device)
                 {

@@ -7,6 +7,7 @@ using System;
 
 using CommonsLib;
 using TableLinearizationControls;
+using Point = CommonsLib.Point;
 
 namespace MPCLinTablePlugin
 {

@@ -18,6 +18,8 @@ using HartUniversalCommandsLib;
 using MPCLinTableCommandsLib;
 using SerializeHelper;
 using TableLinearizationControls;
+using Point = CommonsLib.Point;
+using Math = System.Math;
 
 namespace MPCLinTablePlugin
 {

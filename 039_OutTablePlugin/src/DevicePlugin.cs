@@ -12,7 +12,9 @@ using APT2kDevicePlugin;
 using TablePluginGui;
 using SerializeHelper;
 using OutTablePlugin.Resources;
+using Resource = OutTablePlugin.Resources.Resource;
 using Point = CommonsLib.Point;
+using SensorTypes = Li24HartCommandsLib.SensorTypes;
 using ICommand = CommandTransactionLib.ICommand;
 
 namespace OutTablePlugin

@@ -5,6 +5,8 @@ using CommandTransactionLib;
 using InterfacesLib;
 using TableLinearizationControls;
 using TablePluginGui;
+using Point = CommonsLib.Point;
+using Math = System.Math;
 using HartUniversalCommandsLib;
 using Li24HartCommandsLib;
 using System.Collections.Generic;

@@ -9,6 +9,7 @@ using CommonsLib;
 using ConvertersLib;
 using StaticDataMaterialLib;
 using StaticDataMaterialsPlugin.Resources;
+using Resource = StaticDataMaterialsPlugin.Resources.Resource;
 
 namespace StaticDataMaterialsPlugin
 {

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using InterfacesLib;
 using WriteProtectPlugin.Dialogs;
 using WriteProtectPlugin.Resources;
+using Resource = WriteProtectPlugin.Resources.Resource;
 
 namespace WriteProtectPlugin
 {
@@ -224,7 +225,7 @@ namespace WriteProtectPlugin
         {
             var view = new ReportGeneratorProxy();
             InitializeView(view);
-            UpdateView(view);
+            UpdateView((IPluginView)view);
             return view.ExportSection();
         }
 

@@ -7,6 +7,7 @@ using ConvertersLib;
 using CommandTransactionLib;
 using HartFrameLib;
 using WriteProtectPlugin.Resources;
+using Resource = WriteProtectPlugin.Resources.Resource;
 using InterfacesLib;
 using CommonsLib;
 

@@ -14,7 +14,7 @@ namespace HartDevice
     public class Device
     {
         // Response codes
-        const byte Ok = 0, InvalidSelection = 2, TooFewDataBytes = 5, InWriteProtectMode = 7, AccessRestricted = 16, NotImplemented = 64;
+        const byte Ok = 0, InvalidSelection = 2, TooFewDataBytes = 5, InWriteProtectMode = 7, UpperRangeValueTooLow = 12, AccessRestricted = 16, NotImplemented = 64;
         // Field device status bits
         const byte ConfigurationChanged = 0x40, CurrentFixed = 0x08;
 
@@ -120,6 +120,13 @@ namespace HartDevice
                 case 6:
                     PollingAddress = request[0];
                     return request;
+                case 35:  // an upper range value below the lower one is refused
+                    if (Defaults.Float(request, 1) < Defaults.Float(request, 5))
+                    {
+                        code = UpperRangeValueTooLow;
+                        return new byte[0];
+                    }
+                    break;
                 case 36:  // upper range value = the applied PV
                     Array.Copy(pv, 1, range, 3, 4);
                     return new byte[0];

@@ -1,8 +1,8 @@
 /*
  * Stands in for the Bluetooth radio of 32feet.NET (InTheHand.Net.Personal): the environment
  * variable RAPORT2_BLUETOOTH maps Bluetooth addresses to TCP ports on 127.0.0.1, for example
- * "000666009BD6=5101;001122334455=5102". A mapped address is a paired device; it is in range
- * when its port accepts a connection.
+ * "000666009BD6=5101;001122334455=5102"; the first entry of an address counts. A mapped address
+ * is a paired device; it is in range when its port accepts a connection.
  */
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ namespace InTheHand.Net
     {
         public const string Variable = "RAPORT2_BLUETOOTH";
 
-        /// <summary>The mapping as the variable gives it now; entries that don't parse are skipped.</summary>
+        /// <summary>The mapping as the variable gives it now: the first entry of an address counts, entries that don't parse are skipped.</summary>
         public static Dictionary<BluetoothAddress, int> Devices()
         {
             var devices = new Dictionary<BluetoothAddress, int>();
@@ -25,8 +25,9 @@ namespace InTheHand.Net
                 string[] pair = entry.Split('=');
                 BluetoothAddress address;
                 int port;
-                if (pair.Length == 2 && BluetoothAddress.TryParse(pair[0].Trim(), out address) && int.TryParse(pair[1].Trim(), out port))
-                    devices[address] = port;
+                if (pair.Length == 2 && BluetoothAddress.TryParse(pair[0].Trim(), out address) && int.TryParse(pair[1].Trim(), out port)
+                    && !devices.ContainsKey(address))
+                    devices.Add(address, port);
             }
             return devices;
         }

@@ -18,6 +18,7 @@ namespace PopupControl
         public Popup(Control content)
         {
             this.content = content;
+            Font = content.Font;  // the drop-down's own menu font would be handed on to the control
             AutoSize = false;
             Padding = Padding.Empty;
             Margin = Padding.Empty;

@@ -1,6 +1,7 @@
 using DALDARA2kAlwDevicePlugin.Properties;
 using ConvertersLib;
 using Mpc5CommandsLib;
+using OptionNameAnalogInput = WriteProtectPlugin.OptionName;
 
 namespace DALDARA2kAlwDevicePlugin
 {
@@ -23,9 +24,9 @@ namespace DALDARA2kAlwDevicePlugin
         private OptionNameAnalogInput[] valuesAIFBMode =
             new OptionNameAnalogInput[]
             {
-                new OptionNameAnalogInput(Enum.GetDescription(AIFBModeFlags.Off)),
-                new OptionNameAnalogInput(Enum.GetDescription(AIFBModeFlags.BothOn)),
-                new OptionNameAnalogInput(Enum.GetDescription(AIFBModeFlags.ExcitationOn))
+                new OptionNameAnalogInput(Enum.GetDescription(AIFBModeFlags._4_20_mA)),
+                new OptionNameAnalogInput(Enum.GetDescription(AIFBModeFlags._4_9_mA)),
+                new OptionNameAnalogInput(Enum.GetDescription(AIFBModeFlags._4_24_mA))
             };
 
         public OptionNameAnalogInput[] ValuesCurrentMode

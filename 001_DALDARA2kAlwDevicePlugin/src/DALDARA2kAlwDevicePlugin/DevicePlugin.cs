@@ -9,6 +9,8 @@ using InterfacesLib;
 using LCDConfiguratorPlugin;
 using Mpc5CommandsLib;
 using MpcCommandsLib;
+using Command141 = Mpc5CommandsLib.Command141;
+using Command142 = Mpc5CommandsLib.Command142;
 using SerializeHelper;
 using CommandTransactionLib;
 
@@ -49,8 +51,8 @@ namespace DALDARA2kAlwDevicePlugin
                                                                                   };
 
 		private ILCDConfiguratorPluginAPI lcdConfigPlugin;
-        private static Revision revisionOfDeviceWithNewLcd = new Revision(6);
-        private static Revision revisionOfSILDevice = new Revision(7);
+        private static Revision revisionOfDeviceWithNewLcd = new Revision(6, 0);
+        private static Revision revisionOfSILDevice = new Revision(7, 0);
         private IHartUniversalDevicePluginAPI hartUniversalDevicePlugin;
 
         public DevicePlugin()

@@ -5,7 +5,6 @@ using CommonControls;
 using DALDARA2kAlwDevicePlugin.Properties;
 using System;
 
-using PluginGuiInterface;
 using Raport2_GUI;
 
 namespace DALDARA2kAlwDevicePlugin
@@ -231,6 +230,10 @@ namespace DALDARA2kAlwDevicePlugin
         {
             InitializeComponent();
             this.analogInputDataSetBindingSource.DataSource = new AnalogInputDataSet();
+            // Mono's BindingSource drops a DataMember set before its DataSource (as the designer does).
+            this.valuesAIFBModeBindingSource.DataMember = "ValuesAIFBMode";
+            this.valuesAlarmCurrentBindingSource.DataMember = "ValuesAlarmCurrent";
+            this.valuesCurrentModeBindingSource.DataMember = "ValuesCurrentMode";
         }
         public bool StartPointRadInvalid
         {

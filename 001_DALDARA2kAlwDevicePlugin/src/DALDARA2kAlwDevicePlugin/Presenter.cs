@@ -4,6 +4,7 @@ using InterfacesLib;
 using Mpc5CommandsLib;
 using DalmeLio;
 using MpcCommandsLib;
+using AlarmConfigFlags = Mpc5CommandsLib.AlarmConfigFlags;
 using System.Reflection;
 using CommandTransactionLib;
 using SerializeHelper;
@@ -13,6 +14,7 @@ using CommonControls;
 using ConvertersLib;
 using HartUniversalCommandsLib;
 using Raport2;
+using Math = System.Math;
 
 namespace DALDARA2kAlwDevicePlugin
 {
@@ -121,7 +123,7 @@ namespace DALDARA2kAlwDevicePlugin
                 else if (view.UndoSensorTrim)
                     undoType = UndoType.UndoSensorTrim;
                 else
-                    undoType = UndoType.UndoAll;
+                    undoType = UndoType.UndoZeroTrim;
                 ICommand[] commands =
                         {new HartLongCommandTransaction(host.Modem, 
                                                         device,
@@ -207,13 +209,13 @@ namespace DALDARA2kAlwDevicePlugin
             string artAlarmCurrent = e.Value.ToString();
             if (artAlarmCurrent == DALDARA2kAlwDevicePlugin.Properties.Resource.LowAlarmCurrent)
             {
-                alarmConfiguration |= AlarmConfigFlags.Invert_mA_signal;
+                alarmConfiguration |= AlarmConfigFlags.ALARM_CURRENT_LOW;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.Invert_mA_signal;
+                alarmConfiguration &= ~AlarmConfigFlags.ALARM_CURRENT_LOW;
             }
-            alarmCurrentChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.Invert_mA_signal) != 0;
+            alarmCurrentChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.ALARM_CURRENT_LOW) != 0;
             view.AlarmCurrentChanged = alarmCurrentChanged;
             UpdateViewAfterChange();
         }
@@ -229,13 +231,13 @@ namespace DALDARA2kAlwDevicePlugin
             string daldara2KAlwCurrentMode = e.Value.ToString();
             if (daldara2KAlwCurrentMode == DALDARA2kAlwDevicePlugin.Properties.Resource.NamurCurrentMode)
             {
-                alarmConfiguration |= AlarmConfigFlags.NAMUR_mode;
+                alarmConfiguration |= AlarmConfigFlags.NAMUR_MODE;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.NAMUR_mode;
+                alarmConfiguration &= ~AlarmConfigFlags.NAMUR_MODE;
             }
-            currentModeChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.NAMUR_mode) != 0;
+            currentModeChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.NAMUR_MODE) != 0;
             view.CurrentModeChanged = currentModeChanged;
             UpdateViewAfterChange();
         }
@@ -244,13 +246,13 @@ namespace DALDARA2kAlwDevicePlugin
         {
             if (bool.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.Hart_checksum_error;
+                alarmConfiguration |= AlarmConfigFlags.HART_MODEM_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.Hart_checksum_error;
+                alarmConfiguration &= ~AlarmConfigFlags.HART_MODEM_ERROR;
             }
-            hartErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.Hart_checksum_error) != 0;
+            hartErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.HART_MODEM_ERROR) != 0;
             view.HartErrorChanged = hartErrorChanged;
             UpdateViewAfterChange();
         }
@@ -259,13 +261,13 @@ namespace DALDARA2kAlwDevicePlugin
         {
             if (bool.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.ADC_error;
+                alarmConfiguration |= AlarmConfigFlags.ADC7794_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.ADC_error;
+                alarmConfiguration &= ~AlarmConfigFlags.ADC7794_ERROR;
             }
-            adcErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.ADC_error) != 0;
+            adcErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.ADC7794_ERROR) != 0;
             view.AdcErrorChanged = adcErrorChanged;
             UpdateViewAfterChange();
         }
@@ -274,13 +276,13 @@ namespace DALDARA2kAlwDevicePlugin
         {
             if (bool.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.Flash_EEPROM_error;
+                alarmConfiguration |= AlarmConfigFlags.EEPROM_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.Flash_EEPROM_error;
+                alarmConfiguration &= ~AlarmConfigFlags.EEPROM_ERROR;
             }
-            eepromErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.Flash_EEPROM_error) != 0;
+            eepromErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.EEPROM_ERROR) != 0;
             view.EepromErrorChanged = eepromErrorChanged;
             UpdateViewAfterChange();
         }
@@ -289,13 +291,13 @@ namespace DALDARA2kAlwDevicePlugin
         {
             if (bool.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.Oscillator_error;
+                alarmConfiguration |= AlarmConfigFlags.OSCILLATOR_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.Oscillator_error;
+                alarmConfiguration &= ~AlarmConfigFlags.OSCILLATOR_ERROR;
             }
-            oscillatorErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.Oscillator_error) != 0;
+            oscillatorErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.OSCILLATOR_ERROR) != 0;
             view.OscillatorErrorChanged = oscillatorErrorChanged;
             UpdateViewAfterChange();
         }
@@ -304,13 +306,13 @@ namespace DALDARA2kAlwDevicePlugin
         {
             if (bool.Parse(e.Value.ToString()))
             {
-                alarmConfiguration |= AlarmConfigFlags.DS33_error;
+                alarmConfiguration |= AlarmConfigFlags.DS33_ERROR;
             }
             else
             {
-                alarmConfiguration &= ~AlarmConfigFlags.DS33_error;
+                alarmConfiguration &= ~AlarmConfigFlags.DS33_ERROR;
             }
-            ds33ErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.DS33_error) != 0;
+            ds33ErrorChanged = ((alarmConfiguration ^ device.AlarmConfiguration) & AlarmConfigFlags.DS33_ERROR) != 0;
             view.Ds33ErrorChanged = ds33ErrorChanged;
             UpdateViewAfterChange();
         }
@@ -405,14 +407,14 @@ namespace DALDARA2kAlwDevicePlugin
                 view.AdcHardwareRevision = device.AdcHardwareRevision.ToString();
                 view.HartSoftwareRevision = device.HartSoftwareRevision.ToString();
                 alarmConfiguration = device.AlarmConfiguration;
-                view.AlarmCurrent = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.Invert_mA_signal) ? DALDARA2kAlwDevicePlugin.Properties.Resource.LowAlarmCurrent : DALDARA2kAlwDevicePlugin.Properties.Resource.HighAlarmCurrent;
-                view.CurrentMode = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.NAMUR_mode) ? DALDARA2kAlwDevicePlugin.Properties.Resource.NamurCurrentMode : DALDARA2kAlwDevicePlugin.Properties.Resource.NormalCurrentMode;
+                view.AlarmCurrent = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ALARM_CURRENT_LOW) ? DALDARA2kAlwDevicePlugin.Properties.Resource.LowAlarmCurrent : DALDARA2kAlwDevicePlugin.Properties.Resource.HighAlarmCurrent;
+                view.CurrentMode = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.NAMUR_MODE) ? DALDARA2kAlwDevicePlugin.Properties.Resource.NamurCurrentMode : DALDARA2kAlwDevicePlugin.Properties.Resource.NormalCurrentMode;
                 view.OutputMode = device.AIFBMode.GetDescription();
-                view.HartError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.Hart_checksum_error);
-                view.AdcError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ADC_error);
-                view.EepromError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.Flash_EEPROM_error);
-                view.OscillatorError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.Oscillator_error);
-                view.Ds33Error = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.DS33_error);
+                view.HartError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.HART_MODEM_ERROR);
+                view.AdcError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ADC7794_ERROR);
+                view.EepromError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.EEPROM_ERROR);
+                view.OscillatorError = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.OSCILLATOR_ERROR);
+                view.Ds33Error = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.DS33_ERROR);
 
                 view.LongTagChanged = longTagChanged;
                 view.LongTagInvalid = longTagInvalid;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PluginGuiInterface;
 using System.Windows.Forms;
 using CommonControls;
 using InterfacesLib;
@@ -138,23 +137,23 @@ namespace DALDARA2kAlwDevicePlugin
                 AlarmConfigFlags value = 0;
                 if (adcError)
                 {
-                    value |= AlarmConfigFlags.ADC_Error;
+                    value |= AlarmConfigFlags.ADC7794_ERROR;
                 }
                 if (eepromError)
                 {
-                    value |= AlarmConfigFlags.EEPROM_Error;
+                    value |= AlarmConfigFlags.EEPROM_ERROR;
                 }
                 if (oscillatorError)
                 {
-                    value |= AlarmConfigFlags.Oscillator_Error;
+                    value |= AlarmConfigFlags.OSCILLATOR_ERROR;
                 }
                 if (hartError)
                 {
-                    value |= AlarmConfigFlags.Hart_Error;
+                    value |= AlarmConfigFlags.HART_MODEM_ERROR;
                 }
                 if (ds33Error)
                 {
-                    value |= AlarmConfigFlags.DS33_Error;
+                    value |= AlarmConfigFlags.DS33_ERROR;
                 }
                 _reportElements.Add(
                     new ReportElement(Resource.Alarms, "Alarm",

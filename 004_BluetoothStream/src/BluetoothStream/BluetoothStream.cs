@@ -29,7 +29,7 @@ namespace BluetoothStream {
 		QuabeVik.Timer msTimer = new QuabeVik.Timer();
 
 		private BluetoothEndPoint endpoint;
-		private static BluetoothClient client;
+		private static BluetoothClient client = new BluetoothClient();
 		private System.IO.Stream stream;
 
 		private static BluetoothStream instance;

@@ -1,3 +1,6 @@
+using System;
+using CommandExeLib;
+using CommandTransactionLib;
 using CommonWizard;
 using System.Windows.Forms;
 
@@ -8,13 +11,23 @@ namespace HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard
         private IWizard wizard;
         private WizardLogic logic;
         private IStepNo3View view;
+        private ExecuteCommandAsynchronously executor;
 
         public StepNo3Presenter(WizardLogic logic)
         {
             this.logic = logic;
             view = new StepNo3();
-            view.CurrentValue = logic.Device.Current.ToString("0.000");
             view.FixedModeImage = logic.IsOutputFixedFlagSet() ? Properties.Resource.fix_current : null;
+
+            // The loop current once more, now that it is no longer fixed.
+            executor = new ExecuteCommandAsynchronously(logic.GetCommand2());
+            executor.BeginExecute(CommandFinished, executor);
+        }
+
+        void CommandFinished(IAsyncResult ar)
+        {
+            ICommandStatus status = executor.EndExecute(ar);
+            view.CurrentValue = status.IsError ? status.ToString() : logic.Device.Current.ToString("0.000");
         }
 
         public IWizard Wizard

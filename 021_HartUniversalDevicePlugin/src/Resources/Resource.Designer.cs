@@ -88,7 +88,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manufacturer code.
+        ///   Looks up a localized string similar to Manufacturer.
         /// </summary>
         internal static string LabelManufacturerIdCode {
             get {
@@ -97,7 +97,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device type code.
+        ///   Looks up a localized string similar to Device type.
         /// </summary>
         internal static string LabelManufacturerDeviceTypeCode {
             get {
@@ -106,7 +106,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Number of preambles.
+        ///   Looks up a localized string similar to Preambles.
         /// </summary>
         internal static string LabelNumberOfPreambles {
             get {
@@ -115,7 +115,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Universal command revision.
+        ///   Looks up a localized string similar to Universal rev..
         /// </summary>
         internal static string LabelUniversalCommandRevision {
             get {
@@ -124,7 +124,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Transmitter specific command revision.
+        ///   Looks up a localized string similar to Transmitter rev..
         /// </summary>
         internal static string LabelTransmitterSpecCmdRev {
             get {
@@ -133,7 +133,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Software revision.
+        ///   Looks up a localized string similar to Software rev..
         /// </summary>
         internal static string LabelSoftwareRevision {
             get {
@@ -142,7 +142,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Hardware revision.
+        ///   Looks up a localized string similar to Hardware rev..
         /// </summary>
         internal static string LabelHardwareRevision {
             get {
@@ -151,7 +151,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device function flags.
+        ///   Looks up a localized string similar to Function flags.
         /// </summary>
         internal static string LabelDeviceFunctionFlags {
             get {
@@ -160,7 +160,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sensor serial number.
+        ///   Looks up a localized string similar to Sensor serial no..
         /// </summary>
         internal static string LabelSensorSerialNumber {
             get {
@@ -169,7 +169,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Private label distributor code.
+        ///   Looks up a localized string similar to Distributor code.
         /// </summary>
         internal static string LabelPrivateLabelDistributorCode {
             get {
@@ -187,7 +187,7 @@ namespace HartUniversalDevicePlugin.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Final assembly number.
+        ///   Looks up a localized string similar to Final assembly no..
         /// </summary>
         internal static string LabelFinalAssemblyNumber {
             get {

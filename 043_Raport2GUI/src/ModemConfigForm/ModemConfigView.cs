@@ -91,6 +91,10 @@ namespace Raport2_GUI.ModemConfigForm
         void IModemConfigView.SetData(ModemConfigDataSet dataset)
         {
             this.modemConfigDataSetBindingSource.DataSource = dataset;
+            // Mono's BindingSource reads its DataMember only when the member is set, not when the
+            // parent's data change: set the lists' members again.
+            this.modemsBindingSource.DataMember = "Modems";
+            this.protocolsBindingSource.DataMember = "Protocols";
         }
 
         public event EventHandler OnConfig;

@@ -29,12 +29,13 @@ namespace Raport2_GUI.Search
             this.lbxDevices = new System.Windows.Forms.ListBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            // The progress window's text, bar and Cancel button keep to the bottom, under the list.
-            this.ClientSize = new System.Drawing.Size(300, 252);
+            // The progress window's text, bar and Cancel button go under the list.
+            this.lblText.Location = new System.Drawing.Point(12, 169);
+            this.progressBar.Location = new System.Drawing.Point(12, 192);
+            this.btnCancel.Location = new System.Drawing.Point(213, 220);
             // 
             // lbxDevices
             // 
-            this.lbxDevices.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom;
             this.lbxDevices.IntegralHeight = false;
             this.lbxDevices.Location = new System.Drawing.Point(12, 12);
             this.lbxDevices.Name = "lbxDevices";
@@ -43,7 +44,6 @@ namespace Raport2_GUI.Search
             // 
             // btnOK
             // 
-            this.btnOK.Anchor = System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
             this.btnOK.Enabled = false;
             this.btnOK.Location = new System.Drawing.Point(132, 220);
             this.btnOK.Name = "btnOK";
@@ -55,8 +55,10 @@ namespace Raport2_GUI.Search
             // 
             this.Controls.Add(this.lbxDevices);
             this.Controls.Add(this.btnOK);
-            this.Name = "SearchDialog";
+            // The title first: a caption added after the size would take its height from the list.
             this.Text = "Search";
+            this.ClientSize = new System.Drawing.Size(300, 252);
+            this.Name = "SearchDialog";
             this.ResumeLayout(false);
         }
 

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace DALDARAInputCalibrationPlugin.CalibrationWizard.LowerPointStep
 {
+    using TextEventArgs = CommonControls.TextEventArgs;
     public interface ISetLowerPointValueView
     {
         void SetDataSource(LookUpDataSet lookUpDataSet);

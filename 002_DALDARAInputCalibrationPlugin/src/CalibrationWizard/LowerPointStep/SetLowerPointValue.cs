@@ -11,10 +11,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonControls;
-using HARTInstrumentFactory;
 
 namespace DALDARAInputCalibrationPlugin.CalibrationWizard.LowerPointStep
 {
+    using TextEventArgs = CommonControls.TextEventArgs;
     public class SetLowerPointValue : UserControl, ISetLowerPointValueView
     {
         /// <summary>

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace DALDARAInputCalibrationPlugin.CalibrationWizard.UpperPointStep
 {
+    using TextEventArgs = CommonControls.TextEventArgs;
     public interface ISetUpperPointValueStep
     {
         void SetDataSource(LookUpDataSet lookUpDataSet);

@@ -14,6 +14,7 @@ using CommonControls;
 
 namespace DALDARAInputCalibrationPlugin.CalibrationWizard.UpperPointStep
 {
+    using TextEventArgs = CommonControls.TextEventArgs;
     public class SetUpperPointValue : UserControl, ISetUpperPointValueStep
     {
         #region Private Members

@@ -15,6 +15,7 @@ using HartUniversalCommandsLib;
 
 namespace DALDARAInputCalibrationPlugin.CalibrationWizard.UpperPointStep
 {
+	using TextEventArgs = CommonControls.TextEventArgs;
 	public class SetUpperPointValuePresenter : IStep , IDisposable
 	{
 		private readonly ISetUpperPointValueStep gui;
