@@ -1,8 +1,7 @@
 /*
  * Part of the stand-in for a HART field device behind the Bluetooth modem: the state a new device
  * and modem start with, in one place. Each read command's reply data is sized as the program's
- * parser of that reply expects. The LCD replies (133, 245) have no parser in the program yet:
- * their layout here is a guess to change when the LCD commands are written.
+ * parser of that reply expects; the LCD replies (133, 245) follow 053 LCDCommandsLib's layout.
  */
 using System;
 using System.Collections.Generic;
@@ -30,7 +29,8 @@ namespace HartDevice
         public static Dictionary<byte, byte[]> Replies(byte manufacturer, byte deviceType, int deviceId)
         {
             bool temperature = manufacturer == 188 && (deviceType == 121 || deviceType == 122);
-            byte pvUnit = temperature ? (byte)32 : (byte)12;  // °C or kPa
+            // °C; bar for the DALDARA 2000 ALW, whose plug-in offers no kPa; else kPa
+            byte pvUnit = temperature ? (byte)32 : manufacturer == 188 && deviceType == 123 ? (byte)7 : (byte)12;
             const byte degC = 32, ohm = 37, mA = 39, notUsed = 250;
 
             var replies = new Dictionary<byte, byte[]>

@@ -28,7 +28,7 @@ namespace Raport2.Tests.Identity
         public List<string> Offered;
 
         public IMainView GetMainView() { return this; }
-        public ISearchView CreateSearchDialogView() { var view = new SearchView(this); return view; }
+        public ISearchView CreateSearchDialogView() { return new SearchView(this); }
         public IProgressView CreateProgressWindow() { return new ProgressView(); }
         public IModemConfigView CreateModemConfigView() { throw new NotSupportedException(); }
         public IAboutView CreateAboutView() { throw new NotSupportedException(); }
@@ -61,7 +61,7 @@ namespace Raport2.Tests.Identity
         public Control Box(string name) { return Pages.SelectMany(p => p.Controls.Find(name, true)).Single(); }
     }
 
-    /// <summary>Progress of commands run on the presenter's thread: ShowDialog waits for their end.</summary>
+    /// <summary>Progress of commands that run on a worker thread: ShowDialog waits for their end.</summary>
     class ProgressView : IProgressView
     {
         readonly ManualResetEvent ended = new ManualResetEvent(false);
@@ -127,9 +127,10 @@ namespace Raport2.Tests.Identity
             public void LoadConfig(Dictionary<string, string> values) { }
         }
 
-        const string Address = "000666009BD7";
+        const string Address = "000666009BD7";  // apart from the modem tests' address
         readonly ConfigFile configFile = new ConfigFile();
         HartDevice.Server standIn;
+        MainPresenter presenter;
 
         public void Dispose()
         {
@@ -151,11 +152,9 @@ namespace Raport2.Tests.Identity
                 config.Save();
             }
             var views = new Views();
-            Presenter = new MainPresenter(views, null);
+            presenter = new MainPresenter(views, null);
             return views;
         }
-
-        MainPresenter Presenter;
 
         /// <summary>Answers the next message box as the user would.</summary>
         static void Answer(DialogResult answer)
@@ -183,7 +182,7 @@ namespace Raport2.Tests.Identity
             Assert.Equal(new[] { "Brasatra Li-24/Hart" }, views.Offered);
             Assert.Equal("Brasatra Li-24/Hart", views.DeviceName);
             Assert.True(views.ReadOn && views.WriteOn);
-            Assert.Equal(((0x010203).ToString()), views.Box("textBoxDeviceId").Text);
+            Assert.Equal("66051", views.Box("textBoxDeviceId").Text);
             Assert.Equal("DEV66051", views.Box("textBoxTag").Text);
             Assert.Equal("RAPORT2 STAND-IN DEVICE", views.Box("textBoxMessage").Text);
 
@@ -216,11 +215,11 @@ namespace Raport2.Tests.Identity
             {
                 views.Box("textBoxFinalAssemblyNumber").Text = "4660";
                 views.Box("textBoxTag").Text = "EXPORTED";
-                new ReportPresenter(new SaveFileDialog(), Presenter.DevicePlugins) { filename = file }.fileDialogAction();
+                new ReportPresenter(new SaveFileDialog(), presenter.DevicePlugins) { filename = file }.fileDialogAction();
                 views.Box("textBoxFinalAssemblyNumber").Text = "1";
                 views.Box("textBoxTag").Text = "";
 
-                new ReportPresenter(new OpenFileDialog(), Presenter.DevicePlugins) { filename = file }.fileDialogAction();
+                new ReportPresenter(new OpenFileDialog(), presenter.DevicePlugins) { filename = file }.fileDialogAction();
                 Assert.Equal("4660", views.Box("textBoxFinalAssemblyNumber").Text);
                 Assert.Equal("EXPORTED", views.Box("textBoxTag").Text);
             }
