@@ -29,8 +29,9 @@ namespace HartDevice
         public static Dictionary<byte, byte[]> Replies(byte manufacturer, byte deviceType, int deviceId)
         {
             bool temperature = manufacturer == 188 && (deviceType == 121 || deviceType == 122);
-            // °C; bar for the DALDARA 2000 ALW, whose plug-in offers no kPa; else kPa
-            byte pvUnit = temperature ? (byte)32 : manufacturer == 188 && deviceType == 123 ? (byte)7 : (byte)12;
+            // °C; bar and square root for the DALDARA 2000 ALW, whose plug-in offers neither kPa nor linear; else kPa
+            bool daldara = manufacturer == 188 && deviceType == 123;
+            byte pvUnit = temperature ? (byte)32 : daldara ? (byte)7 : (byte)12;
             const byte degC = 32, ohm = 37, mA = 39, notUsed = 250;
 
             var replies = new Dictionary<byte, byte[]>
@@ -42,7 +43,7 @@ namespace HartDevice
                 { 12, Packed("RAPORT2 STAND-IN DEVICE", 32) },
                 { 13, Join(Packed("DEV" + deviceId, 8), Packed("STAND-IN", 16), Bytes(1, 1, 110)) },
                 { 14, Join(Bytes(0, 0, 1), Bytes(pvUnit), Float(100f), Float(-100f), Float(1f)) },
-                { 15, Join(Bytes(0, 0, pvUnit), Float(100f), Float(0f), Float(1f), Bytes(0, manufacturer)) },
+                { 15, Join(Bytes(0, (byte)(daldara ? 1 : 0), pvUnit), Float(100f), Float(0f), Float(1f), Bytes(0, manufacturer)) },
                 { 16, Bytes(0, 0, 0) },
                 { 48, new byte[25] },
             };

@@ -49,6 +49,13 @@ namespace HartDevice
             factoryTrim = replies.ContainsKey(129) ? (byte[])replies[129].Clone() : null;
         }
 
+        /// <summary>Sets what the device holds as its additional status (the command 48 reply), from its first byte on.</summary>
+        public void SetAdditionalStatus(byte[] status)
+        {
+            lock (sync)
+                Array.Copy(status, replies[48], Math.Min(status.Length, replies[48].Length));
+        }
+
         public byte PollingAddress { get; private set; }
 
         public byte FieldDeviceStatus { get; private set; }

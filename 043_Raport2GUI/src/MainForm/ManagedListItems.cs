@@ -1,8 +1,9 @@
 /*
  * Keeps the plugin controls of the main window in its list: one row per control, labelled with
  * IGui.TabLabel (or the control's Text when it is no IGui), with " *" after the label while its
- * data are changed. Choosing a row shows that control in the window in place of the list, under a
- * Back button that brings the list back.
+ * data are changed. Every control lies in the page from the start, hidden, so that its data
+ * bindings work before it is first shown. Choosing a row shows that control in the window in place
+ * of the list, under a Back button that brings the list back.
  */
 using System;
 using System.Windows.Forms;
@@ -44,13 +45,17 @@ namespace Raport2_GUI.MainForm
 
         public void Add(Control item)
         {
+            item.Visible = false;
+            item.Location = new System.Drawing.Point(0, 0);
+            pageBody.Controls.Add(item);
             list.Items.Add(new Item(item));
         }
 
         public void Remove(Control item)
         {
-            if (pageBody.Controls.Contains(item))
+            if (item.Visible)
                 ShowList();
+            pageBody.Controls.Remove(item);
             list.Items.Remove(Find(item));
         }
 
@@ -78,9 +83,8 @@ namespace Raport2_GUI.MainForm
         {
             if (row == null)
                 return;
-            pageBody.Controls.Clear();
-            row.Control.Location = new System.Drawing.Point(0, 0);
-            pageBody.Controls.Add(row.Control);
+            foreach (Control control in pageBody.Controls)
+                control.Visible = control == row.Control;
             page.Visible = true;
             page.BringToFront();
             list.Visible = false;
@@ -88,8 +92,8 @@ namespace Raport2_GUI.MainForm
 
         private void ShowList()
         {
-            // Clear only takes the control out of the page; it stays alive for the next visit.
-            pageBody.Controls.Clear();
+            foreach (Control control in pageBody.Controls)
+                control.Visible = false;
             page.Visible = false;
             list.Visible = true;
         }

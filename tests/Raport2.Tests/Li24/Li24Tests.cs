@@ -225,18 +225,14 @@ namespace Raport2.Tests.Li24
             var li24 = new Li24HartDevicePlugin.DevicePlugin();
             var status = new Li24HartStatusPlugin.DevicePlugin();
             // The stand-in's command 48 reply: SSMod flags RAM test error (bit 0) and sensor not connected (bit 9).
-            var replies = (Dictionary<byte, byte[]>)typeof(HartDevice.Device)
-                .GetField("replies", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(modem.Device);
-            replies[48][0] = 0x02;
-            replies[48][1] = 0x01;
+            modem.Device.SetAdditionalStatus(new byte[] { 0x02, 0x01 });
 
             host.Load(modem.Identify(), li24, status);
             ((Li24HartStatusPlugin.PluginGui)status.Gui).Read();
             Assert.Equal(new[] { "Ram test error", "Sensor not connected" }, Checked(status));
 
             // The main Read (command 48 comes with the identity plug-in's commands) refreshes the tab.
-            replies[48][0] = 0x08;
-            replies[48][1] = 0x00;
+            modem.Device.SetAdditionalStatus(new byte[] { 0x08, 0x00 });
             Li24HartDevice device = DeviceOf(li24);
             host.DoCommands(new ICommand[] { new HartLongCommandTransaction(modem, device, new Command48(device)) });
             host.Read(status);
