@@ -1,81 +1,18 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
-using CommandTransactionLib;
 using HartUniversalCommandsLib;
 using InterfacesLib;
 using LCDCommandsLib;
 using Xunit;
+using static Raport2.Tests.Ui;
 
 namespace Raport2.Tests.Brasatra
 {
-    /// <summary>The modem as the plug-ins see it, in front of the device stand-in as an MPC5 (188/123).</summary>
-    class BrasatraModem : IModem
-    {
-        public readonly HartDevice.Device Device = new HartDevice.Device(188, 123, 0x010203, new byte[] { 0x12, 0xAB, 0x34, 0xCD });
-
-        public int SendFrame(byte[] tx, byte[] rx)
-        {
-            byte[] reply = Device.Answer(tx);
-            reply.CopyTo(rx, 0);
-            return reply.Length;
-        }
-
-        public void Open() { }
-        public void Close() { }
-        public bool Active { get { return true; } }
-
-        public HartUniversalDevice Identify()
-        {
-            var device = new HartUniversalDevice();
-            new HartShortCommandTransaction(this, device, new Command0(device, 0), "Address: 0").Execute();
-            return device;
-        }
-    }
-
-    /// <summary>The host's part the plug-ins use: it runs the commands in order, then the update.</summary>
-    class BrasatraHost : IPluginHost
-    {
-        public BrasatraHost(IModem modem) { Modem = modem; }
-
-        public event StartReadHandler OnStartRead;
-        public event EndReadHandler OnEndRead;
-        public event StartWriteHandler OnStartWrite;
-        public event EndWriteHandler OnEndWrite;
-
-        public IModem Modem { get; private set; }
-
-        public void Read(IDevicePlugin plugin)
-        {
-            DoCommands(plugin.GetReadCommands());
-            OnEndRead(this);
-        }
-
-        public void DoCommands(ICollection<ICommand> commands)
-        {
-            foreach (ICommand command in commands)
-            {
-                command.Execute();
-                Assert.False(command.Status.IsError, command.Description + ": " + command.Status);
-            }
-        }
-
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands); updateMethod(); }
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod, Progress.IProgressCallback view) { DoCommands(commands, updateMethod); }
-        public void DoCommandsInBackground(Progress.IProgressCallback view, ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands, updateMethod); }
-    }
-
     public class LcdTests
     {
-        static Control Box(IDevicePlugin plugin, string name)
-        {
-            return ((Control)plugin.Gui).Controls.Find(name, true).Single();
-        }
-
         /// <summary>Chooses a value in a list of the plug-in's tab, as the user does.</summary>
         static void Choose(IDevicePlugin plugin, string name, string value)
         {
-            var box = (CommonControls.ComboBox2)Box(plugin, name);
+            var box = (CommonControls.ComboBox2)Find(plugin, name);
             box.SelectedValue = value;
             box.PerformChangeEvent();
         }
@@ -83,15 +20,15 @@ namespace Raport2.Tests.Brasatra
         [Fact]
         public void DisplayVariableAndDecimalPointWrittenReadBackChanged()
         {
-            var modem = new BrasatraModem();
-            var host = new BrasatraHost(modem);
+            var modem = new StandInModem(188, 123, 0x010203, new byte[] { 0x12, 0xAB, 0x34, 0xCD });  // an MPC5
+            var host = new StandInHost(modem);
             var plugin = new LCDConfiguratorPlugin.DevicePlugin();
             plugin.SetPluginHost(host);
             plugin.Device = modem.Identify();
             host.Read(plugin);
-            Assert.Equal("Current", ((ComboBox)Box(plugin, "cmbLCD1DisplayVar")).SelectedValue);
-            Assert.Equal("XXX.XXX", ((ComboBox)Box(plugin, "cbxMeterDisplayDecimalPoint")).SelectedValue);
-            Assert.Equal("Integral LCD Indicator", ((ComboBox)Box(plugin, "cmbMeterInformationConf")).SelectedValue);
+            Assert.Equal("Current", ((ComboBox)Find(plugin, "cmbLCD1DisplayVar")).SelectedValue);
+            Assert.Equal("XXX.XXX", ((ComboBox)Find(plugin, "cbxMeterDisplayDecimalPoint")).SelectedValue);
+            Assert.Equal("Integral LCD Indicator", ((ComboBox)Find(plugin, "cmbMeterInformationConf")).SelectedValue);
             Assert.False(plugin.IsDataChanged);
 
             Choose(plugin, "cmbLCD1DisplayVar", "Percent of Range");
@@ -102,8 +39,8 @@ namespace Raport2.Tests.Brasatra
             var device = modem.Identify();
             plugin.Device = device;
             host.Read(plugin);
-            Assert.Equal("Percent of Range", ((ComboBox)Box(plugin, "cmbLCD1DisplayVar")).SelectedValue);
-            Assert.Equal("XXXX.XX", ((ComboBox)Box(plugin, "cbxMeterDisplayDecimalPoint")).SelectedValue);
+            Assert.Equal("Percent of Range", ((ComboBox)Find(plugin, "cmbLCD1DisplayVar")).SelectedValue);
+            Assert.Equal("XXXX.XX", ((ComboBox)Find(plugin, "cbxMeterDisplayDecimalPoint")).SelectedValue);
             Assert.False(plugin.IsDataChanged);
         }
 

@@ -6,84 +6,14 @@ using HartUniversalCommandsLib;
 using InterfacesLib;
 using Li24HartCommandsLib;
 using Xunit;
+using static Raport2.Tests.Ui;
 using Point = CommonsLib.Point;
 using SensorTypes = Li24HartCommandsLib.SensorTypes;
 
 namespace Raport2.Tests.Li24
 {
-    /// <summary>The modem as the plug-ins see it, in front of the device stand-in as a Li-24 (188/122).</summary>
-    class Li24Modem : IModem
-    {
-        public readonly HartDevice.Device Device = new HartDevice.Device(188, 122, 0x0A0B0C, null);
-
-        public int SendFrame(byte[] tx, byte[] rx)
-        {
-            byte[] reply = Device.Answer(tx);
-            reply.CopyTo(rx, 0);
-            return reply.Length;
-        }
-
-        public void Open() { }
-        public void Close() { }
-        public bool Active { get { return true; } }
-
-        public HartUniversalDevice Identify()
-        {
-            var device = new HartUniversalDevice();
-            new HartShortCommandTransaction(this, device, new Command0(device, 0), "Address: 0").Execute();
-            return device;
-        }
-    }
-
-    /// <summary>The host's part the plug-ins use: it runs the commands in order, then the update.</summary>
-    class Li24Host : IPluginHost
-    {
-        public Li24Host(IModem modem) { Modem = modem; }
-
-        public event StartReadHandler OnStartRead;
-        public event EndReadHandler OnEndRead;
-        public event StartWriteHandler OnStartWrite;
-        public event EndWriteHandler OnEndWrite;
-
-        public IModem Modem { get; private set; }
-
-        /// <summary>The plug-ins loaded on a device as the program loads them: host, device, then each visits each.</summary>
-        public void Load(HartUniversalDevice device, params IDevicePlugin[] plugins)
-        {
-            foreach (var plugin in plugins)
-            {
-                plugin.SetPluginHost(this);
-                plugin.Device = device;
-            }
-            foreach (var plugin in plugins)
-                foreach (var visitor in plugins.OfType<PluginVisitor>())
-                    plugin.Accept(visitor);
-        }
-
-        public void Read(params IDevicePlugin[] plugins) { DoCommands(plugins.SelectMany(p => p.GetReadCommands()).ToList()); OnEndRead(this); }
-        public void Write(params IDevicePlugin[] plugins) { DoCommands(plugins.SelectMany(p => p.GetWriteCommands()).ToList()); OnEndWrite(this); }
-
-        public void DoCommands(ICollection<ICommand> commands)
-        {
-            foreach (ICommand command in commands)
-            {
-                command.Execute();
-                Assert.False(command.Status.IsError, command.Description + ": " + command.Status);
-            }
-        }
-
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands); updateMethod(); }
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod, Progress.IProgressCallback view) { DoCommands(commands, updateMethod); }
-        public void DoCommandsInBackground(Progress.IProgressCallback view, ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands, updateMethod); }
-    }
-
     public class Li24Tests
     {
-        static Control Find(IDevicePlugin plugin, string name)
-        {
-            return ((Control)plugin.Gui).Controls.Find(name, true).Single();
-        }
-
         static object Selected(IDevicePlugin plugin, string list)
         {
             return ((ComboBox)Find(plugin, list)).SelectedValue;
@@ -112,8 +42,8 @@ namespace Raport2.Tests.Li24
         [Fact]
         public void InputTypeAndRangeWrittenReadBackChanged()
         {
-            var modem = new Li24Modem();
-            var host = new Li24Host(modem);
+            var modem = new StandInModem(188, 122, 0x0A0B0C);
+            var host = new StandInHost(modem);
             var li24 = new Li24HartDevicePlugin.DevicePlugin();
             using (var form = new Form())
             {
@@ -159,8 +89,8 @@ namespace Raport2.Tests.Li24
         [Fact]
         public void EachConnectionAndCjcTypeOffersItsRangesSensorsAndParameters()
         {
-            var modem = new Li24Modem();
-            var host = new Li24Host(modem);
+            var modem = new StandInModem(188, 122, 0x0A0B0C);
+            var host = new StandInHost(modem);
             var li24 = new Li24HartDevicePlugin.DevicePlugin();
             using (var form = new Form())
             {
@@ -220,8 +150,8 @@ namespace Raport2.Tests.Li24
         [Fact]
         public void StatusTabShowsTheStatusBitsTheDeviceHolds()
         {
-            var modem = new Li24Modem();
-            var host = new Li24Host(modem);
+            var modem = new StandInModem(188, 122, 0x0A0B0C);
+            var host = new StandInHost(modem);
             var li24 = new Li24HartDevicePlugin.DevicePlugin();
             var status = new Li24HartStatusPlugin.DevicePlugin();
             // The stand-in's command 48 reply: SSMod flags RAM test error (bit 0) and sensor not connected (bit 9).
@@ -242,7 +172,7 @@ namespace Raport2.Tests.Li24
         static string[] Checked(IDevicePlugin plugin)
         {
             var list = Find(plugin, "statusCheckBoxList");
-            return Enumerable.Range(0, 16).Select(i => (CheckBox)list.Controls.Find("item" + i, true).Single())
+            return Enumerable.Range(0, 16).Select(i => Find<CheckBox>(list, "item" + i))
                 .Where(box => box.Checked).Select(box => box.Text).ToArray();
         }
 
@@ -250,14 +180,14 @@ namespace Raport2.Tests.Li24
         static void TypePoint(IDevicePlugin plugin, int row, string x, string y)
         {
             var pair = Find(plugin, "tableDataPair" + row);
-            pair.Controls.Find("textBoxX", true).Single().Text = x;
-            pair.Controls.Find("textBoxY", true).Single().Text = y;
+            Find<Control>(pair, "textBoxX").Text = x;
+            Find<Control>(pair, "textBoxY").Text = y;
         }
 
         /// <summary>New table, one point typed in, written; a new program start reads it back.</summary>
-        static Point[] WriteAndReadBackTable<T>(Li24Modem modem, string x, string y) where T : IDevicePlugin, new()
+        static Point[] WriteAndReadBackTable<T>(StandInModem modem, string x, string y) where T : IDevicePlugin, new()
         {
-            var host = new Li24Host(modem);
+            var host = new StandInHost(modem);
             var table = new T();
             using (var form = new Form())
             {
@@ -289,7 +219,7 @@ namespace Raport2.Tests.Li24
         [Fact]
         public void InputTableTakesPointsWritesThemAndReadsThemBack()
         {
-            var modem = new Li24Modem();
+            var modem = new StandInModem(188, 122, 0x0A0B0C);
             Point[] points = WriteAndReadBackTable<InTablePlugin.DevicePlugin>(modem, "17.5", "16");
             Assert.Equal(21, points.Length);
             Assert.Equal(new Point(17.5f, 16f), points[3]);
@@ -299,14 +229,14 @@ namespace Raport2.Tests.Li24
         [Fact]
         public void OutputTableTakesPointsWritesThemAndReadsThemBack()
         {
-            var modem = new Li24Modem();
+            var modem = new StandInModem(188, 122, 0x0A0B0C);
             var li24 = new Li24HartDevicePlugin.DevicePlugin();
             Point[] points = WriteAndReadBackTable<OutTablePlugin.DevicePlugin>(modem, "15", "7");
             Assert.Equal(new Point(15f, 7f), points[3]);
             Assert.Equal(new Point(100f, 20f), points[20]);
 
             // The device holds both axes as 0..1: 15 % and 7 mA are 0.15 and 0.1875.
-            var host = new Li24Host(modem);
+            var host = new StandInHost(modem);
             var table = new OutTablePlugin.DevicePlugin();
             host.Load(modem.Identify(), li24, table);
             host.Read(table);

@@ -1,96 +1,33 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
-using CommandTransactionLib;
 using CommonWizard;
 using DALDARAInputCalibrationPlugin.CalibrationWizard;
 using DALDARAInputCalibrationPlugin.CalibrationWizard.LowerPointStep;
 using DALDARAInputCalibrationPlugin.CalibrationWizard.ProtectionStep;
-using HartFrameLib;
 using HartUniversalCommandsLib;
-using InterfacesLib;
 using Mpc5CommandsLib;
 using Mpc5StatusExtensionLib;
 using Xunit;
+using static Raport2.Tests.Ui;
 
 namespace Raport2.Tests.Mpc
 {
-    /// <summary>The modem in front of the device stand-in as an MPC5 (188/123); the long-frame commands are noted in the order sent.</summary>
-    class MpcModem : IModem
-    {
-        public readonly HartDevice.Device Device = new HartDevice.Device(188, 123, 4660, null);
-        public readonly List<byte> Sent = new List<byte>();
-
-        public int SendFrame(byte[] tx, byte[] rx)
-        {
-            LongFrame frame;
-            if (LongFrame.TryParse(tx, out frame))
-                lock (Sent)
-                    Sent.Add(frame.Command);
-            byte[] reply = Device.Answer(tx);
-            reply.CopyTo(rx, 0);
-            return reply.Length;
-        }
-
-        public void Open() { }
-        public void Close() { }
-        public bool Active { get { return true; } }
-
-        /// <summary>A device identified anew (command 0), then read with the given command.</summary>
-        public Mpc5Device Read(Func<Mpc5Device, HartCommand> command)
-        {
-            var device = new HartUniversalDevice();
-            new HartShortCommandTransaction(this, device, new Command0(device, 0), "Address: 0").Execute();
-            var mpc5 = (Mpc5Device)device;
-            new HartLongCommandTransaction(this, mpc5, command(mpc5)).Execute();
-            return mpc5;
-        }
-    }
-
-    /// <summary>The host's part the wizard uses: its modem.</summary>
-    class MpcHost : IPluginHost
-    {
-        public MpcHost(IModem modem) { Modem = modem; }
-
-        public event StartReadHandler OnStartRead;
-        public event EndReadHandler OnEndRead;
-        public event StartWriteHandler OnStartWrite;
-        public event EndWriteHandler OnEndWrite;
-
-        public IModem Modem { get; private set; }
-
-        public void DoCommands(ICollection<ICommand> commands) { foreach (ICommand command in commands) command.Execute(); }
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands); }
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod, Progress.IProgressCallback view) { DoCommands(commands); }
-        public void DoCommandsInBackground(Progress.IProgressCallback view, ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands); }
-    }
-
     public class MpcTests
     {
-        static T Find<T>(Control root, string name) where T : Control
+        /// <summary>A device identified anew (command 0), then read with the given command.</summary>
+        static Mpc5Device Read(StandInModem modem, Func<Mpc5Device, HartCommand> command)
         {
-            return (T)root.Controls.Find(name, true).Single();
-        }
-
-        static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            var mpc5 = (Mpc5Device)modem.Identify();
+            new HartLongCommandTransaction(modem, mpc5, command(mpc5)).Execute();
+            return mpc5;
         }
 
         [Fact]
         public void CalibrationWizardRefusesAWrongCodeWritesTheLowerAndUpperTrimPointsAndShowsThemAtTheEnd()
         {
-            var modem = new MpcModem();
-            var device = modem.Read(d => new Command3(d));
-            var logic = new WizardLogic(modem, device, new MpcHost(modem));
+            var modem = new StandInModem(188, 123, 4660);  // an MPC5
+            var device = Read(modem, d => new Command3(d));
+            var logic = new WizardLogic(modem, device, new StandInHost(modem, checkStatus: false));
 
             var protection = new WizardView();
             new WizardPresenter(protection, new ProtectionPresenter(logic));
@@ -108,12 +45,12 @@ namespace Raport2.Tests.Mpc
             Assert.False(Find<Button>(view, "btnSetNewPvValue").Enabled);
             Find<Control>(view, "tbxNewPvValue").Text = 0.5f.ToString();
             Find<Button>(view, "btnSetNewPvValue").PerformClick();
-            WaitFor(() => modem.Read(d => new MpcCommandsLib.Command129(d)).SensorLowerTrimPoint == 0.5f);
+            WaitFor(() => Read(modem, d => new MpcCommandsLib.Command129(d)).SensorLowerTrimPoint == 0.5f);
 
             Find<Button>(view, "btnNext").PerformClick();
             Find<Control>(view, "tbxNewPvValue").Text = 99.5f.ToString();
             Find<Button>(view, "btnSetNewPvValue").PerformClick();
-            WaitFor(() => modem.Read(d => new MpcCommandsLib.Command129(d)).SensorUpperTrimPoint == 99.5f);
+            WaitFor(() => Read(modem, d => new MpcCommandsLib.Command129(d)).SensorUpperTrimPoint == 99.5f);
 
             Find<Button>(view, "btnNext").PerformClick();
             WaitFor(() => Find<Control>(view, "lblUpperPointValue").Text == 99.5f.ToString("0.000"));

@@ -1,14 +1,10 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
-using CommandTransactionLib;
 using CommonWizard;
-using HartFrameLib;
 using HartUniversalCommandsLib;
-using InterfacesLib;
 using Xunit;
+using static Raport2.Tests.Ui;
 using Range = HartCommonFunctionsPlugin.SetRangeWizard;
 using Damping = HartCommonFunctionsPlugin.SetDampingValueWizard;
 using FixedCurrent = HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard;
@@ -16,93 +12,10 @@ using FixedCurrent = HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard;
 namespace Raport2.Tests.Wizards
 {
     /// <summary>
-    /// The modem as the wizards see it: each frame goes to the device stand-in (stubs/HartDevice);
-    /// the long-frame commands are noted in the order sent.
-    /// </summary>
-    class StandInModem : IModem
-    {
-        public readonly HartDevice.Device Device = new HartDevice.Device(188, 122, 4660, null);
-        public readonly List<byte> Sent = new List<byte>();
-
-        public int SendFrame(byte[] tx, byte[] rx)
-        {
-            LongFrame frame;
-            if (LongFrame.TryParse(tx, out frame))
-                lock (Sent)
-                    Sent.Add(frame.Command);
-            byte[] reply = Device.Answer(tx);
-            if (reply == null)
-                return 0;
-            reply.CopyTo(rx, 0);
-            return reply.Length;
-        }
-
-        public void Open() { }
-        public void Close() { }
-        public bool Active { get { return true; } }
-
-        /// <summary>A device identified anew (command 0), so what it reads comes from the stand-in alone.</summary>
-        public HartUniversalDevice Identify()
-        {
-            var device = new HartUniversalDevice();
-            new HartShortCommandTransaction(this, device, new Command0(device, 0), "Address: 0").Execute();
-            return device;
-        }
-
-        public HartUniversalDevice Read(Func<HartUniversalDevice, HartCommand> command)
-        {
-            var device = Identify();
-            var transaction = new HartLongCommandTransaction(this, device, command(device));
-            transaction.Execute();
-            Assert.False(transaction.Status.IsError, transaction.Status.ToString());
-            return device;
-        }
-    }
-
-    /// <summary>The host's part the wizards use: it runs the commands it is given, in order.</summary>
-    class Host : IPluginHost
-    {
-        public Host(IModem modem) { Modem = modem; }
-
-        public event StartReadHandler OnStartRead;
-        public event EndReadHandler OnEndRead;
-        public event StartWriteHandler OnStartWrite;
-        public event EndWriteHandler OnEndWrite;
-
-        public IModem Modem { get; private set; }
-
-        public void DoCommands(ICollection<ICommand> commands)
-        {
-            foreach (ICommand command in commands)
-                command.Execute();
-        }
-
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands); }
-        public void DoCommands(ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod, Progress.IProgressCallback view) { DoCommands(commands); }
-        public void DoCommandsInBackground(Progress.IProgressCallback view, ICollection<ICommand> commands, InterfacesLib.MethodInvoker updateMethod) { DoCommands(commands); }
-    }
-
-    /// <summary>
     /// The wizards of 016 in the CommonWizard window, shown under Xvfb, over the device stand-in.
     /// </summary>
     public class WizardTests
     {
-        static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
-        }
-
-        static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         static void Click(WizardView view, string button)
         {
             Find<Button>(view, button).PerformClick();
@@ -121,9 +34,9 @@ namespace Raport2.Tests.Wizards
         [Fact]
         public void DampingWizardShowsTheDampingSendsCommand34AndItReadsBack()
         {
-            var modem = new StandInModem();
+            var modem = new StandInModem(188, 122, 4660);
             var device = modem.Identify();
-            var view = Shown(new Damping.StepNo1Presenter(new Damping.WizardLogic(modem, device, new Host(modem))));
+            var view = Shown(new Damping.StepNo1Presenter(new Damping.WizardLogic(modem, device, new StandInHost(modem, checkStatus: false))));
 
             var current = Find<TextBox>(view, "txtCurrentDampingValue");
             WaitFor(() => current.Text == 1f.ToString("0.00"));
@@ -139,9 +52,9 @@ namespace Raport2.Tests.Wizards
         [Fact]
         public void DampingAboveSixtySecondsOrNotANumberIsRefused()
         {
-            var modem = new StandInModem();
+            var modem = new StandInModem(188, 122, 4660);
             var device = modem.Identify();
-            var view = Shown(new Damping.StepNo1Presenter(new Damping.WizardLogic(modem, device, new Host(modem))));
+            var view = Shown(new Damping.StepNo1Presenter(new Damping.WizardLogic(modem, device, new StandInHost(modem, checkStatus: false))));
             var provided = Find<TextBox>(view, "txtProvidedDampingValue");
             var set = Find<Button>(view, "btnSetDampingValue");
 
@@ -157,9 +70,9 @@ namespace Raport2.Tests.Wizards
         [Fact]
         public void SetRangeWizardTakesTheAppliedPVAsLowerThenUpperRangeValue()
         {
-            var modem = new StandInModem();
+            var modem = new StandInModem(188, 122, 4660);
             var device = modem.Identify();
-            var view = Shown(new Range.FirstStepPresenter(new Range.WizardLogic(modem, device, new Host(modem))));
+            var view = Shown(new Range.FirstStepPresenter(new Range.WizardLogic(modem, device, new StandInHost(modem, checkStatus: false))));
 
             Click(view, "btnNext");                 // step 2 reads PV, current and % of range in a loop
             WaitFor(() => Find<TextBox>(view, "txtPV").Text == 25f.ToString("0.000"));
@@ -186,9 +99,9 @@ namespace Raport2.Tests.Wizards
         [Fact]
         public void CancelInFixedCurrentModeLeavesItAgain()
         {
-            var modem = new StandInModem();
+            var modem = new StandInModem(188, 122, 4660);
             var device = modem.Identify();
-            var view = Shown(new FixedCurrent.StepNo1Presenter(new FixedCurrent.WizardLogic(modem, device, new Host(modem))));
+            var view = Shown(new FixedCurrent.StepNo1Presenter(new FixedCurrent.WizardLogic(modem, device, new StandInHost(modem, checkStatus: false))));
 
             Click(view, "btnNext");
             WaitFor(() => Find<TextBox>(view, "txtCurrentValue").Text == 12f.ToString("0.000"));
