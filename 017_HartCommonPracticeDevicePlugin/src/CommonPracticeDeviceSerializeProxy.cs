@@ -310,7 +310,7 @@ namespace HartCommonPracticeDevicePlugin
         /// it is XmlIgnore, it also has this value after loading from XML.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public ValueWithUnitLib.AbsoluteValueWithUnit lowerSensorLimit = double.NegativeInfinity.CreateAbsoluteValueWithUnit(UnitsCodes.otherUnit);
+        public ValueWithUnitLib.AbsoluteValueWithUnit lowerSensorLimit = double.NegativeInfinity.CreateAbsoluteValueWithUnit(UnitsCodes.Special);
 
         /// <summary>
         /// Follows the same pattern as LowerSensorLimit: it reads the span converted into
@@ -335,7 +335,7 @@ namespace HartCommonPracticeDevicePlugin
         /// Starts at zero in otherUnit and, being XmlIgnore, has that value again after loading.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public ValueWithUnitLib.RelativeValueWithUnit minimumSpan = 0d.CreateRelativeValueWithUnit(UnitsCodes.otherUnit);
+        public ValueWithUnitLib.RelativeValueWithUnit minimumSpan = 0d.CreateRelativeValueWithUnit(UnitsCodes.Special);
 
         [System.Xml.Serialization.XmlIgnore]
         public byte NumberOfPreambles
@@ -539,7 +539,7 @@ namespace HartCommonPracticeDevicePlugin
         /// limit, an unset sensor range bounds nothing.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
-        public ValueWithUnitLib.AbsoluteValueWithUnit upperSensorLimit = double.PositiveInfinity.CreateAbsoluteValueWithUnit(UnitsCodes.otherUnit);
+        public ValueWithUnitLib.AbsoluteValueWithUnit upperSensorLimit = double.PositiveInfinity.CreateAbsoluteValueWithUnit(UnitsCodes.Special);
 
         [System.Xml.Serialization.XmlIgnore]
         public byte WriteProtectCode

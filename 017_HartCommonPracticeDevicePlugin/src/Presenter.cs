@@ -250,10 +250,10 @@ namespace HartCommonPracticeDevicePlugin {
 
         TransferFuncionStruct[] functions = new TransferFuncionStruct[] {
             new TransferFuncionStruct(TransferFunctionCodes.Linear, Resources.FunctionDescription.ResourceManager),
-            new TransferFuncionStruct(TransferFunctionCodes.SquareRoot, Resources.FunctionDescription.ResourceManager),
-            new TransferFuncionStruct(TransferFunctionCodes.SquareRoot3_20, Resources.FunctionDescription.ResourceManager),
-            new TransferFuncionStruct(TransferFunctionCodes.SquareRoot5_20, Resources.FunctionDescription.ResourceManager),
-            new TransferFuncionStruct(TransferFunctionCodes.SquareRoot8_20, Resources.FunctionDescription.ResourceManager),
+            new TransferFuncionStruct(TransferFunctionCodes.Square, Resources.FunctionDescription.ResourceManager),
+            new TransferFuncionStruct(TransferFunctionCodes.Square3, Resources.FunctionDescription.ResourceManager),
+            new TransferFuncionStruct(TransferFunctionCodes.Square5, Resources.FunctionDescription.ResourceManager),
+            new TransferFuncionStruct(TransferFunctionCodes.Special, Resources.FunctionDescription.ResourceManager),
             new TransferFuncionStruct(TransferFunctionCodes.Equalpercentage, Resources.FunctionDescription.ResourceManager),
             new TransferFuncionStruct(TransferFunctionCodes.EqualpercentageB, Resources.FunctionDescription.ResourceManager),
             new TransferFuncionStruct(TransferFunctionCodes.EqualpercentageC, Resources.FunctionDescription.ResourceManager),
@@ -264,9 +264,9 @@ namespace HartCommonPracticeDevicePlugin {
             get { return upperRangeValue; }
         }
 
-        AbsoluteValueWithUnit lowerSensorLimit = 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.NONE);
-        AbsoluteValueWithUnit upperSensorLimit = 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.NONE);
-        RelativeValueWithUnit minimumSpan = 0.0.CreateRelativeValueWithUnit(UnitsCodes.NONE);
+        AbsoluteValueWithUnit lowerSensorLimit = 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.None);
+        AbsoluteValueWithUnit upperSensorLimit = 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.None);
+        RelativeValueWithUnit minimumSpan = 0.0.CreateRelativeValueWithUnit(UnitsCodes.None);
 
         AbsoluteValueWithUnit upperRangeValue = 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius);
 
@@ -328,24 +328,24 @@ namespace HartCommonPracticeDevicePlugin {
         }
 
         UnitStruct[] units = new UnitStruct[] {
-            new UnitStruct(UnitsCodes.NONE, Resources.UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.Pascal, Resources.UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.kPa, Resources.UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.MegaPascal, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.InchesOfWater, Resources.UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.InchesOfMercury0Celsius, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.FeetOfWater, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.MetersOfWaterAt4Celsius, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.MilliMetersOfWaterAt4Celsius, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.InchesOfWaterAt4Celsius, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.MillimetersOfWater, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.MillimetersOfMercury, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.None, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.PA, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.kPA, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.MPa, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.InH2O, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.InHg, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.FtH2O, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.m_H2O_4_degrees_C, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.mm_H2O_4_degrees_C, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.in_H2O_4_degrees_C, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.mmH2O, Resources.UnitsDescription.ResourceManager), 
+            new UnitStruct(UnitsCodes.mmHg, Resources.UnitsDescription.ResourceManager), 
             new UnitStruct(UnitsCodes.psi, Resources.UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.bar, Resources.UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.mbar, Resources.UnitsDescription.ResourceManager), 
-            new UnitStruct(UnitsCodes.g_per_square_inch, Resources.UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.kg_per_square_cm, Resources.UnitsDescription.ResourceManager),
-            new UnitStruct(UnitsCodes.atm, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.g_SqCm, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.kg_SqCm, Resources.UnitsDescription.ResourceManager),
+            new UnitStruct(UnitsCodes.ATM, Resources.UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.torr, Resources.UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.Celsius, Resources.UnitsDescription.ResourceManager),
             new UnitStruct(UnitsCodes.Fahrenheit, Resources.UnitsDescription.ResourceManager),

@@ -44,8 +44,6 @@ namespace HartUniversalDevicePlugin
             view.FinalAssemblyNumberChange += view_FinalAssemblyNumberChange;
             view.PreamblesChange += view_PreamblesChange;
             view.SensorSerialNumberChange += view_SensorSerialNumberChange;
-            view.OnReadBtnClicked += view_OnReadBtnClicked;
-            view.OnWriteBtnClicked += view_OnWriteBtnClicked;
 
             view.lblDeviceId = Resource.LabelDeviceId;
             view.lblManufacturerIdCode = Resource.LabelManufacturerIdCode;
@@ -60,16 +58,6 @@ namespace HartUniversalDevicePlugin
             view.lblPrivateLabelDistributorCode = Resource.LabelPrivateLabelDistributorCode;
             view.lblPoolingAddress = Resource.LabelPollingAddress;
             view.lblFinalAssemblyNumber = Resource.LabelFinalAssemblyNumber;
-        }
-
-        void view_OnReadBtnClicked(object sender, EventArgs e)
-        {
-            host.DoCommands(plugin.GetReadCommands(), UpdateView);
-        }
-
-        void view_OnWriteBtnClicked(object sender, EventArgs e)
-        {
-            host.DoCommands(plugin.GetWriteCommands(), UpdateView);
         }
 
         internal bool DataValid

@@ -33,7 +33,7 @@ namespace Li24HartCommandsLib
 			data[5] = (byte)biasUnit;
 			Converters.SetFloat(bias0, data, 6);
 			Converters.SetFloat(bias1, data, 10);
-			data[14] = (byte)UnitsCodes.UNIT_OHM;
+			data[14] = (byte)UnitsCodes.Ohm;
 			Converters.SetFloat(wire0, data, 15);
 			Converters.SetFloat(wire1, data, 19);
 			return data;

@@ -423,7 +423,7 @@ namespace Li24HartCommandsLib
 			CustomAlarmCurrent = 3.6f;
 			LowCurrentLimit = 3.9f;
 			HighCurrentLimit = 20.6f;
-			WireResCompUnit = UnitsCodes.UNIT_DEG_C;
+			WireResCompUnit = UnitsCodes.Celsius;
 		}
 
 		public static implicit operator HartUniversalDevice(Li24HartDevice li24)

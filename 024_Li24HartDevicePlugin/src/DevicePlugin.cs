@@ -15,6 +15,7 @@ using SerializeHelper;
 namespace Li24HartDevicePlugin
 {
     [PluginAssignment("ManufacturerId", (byte)188)]
+    [PluginAssignment("DeviceType", (byte)121)]        // APT-2000 ALW
     [PluginAssignment("DeviceType", (byte)122)]        // Li24/HART Transmitter
     [PluginAssignment("Priority", 1)]
     [PluginAssignment("Protocol", "Hart")]
@@ -29,9 +30,9 @@ namespace Li24HartDevicePlugin
 
         private HartCommonPracticeDevicePlugin.DevicePlugin commonPracticePlugin;
 
-        private static readonly UnitsCodes[] unitsSet = { UnitsCodes.GRAD_C, UnitsCodes.GRAD_F, UnitsCodes.GRAD_R, UnitsCodes.K, UnitsCodes.mV, UnitsCodes.Ohm };
+        private static readonly UnitsCodes[] unitsSet = { UnitsCodes.Celsius, UnitsCodes.Fahrenheit, UnitsCodes.Rankine, UnitsCodes.Kelvin, UnitsCodes.mV, UnitsCodes.Ohm };
 
-        private static readonly TransferFunctionCodes[] transferFunctionSet = { TransferFunctionCodes.LINEAR, TransferFunctionCodes.OUTPUT_LIN_TABLE };
+        private static readonly TransferFunctionCodes[] transferFunctionSet = { TransferFunctionCodes.Linear, TransferFunctionCodes.Special };
 
         private IModem modem
         {

@@ -241,7 +241,7 @@ namespace Li24HartDevicePlugin
         ValueWithUnitLib.RelativeValueWithUnit biasChan2 = ValueWithUnitLib.Extensions.CreateRelativeValueWithUnit(0, UnitsCodes.mV);
         bool namurMode;
         bool externCJCParseError;
-        ValueWithUnitLib.RelativeValueWithUnit externCJC = ValueWithUnitLib.Extensions.CreateRelativeValueWithUnit(0, UnitsCodes.GRAD_C);
+        ValueWithUnitLib.RelativeValueWithUnit externCJC = ValueWithUnitLib.Extensions.CreateRelativeValueWithUnit(0, UnitsCodes.Celsius);
         Li24HartCommandsLib.InputNames inputType;
         bool inputTypeInvalid;
         internal Li24HartCommandsLib.InputRanges inputRange = Li24HartCommandsLib.InputRanges.V_1;
@@ -990,10 +990,10 @@ namespace Li24HartDevicePlugin
             biasChan2 = ValueWithUnitLib.Extensions.GetInUnit(biasChan2, newUnit);
             switch (newUnit)
             {
-                case UnitsCodes.GRAD_C:
-                case UnitsCodes.GRAD_F:
-                case UnitsCodes.GRAD_R:
-                case UnitsCodes.K:
+                case UnitsCodes.Celsius:
+                case UnitsCodes.Fahrenheit:
+                case UnitsCodes.Rankine:
+                case UnitsCodes.Kelvin:
                     externCJC = ValueWithUnitLib.Extensions.GetInUnit(ExternCJC, newUnit);
                     break;
             }

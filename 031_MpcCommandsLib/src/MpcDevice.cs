@@ -18,14 +18,14 @@ namespace MpcCommandsLib
 
 		private string productCode = string.Empty;
 
-		private UnitsCodes maxWorkPressureUnit = UnitsCodes.KILOPASCALS;
+		private UnitsCodes maxWorkPressureUnit = UnitsCodes.kPA;
 		private float maxWorkPressure = float.PositiveInfinity;
-		private UnitsCodes minWorkPressureUnit = UnitsCodes.KILOPASCALS;
+		private UnitsCodes minWorkPressureUnit = UnitsCodes.kPA;
 		private float minWorkPressure =  float.NegativeInfinity;
 
-		private UnitsCodes maxWorkTemperatureUnit = UnitsCodes.Degrees_Celsius;
+		private UnitsCodes maxWorkTemperatureUnit = UnitsCodes.Celsius;
 		private float maxWorkTemperature = float.PositiveInfinity;
-		private UnitsCodes minWorkTemperatureUnit = UnitsCodes.Degrees_Celsius;
+		private UnitsCodes minWorkTemperatureUnit = UnitsCodes.Celsius;
 		private float minWorkTemperature = float.NegativeInfinity;
 
 		#endregion Данные устройства

@@ -171,17 +171,17 @@ namespace DalmeLio
         {
             get { return "DalmeLio"; }
         }
-        static readonly UnitsCodes[] unitsSet = { UnitsCodes.kPa, UnitsCodes.bar, UnitsCodes.mbar, UnitsCodes.mmH2O,
-            UnitsCodes.inH2O, UnitsCodes.MPa, UnitsCodes.psi, UnitsCodes.ftH2O, UnitsCodes.mmHg, UnitsCodes.inHg,
-            UnitsCodes.Torr, UnitsCodes.atm, UnitsCodes.at, UnitsCodes.hPa, UnitsCodes.kgsqcm, UnitsCodes.torr,
-            UnitsCodes.mmhg, UnitsCodes.mbarg, UnitsCodes.kPag, UnitsCodes.barg, UnitsCodes.psig, UnitsCodes.degC,
-            UnitsCodes.degF, UnitsCodes.degR, UnitsCodes.K, UnitsCodes.mvolt };
+        static readonly UnitsCodes[] unitsSet = { UnitsCodes.kPA, UnitsCodes.bar, UnitsCodes.mbar, UnitsCodes.mmH2O,
+            UnitsCodes.InH2O, UnitsCodes.MPa, UnitsCodes.psi, UnitsCodes.FtH2O, UnitsCodes.mmHg, UnitsCodes.InHg,
+            UnitsCodes.torr, UnitsCodes.ATM, UnitsCodes.kg_SqCm, UnitsCodes.mbar, UnitsCodes.kg_SqCm, UnitsCodes.torr,
+            UnitsCodes.mmHg, UnitsCodes.mbar, UnitsCodes.kPA, UnitsCodes.bar, UnitsCodes.psi, UnitsCodes.Celsius,
+            UnitsCodes.Fahrenheit, UnitsCodes.Rankine, UnitsCodes.Kelvin, UnitsCodes.mV };
 
         static readonly TransferFunctionCodes[] transferFunctionCodes = 
-        { TransferFunctionCodes.Linear, TransferFunctionCodes.SquareRoot,
-        TransferFunctionCodes.Other, TransferFunctionCodes.SquareRootByThird,
-        TransferFunctionCodes.SquareRootByFh, TransferFunctionCodes.FifthD,
-        TransferFunctionCodes.Other, TransferFunctionCodes.Other, TransferFunctionCodes.Other };
+        { TransferFunctionCodes.Linear, TransferFunctionCodes.Square,
+        TransferFunctionCodes.Special, TransferFunctionCodes.Square3,
+        TransferFunctionCodes.Square5, TransferFunctionCodes.Square5,
+        TransferFunctionCodes.Special, TransferFunctionCodes.Special, TransferFunctionCodes.Special };
 
         public void Visit(HartCommonPracticeDevicePlugin.DevicePlugin plugin)
         {

@@ -364,7 +364,7 @@ namespace HartProcessVariablePlugin
             // 
             this.btnRefresh.Location = new System.Drawing.Point(145, 250);
             this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(72, 23);
+            this.btnRefresh.Size = new System.Drawing.Size(72, 20);
             this.btnRefresh.TabIndex = 13;
             this.btnRefresh.Text = "Refresh";
             // 

@@ -285,12 +285,12 @@ namespace InTablePlugin
 			else
 				inputType = Resources.Resource.mV;
 			string outputType;
-			if (device.PVUnitsCode == UnitsCodes.Millivolts || device.PVUnitsCode == UnitsCodes.Volts)
+			if (device.PVUnitsCode == UnitsCodes.mV || device.PVUnitsCode == UnitsCodes.Volt)
 				outputType = Resources.Resource.mV;
-			else if (device.PVUnitsCode == UnitsCodes.Ohms || (int)device.PVUnitsCode == 163)
+			else if (device.PVUnitsCode == UnitsCodes.Ohm || (int)device.PVUnitsCode == 163)
 				outputType = "Ω";
 			else
-				outputType = ConvertersLib.Enum.GetDescription(UnitsCodes.DegreesCelsius);
+				outputType = ConvertersLib.Enum.GetDescription(UnitsCodes.Celsius);
 			view.LabelX = Resources.Resource.In + " [" + inputType + "]";
 			view.LabelY = Resources.Resource.Out + " [" + outputType + "]";
 		}

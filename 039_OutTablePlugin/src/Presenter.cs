@@ -351,7 +351,7 @@ namespace OutTablePlugin
 
         private bool IsTableActive()
         {
-            return device.TransferFunctionCode == TransferFunctionCodes.OUTPUT_LIN_TABLE;
+            return device.TransferFunctionCode == TransferFunctionCodes.Special;
         }
 
         private ICommand GetCommandForDisableLinearyzationTable()
@@ -359,7 +359,7 @@ namespace OutTablePlugin
             return new HartLongCommandTransaction(
                 host.Modem,
                 device,
-                new Command47(device, TransferFunctionCodes.LINEAR));
+                new Command47(device, TransferFunctionCodes.Linear));
         }
 
         private ICommand GetCommandForEnableLinearyzationTable()
@@ -367,7 +367,7 @@ namespace OutTablePlugin
             return new HartLongCommandTransaction(
                 host.Modem,
                 device,
-                new Command47(device, TransferFunctionCodes.OUTPUT_LIN_TABLE));
+                new Command47(device, TransferFunctionCodes.Special));
         }
 
         private ICommand GetCommandForResetTable()

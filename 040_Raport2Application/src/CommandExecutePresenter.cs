@@ -7,7 +7,6 @@ using CommandTransactionLib;
 using System.Threading;
 using Raport2_Application.Properties;
 
-using ErrorType = CommonsLib.MessageGenerator.ErrorType;
 
 
 using CommonsLib;

@@ -17,7 +17,7 @@ using DevExpress.XtraEditors;
 
 namespace TablePluginGui
 {
-    public partial class PluginGui : XtraUserControl, IPluginView, Raport2_GUI.IGui, Raport2_GUI.IHelpSupportedGui
+    public partial class PluginGui : XtraUserControl, IPluginView, Raport2_GUI.IGui
     {
         /// <summary>
         /// InitializeComponent must run first because it creates userTableEditControl. Subscribing

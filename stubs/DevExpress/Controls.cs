@@ -28,10 +28,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; set; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -44,29 +41,13 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>
-    /// A column of a look-up editor's list: the field it shows, with caption, width, format and
-    /// alignment.
+    /// A column of a look-up editor's list; the stand-in's list shows the display field alone.
     /// </summary>
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
         {
-            FieldName = fieldName;
-            Caption = caption;
-            Width = width;
-            FormatType = formatType;
-            FormatString = formatString;
-            Visible = visible;
-            Alignment = alignment;
         }
-
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
-        public bool Visible { get; set; }
-        public HorzAlignment Alignment { get; set; }
     }
 
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>

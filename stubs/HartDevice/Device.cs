@@ -56,6 +56,16 @@ namespace HartDevice
                 Array.Copy(status, replies[48], Math.Min(status.Length, replies[48].Length));
         }
 
+        /// <summary>Sets the software and hardware revisions that command 0 reports.</summary>
+        public void SetRevisions(byte software, byte hardware)
+        {
+            lock (sync)
+            {
+                replies[0][6] = software;
+                replies[0][7] = hardware;
+            }
+        }
+
         public byte PollingAddress { get; private set; }
 
         public byte FieldDeviceStatus { get; private set; }

@@ -60,12 +60,8 @@ namespace InTheHand.Net
         public BluetoothEndPoint(BluetoothAddress address, Guid service, int port)
         {
             Address = address;
-            Service = service;
-            Port = port;
         }
 
         public BluetoothAddress Address { get; private set; }
-        public Guid Service { get; private set; }
-        public int Port { get; private set; }
     }
 }

@@ -13,12 +13,13 @@ namespace Raport2.Tests
 {
     /// <summary>
     /// The modem as the plug-ins see it: each frame goes to the device stand-in (stubs/HartDevice) in this
-    /// process; the long-frame commands are noted in the order sent.
+    /// process; the long-frame commands are noted in the order sent, with the data of the last of each.
     /// </summary>
     class StandInModem : IModem
     {
         public readonly HartDevice.Device Device;
         public readonly List<byte> Sent = new List<byte>();
+        public readonly Dictionary<byte, byte[]> Requests = new Dictionary<byte, byte[]>();
 
         public StandInModem(byte manufacturer, byte deviceType, int deviceId, byte[] securityCode = null)
         {
@@ -30,7 +31,10 @@ namespace Raport2.Tests
             LongFrame frame;
             if (LongFrame.TryParse(tx, out frame))
                 lock (Sent)
+                {
                     Sent.Add(frame.Command);
+                    Requests[frame.Command] = frame.Data;
+                }
             byte[] reply = Device.Answer(tx);
             if (reply == null)
                 return 0;

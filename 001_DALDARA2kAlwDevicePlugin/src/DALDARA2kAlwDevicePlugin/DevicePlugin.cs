@@ -32,22 +32,22 @@ namespace DALDARA2kAlwDevicePlugin
         private static readonly UnitsCodes[] unitsSet = new UnitsCodes[]
                                                               {
                                                                   UnitsCodes.Millimeters,
-                                                                  UnitsCodes.Bars,
-                                                                  UnitsCodes.PoundsPerSquareInch,
-                                                                  UnitsCodes.MillimetersOfMercury,
-                                                                  UnitsCodes.InchesOfMercury,
-                                                                  UnitsCodes.GramsPerSquareCM,
-                                                                  UnitsCodes.KilogramsPerSquareCM,
-                                                                  UnitsCodes.MillimetersOfWater,
-                                                                  UnitsCodes.InchesOfWater,
-                                                                  UnitsCodes.Atmospheres,
-                                                                  UnitsCodes.Millibars
+                                                                  UnitsCodes.bar,
+                                                                  UnitsCodes.psi,
+                                                                  UnitsCodes.mmHg,
+                                                                  UnitsCodes.InHg,
+                                                                  UnitsCodes.g_SqCm,
+                                                                  UnitsCodes.kg_SqCm,
+                                                                  UnitsCodes.mmH2O,
+                                                                  UnitsCodes.InH2O,
+                                                                  UnitsCodes.ATM,
+                                                                  UnitsCodes.mbar
                                                               };
 
         private static readonly TransferFunctionCodes[] transferFunctionCodes = new TransferFunctionCodes[]
                                                                                   {
                                                                                       TransferFunctionCodes.Square,
-                                                                                      TransferFunctionCodes.SquareRoot
+                                                                                      TransferFunctionCodes.Square
                                                                                   };
 
 		private ILCDConfiguratorPluginAPI lcdConfigPlugin;

@@ -7,14 +7,6 @@ namespace CommonsLib
 {
     public class MessageGenerator
     {
-        public enum ErrorType
-        {
-        }
-
-        public class ExceptionMessage
-        {
-        }
-
         /// <summary>
         /// Displays the exception message together with its inner exception messages
         /// </summary>

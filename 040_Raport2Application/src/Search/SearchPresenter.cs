@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using CommandExeLib;
 using CommandTransactionLib;
 using Raport2_Application.Properties;
-using ErrorType = CommonsLib.MessageGenerator.ErrorType;
-using ExceptionMessage = CommonsLib.MessageGenerator.ExceptionMessage;
 using CommonsLib;
 
 

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class Celsius : AbsoluteValueWithUnit
     {
-        public Celsius(double value) : base(value, UnitsCodes.Degrees_C_32) { }
+        public Celsius(double value) : base(value, UnitsCodes.Celsius) { }
         public static explicit operator Celsius(double value)
         {
             return new Celsius(value);

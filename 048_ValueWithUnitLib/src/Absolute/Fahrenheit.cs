@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Absolute
     public class Fahrenheit : AbsoluteValueWithUnit
     {
         public Fahrenheit(double value)
-            : base(value, UnitsCodes.Degrees_F)
+            : base(value, UnitsCodes.Fahrenheit)
         { }
 
         public static explicit operator Fahrenheit(double value) { return new Fahrenheit(value); }

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class FtH2O : AbsoluteValueWithUnit
     {
-        public FtH2O(double value) : base(value, UnitsCodes.ftH2O_68dF_3) { }
+        public FtH2O(double value) : base(value, UnitsCodes.FtH2O) { }
         public static explicit operator FtH2O(double value)
         {
             return new FtH2O(value);

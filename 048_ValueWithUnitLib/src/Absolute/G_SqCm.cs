@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class G_SqCm : AbsoluteValueWithUnit
     {
-        public G_SqCm(double value) : base(value, UnitsCodes.g_per_SqCm_9) { }
+        public G_SqCm(double value) : base(value, UnitsCodes.g_SqCm) { }
         public static explicit operator G_SqCm(double value)
         {
             return new G_SqCm(value);

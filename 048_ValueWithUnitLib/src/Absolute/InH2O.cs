@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class InH2O : AbsoluteValueWithUnit
     {
-        public InH2O(double value) : base(value, UnitsCodes.inH2O_68dF_1) { }
+        public InH2O(double value) : base(value, UnitsCodes.InH2O) { }
         public static explicit operator InH2O(double value)
         {
             return new InH2O(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class InH2O_4_degrees_C : AbsoluteValueWithUnit
     {
-        public InH2O_4_degrees_C(double value) : base(value, UnitsCodes.inH2O_68dF_238) { }
+        public InH2O_4_degrees_C(double value) : base(value, UnitsCodes.in_H2O_4_degrees_C) { }
         public static explicit operator InH2O_4_degrees_C(double value)
         {
             return new InH2O_4_degrees_C(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class InH2O_60_degrees_F : AbsoluteValueWithUnit
     {
-        public InH2O_60_degrees_F(double value) : base(value, UnitsCodes.inH2O_60dF_145) { }
+        public InH2O_60_degrees_F(double value) : base(value, UnitsCodes.in_H2O_60_degrees_F) { }
         public static explicit operator InH2O_60_degrees_F(double value)
         {
             return new InH2O_60_degrees_F(value);

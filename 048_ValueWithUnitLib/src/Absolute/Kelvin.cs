@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Absolute
     public class Kelvin : AbsoluteValueWithUnit
     {
         public Kelvin(double value)
-            : base(value, UnitsCodes.Degrees_K)
+            : base(value, UnitsCodes.Kelvin)
         { }
 
         public static explicit operator Kelvin(double value) { return new Kelvin(value); }

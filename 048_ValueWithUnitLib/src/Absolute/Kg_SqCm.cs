@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class Kg_SqCm : AbsoluteValueWithUnit
     {
-        public Kg_SqCm(double value) : base(value, UnitsCodes.kg_per_SqCm_10) { }
+        public Kg_SqCm(double value) : base(value, UnitsCodes.kg_SqCm) { }
         public static explicit operator Kg_SqCm(double value)
         {
             return new Kg_SqCm(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class KiloOhm : AbsoluteValueWithUnit
     {
-        public KiloOhm(double value) : base(value, UnitsCodes.kOhms_163) { }
+        public KiloOhm(double value) : base(value, UnitsCodes.kOhm) { }
         public static explicit operator KiloOhm(double value)
         {
             return new KiloOhm(value);

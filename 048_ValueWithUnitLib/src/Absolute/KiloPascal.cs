@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class KiloPascal : AbsoluteValueWithUnit
     {
-        public KiloPascal(double value) : base(value, UnitsCodes.kPa_12) { }
+        public KiloPascal(double value) : base(value, UnitsCodes.kPA) { }
         public static explicit operator KiloPascal(double value)
         {
             return new KiloPascal(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class MegaPascal : AbsoluteValueWithUnit
     {
-        public MegaPascal(double value) : base(value, UnitsCodes.MegaPascal_237) { }
+        public MegaPascal(double value) : base(value, UnitsCodes.MPa) { }
         public static explicit operator MegaPascal(double value)
         {
             return new MegaPascal(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class MmH2O_4_degrees_C : AbsoluteValueWithUnit
     {
-        public MmH2O_4_degrees_C(double value) : base(value, UnitsCodes.mmH2O_68dF_239) { }
+        public MmH2O_4_degrees_C(double value) : base(value, UnitsCodes.mm_H2O_4_degrees_C) { }
         public static explicit operator MmH2O_4_degrees_C(double value)
         {
             return new MmH2O_4_degrees_C(value);

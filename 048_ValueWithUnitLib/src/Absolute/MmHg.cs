@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class MmHg : AbsoluteValueWithUnit
     {
-        public MmHg(double value) : base(value, UnitsCodes.mmHg_5) { }
+        public MmHg(double value) : base(value, UnitsCodes.mmHg) { }
         public static explicit operator MmHg(double value)
         {
             return new MmHg(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class Ohm : AbsoluteValueWithUnit
     {
-        public Ohm(double value) : base(value, UnitsCodes.Ohms_37) { }
+        public Ohm(double value) : base(value, UnitsCodes.Ohm) { }
         public static explicit operator Ohm(double value)
         {
             return new Ohm(value);

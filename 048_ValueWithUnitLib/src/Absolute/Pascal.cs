@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Absolute
     public class Pascal : AbsoluteValueWithUnit
     {
         public Pascal(double value)
-            : base(value, UnitsCodes.Pa)
+            : base(value, UnitsCodes.PA)
         { }
 
         public static explicit operator Pascal(double value) { return new Pascal(value); }

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class Psi : AbsoluteValueWithUnit
     {
-        public Psi(double value) : base(value, UnitsCodes.psi_6) { }
+        public Psi(double value) : base(value, UnitsCodes.psi) { }
         public static explicit operator Psi(double value)
         {
             return new Psi(value);

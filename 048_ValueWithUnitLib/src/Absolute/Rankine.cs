@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Absolute
     public class Rankine : AbsoluteValueWithUnit
     {
         public Rankine(double value)
-            : base(value, UnitsCodes.Degrees_R)
+            : base(value, UnitsCodes.Rankine)
         { }
 
         public static explicit operator Rankine(double value) { return new Rankine(value); }

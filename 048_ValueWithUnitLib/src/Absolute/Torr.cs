@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class Torr : AbsoluteValueWithUnit
     {
-        public Torr(double value) : base(value, UnitsCodes.Torr_13) { }
+        public Torr(double value) : base(value, UnitsCodes.torr) { }
         public static explicit operator Torr(double value)
         {
             return new Torr(value);

@@ -8,7 +8,7 @@ namespace ValueWithUnitLib.Absolute
         {
             switch (unit)
             {
-                case UnitsCodes.Pa:
+                case UnitsCodes.PA:
                     return (Pascal)value.BaseValue;
 
                 case UnitsCodes.mbar:
@@ -17,7 +17,7 @@ namespace ValueWithUnitLib.Absolute
                 case UnitsCodes.bar:
                     return (Bar)(Pascal)value.BaseValue;
 
-                case UnitsCodes.KPa:
+                case UnitsCodes.kPA:
                     return (KiloPascal)(Pascal)value.BaseValue;
 
                 case UnitsCodes.MPa:
@@ -26,19 +26,19 @@ namespace ValueWithUnitLib.Absolute
                 case UnitsCodes.InH2O:
                     return (InH2O)(Pascal)value.BaseValue;
 
-                case UnitsCodes.InH2O_60_degrees_F:
+                case UnitsCodes.in_H2O_60_degrees_F:
                     return (InH2O_60_degrees_F)(Pascal)value.BaseValue;
 
-                case UnitsCodes.InH2O_4_degrees_C:
+                case UnitsCodes.in_H2O_4_degrees_C:
                     return (InH2O_4_degrees_C)(Pascal)value.BaseValue;
 
-                case UnitsCodes.InHG:
+                case UnitsCodes.InHg:
                     return (InHG)(Pascal)value.BaseValue;
 
-                case UnitsCodes.Ft_H2O:
+                case UnitsCodes.FtH2O:
                     return (FtH2O)(Pascal)value.BaseValue;
 
-                case UnitsCodes.m_H2O:
+                case UnitsCodes.mmH2O:
                     return (MmH2O)(Pascal)value.BaseValue;
 
                 case UnitsCodes.mm_H2O_4_degrees_C:
@@ -50,43 +50,43 @@ namespace ValueWithUnitLib.Absolute
                 case UnitsCodes.mmHg:
                     return (MmHg)(Pascal)value.BaseValue;
 
-                case UnitsCodes.Psi:
+                case UnitsCodes.psi:
                     return (Psi)(Pascal)value.BaseValue;
 
-                case UnitsCodes.ATM_Standard:
+                case UnitsCodes.g_SqCm:
                     return (G_SqCm)(Pascal)value.BaseValue;
 
-                case UnitsCodes.kg_cm2:
+                case UnitsCodes.kg_SqCm:
                     return (Kg_SqCm)(Pascal)value.BaseValue;
 
-                case UnitsCodes.Torr:
+                case UnitsCodes.torr:
                     return (Torr)(Pascal)value.BaseValue;
 
-                case UnitsCodes.Degrees_F:
+                case UnitsCodes.Fahrenheit:
                     return (Fahrenheit)(Celsius)value.BaseValue;
 
-                case UnitsCodes.Degrees_K:
+                case UnitsCodes.Kelvin:
                     return (Kelvin)(Celsius)value.BaseValue;
 
-                case UnitsCodes.Degrees_R:
+                case UnitsCodes.Rankine:
                     return (Rankine)(Celsius)value.BaseValue;
 
                 case UnitsCodes.ATM:
                     return (ATM)(Pascal)value.BaseValue;
 
-                case UnitsCodes.Ohms:
+                case UnitsCodes.Ohm:
                     return (Ohm)value.BaseValue;
 
                 case UnitsCodes.Volt:
                     return (Volt)(MilliVolt)value.BaseValue;
 
-                case UnitsCodes.MilliVolt:
+                case UnitsCodes.mV:
                     return (MilliVolt)value.BaseValue;
 
-                case UnitsCodes.KiloOhms:
+                case UnitsCodes.kOhm:
                     return (KiloOhm)(Ohm)value.BaseValue;
 
-                case UnitsCodes.Degrees_C:
+                case UnitsCodes.Celsius:
                 case UnitsCodes.For_Transmitters_with_Specific_Gravity:
                     return (Celsius)value.BaseValue;
 

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Absolute
 {
     public class Volt : AbsoluteValueWithUnit
     {
-        public Volt(double value) : base(value, UnitsCodes.Volt_58) { }
+        public Volt(double value) : base(value, UnitsCodes.Volt) { }
         public static explicit operator Volt(double value)
         {
             return new Volt(value);

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Absolute
 	//171
     public class mH2O_4_degrees_C : AbsoluteValueWithUnit
     {
-        public mH2O_4_degrees_C(double value) : base(value, UnitsCodes.mH2O_68dF_171) { }
+        public mH2O_4_degrees_C(double value) : base(value, UnitsCodes.m_H2O_4_degrees_C) { }
         public static explicit operator mH2O_4_degrees_C(double value)
         {
             return new mH2O_4_degrees_C(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class ATM : RelativeValueWithUnit
     {
-        public ATM(double value) : base(value, UnitsCodes.atm_14) { }
+        public ATM(double value) : base(value, UnitsCodes.ATM) { }
         public static explicit operator ATM(double value)
         {
             return new ATM(value);

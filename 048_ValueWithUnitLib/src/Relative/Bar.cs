@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class Bar : RelativeValueWithUnit
     {
-        public Bar(double value) : base(value, UnitsCodes.bar_7) { }
+        public Bar(double value) : base(value, UnitsCodes.bar) { }
         public static explicit operator Bar(double value)
         {
             return new Bar(value);

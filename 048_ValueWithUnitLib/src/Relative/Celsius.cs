@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class Celsius : RelativeValueWithUnit
     {
-        public Celsius(double value) : base(value, UnitsCodes.Degrees_C_32) { }
+        public Celsius(double value) : base(value, UnitsCodes.Celsius) { }
         public static explicit operator Celsius(double value)
         {
             return new Celsius(value);

@@ -8,7 +8,7 @@ namespace ValueWithUnitLib.Relative
         {
             switch (unit)
             {
-                case UnitsCodes.Pa:
+                case UnitsCodes.PA:
                     return (Pascal)value;
 
                 case UnitsCodes.mbar:
@@ -17,7 +17,7 @@ namespace ValueWithUnitLib.Relative
                 case UnitsCodes.bar:
                     return (Bar)value;
 
-                case UnitsCodes.KPa:
+                case UnitsCodes.kPA:
                     return (KiloPascal)value;
 
                 case UnitsCodes.MPa:
@@ -26,19 +26,19 @@ namespace ValueWithUnitLib.Relative
                 case UnitsCodes.InH2O:
                     return (InH2O)value;
 
-                case UnitsCodes.InH2O_60_degrees_F:
+                case UnitsCodes.in_H2O_60_degrees_F:
                     return (InH2O_60_degrees_F)value;
 
-                case UnitsCodes.InH2O_4_degrees_C:
+                case UnitsCodes.in_H2O_4_degrees_C:
                     return (InH2O_4_degrees_C)value;
 
-                case UnitsCodes.InHG:
+                case UnitsCodes.InHg:
                     return (InHG)value;
 
-                case UnitsCodes.Ft_H2O:
+                case UnitsCodes.FtH2O:
                     return (FtH2O)value;
 
-                case UnitsCodes.m_H2O:
+                case UnitsCodes.mmH2O:
                     return (MmH2O)value;
 
                 case UnitsCodes.mm_H2O_4_degrees_C:
@@ -50,43 +50,43 @@ namespace ValueWithUnitLib.Relative
                 case UnitsCodes.mmHg:
                     return (MmHg)value;
 
-                case UnitsCodes.Psi:
+                case UnitsCodes.psi:
                     return (Psi)value;
 
-                case UnitsCodes.ATM_Standard:
+                case UnitsCodes.g_SqCm:
                     return (G_SqCm)value;
 
-                case UnitsCodes.kg_cm2:
+                case UnitsCodes.kg_SqCm:
                     return (Kg_SqCm)value;
 
-                case UnitsCodes.Torr:
+                case UnitsCodes.torr:
                     return (Torr)value;
 
-                case UnitsCodes.Degrees_F:
+                case UnitsCodes.Fahrenheit:
                     return (Fahrenheit)value;
 
-                case UnitsCodes.Degrees_K:
+                case UnitsCodes.Kelvin:
                     return (Kelvin)value;
 
-                case UnitsCodes.Degrees_R:
+                case UnitsCodes.Rankine:
                     return (Rankine)value;
 
                 case UnitsCodes.ATM:
                     return (ATM)value;
 
-                case UnitsCodes.Ohms:
+                case UnitsCodes.Ohm:
                     return (Ohm)value;
 
-                case UnitsCodes.KiloOhms:
+                case UnitsCodes.kOhm:
                     return (KiloOhm)value;
 
                 case UnitsCodes.Volt:
                     return (Volt)value;
 
-                case UnitsCodes.MilliVolt:
+                case UnitsCodes.mV:
                     return (MilliVolt)value;
 
-                case UnitsCodes.Degrees_C:
+                case UnitsCodes.Celsius:
                 case UnitsCodes.For_Transmitters_with_Specific_Gravity:
                     return (Celsius)value;
 

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class Fahrenheit : RelativeValueWithUnit
     {
-        public Fahrenheit(double value) : base(value, UnitsCodes.Degrees_F_33) { }
+        public Fahrenheit(double value) : base(value, UnitsCodes.Fahrenheit) { }
         public static explicit operator Fahrenheit(double value)
         {
             return new Fahrenheit(value);

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class FtH2O : RelativeValueWithUnit
     {
         public FtH2O(double value)
-            : base(value, UnitsCodes.Ft_H2O)
+            : base(value, UnitsCodes.FtH2O)
         { }
 
         public static explicit operator FtH2O(double value) { return new FtH2O(value); }

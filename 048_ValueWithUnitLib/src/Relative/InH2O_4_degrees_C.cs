@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class InH2O_4_degrees_C : RelativeValueWithUnit
     {
         public InH2O_4_degrees_C(double value)
-            : base(value, UnitsCodes.InH2O_4_degrees_C)
+            : base(value, UnitsCodes.in_H2O_4_degrees_C)
         { }
 
         public static explicit operator InH2O_4_degrees_C(double value) { return new InH2O_4_degrees_C(value); }

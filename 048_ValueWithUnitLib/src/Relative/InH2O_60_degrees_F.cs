@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class InH2O_60_degrees_F : RelativeValueWithUnit
     {
         public InH2O_60_degrees_F(double value)
-            : base(value, UnitsCodes.InH2O_60_degrees_F)
+            : base(value, UnitsCodes.in_H2O_60_degrees_F)
         { }
 
         public static explicit operator InH2O_60_degrees_F(double value) { return new InH2O_60_degrees_F(value); }

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class InHG : RelativeValueWithUnit
     {
-        public InHG(double value) : base(value, UnitsCodes.inHG_32dF_2) { }
+        public InHG(double value) : base(value, UnitsCodes.InHg) { }
         public static explicit operator InHG(double value)
         {
             return new InHG(value);

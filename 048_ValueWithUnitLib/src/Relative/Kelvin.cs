@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class Kelvin : RelativeValueWithUnit
     {
-        public Kelvin(double value) : base(value, UnitsCodes.Kelvin_35) { }
+        public Kelvin(double value) : base(value, UnitsCodes.Kelvin) { }
         public static explicit operator Kelvin(double value)
         {
             return new Kelvin(value);

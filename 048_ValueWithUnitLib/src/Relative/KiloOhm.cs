@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class KiloOhm : RelativeValueWithUnit
     {
         public KiloOhm(double value)
-            : base(value, UnitsCodes.KiloOhms)
+            : base(value, UnitsCodes.kOhm)
         { }
 
         public static explicit operator KiloOhm(double value) { return new KiloOhm(value); }

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class KiloPascal : RelativeValueWithUnit
     {
         public KiloPascal(double value)
-            : base(value, UnitsCodes.KPa)
+            : base(value, UnitsCodes.kPA)
         { }
 
         public static explicit operator KiloPascal(double value) { return new KiloPascal(value); }

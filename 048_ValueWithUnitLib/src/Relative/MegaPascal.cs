@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class MegaPascal : RelativeValueWithUnit
     {
-        public MegaPascal(double value) : base(value, UnitsCodes.MegaPascal_237) { }
+        public MegaPascal(double value) : base(value, UnitsCodes.MPa) { }
         public static explicit operator MegaPascal(double value)
         {
             return new MegaPascal(value);

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class MilliBar : RelativeValueWithUnit
     {
-        public MilliBar(double value) : base(value, UnitsCodes.mbar_8) { }
+        public MilliBar(double value) : base(value, UnitsCodes.mbar) { }
         public static explicit operator MilliBar(double value)
         {
             return new MilliBar(value);

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class MilliVolt : RelativeValueWithUnit
     {
         public MilliVolt(double value)
-            : base(value, UnitsCodes.MilliVolt)
+            : base(value, UnitsCodes.mV)
         { }
 
         public static explicit operator MilliVolt(double value) { return new MilliVolt(value); }

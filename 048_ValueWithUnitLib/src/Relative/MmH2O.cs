@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class MmH2O : RelativeValueWithUnit
     {
-        public MmH2O(double value) : base(value, UnitsCodes.mmH2O_68dF_4) { }
+        public MmH2O(double value) : base(value, UnitsCodes.mmH2O) { }
         public static explicit operator MmH2O(double value)
         {
             return new MmH2O(value);

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class Ohm : RelativeValueWithUnit
     {
         public Ohm(double value)
-            : base(value, UnitsCodes.Ohms)
+            : base(value, UnitsCodes.Ohm)
         { }
 
         public static explicit operator Ohm(double value) { return new Ohm(value); }

@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class Pascal : RelativeValueWithUnit
     {
-        public Pascal(double value) : base(value, UnitsCodes.Pa_11) { }
+        public Pascal(double value) : base(value, UnitsCodes.PA) { }
         public static explicit operator Pascal(double value)
         {
             return new Pascal(value);

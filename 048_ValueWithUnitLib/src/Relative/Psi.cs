@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
     public class Psi : RelativeValueWithUnit
     {
         public Psi(double value)
-            : base(value, UnitsCodes.Psi)
+            : base(value, UnitsCodes.psi)
         { }
 
         public static explicit operator Psi(double value) { return new Psi(value); }

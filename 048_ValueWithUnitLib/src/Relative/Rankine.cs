@@ -4,7 +4,7 @@ namespace ValueWithUnitLib.Relative
 {
     public class Rankine : RelativeValueWithUnit
     {
-        public Rankine(double value) : base(value, UnitsCodes.Rankine_34) { }
+        public Rankine(double value) : base(value, UnitsCodes.Rankine) { }
         public static explicit operator Rankine(double value)
         {
             return new Rankine(value);

@@ -5,7 +5,7 @@ namespace ValueWithUnitLib.Relative
 	//171
     public class mH2O_4_degrees_C : RelativeValueWithUnit
     {
-        public mH2O_4_degrees_C(double value) : base(value, UnitsCodes.mH2O_68dF_171) { }
+        public mH2O_4_degrees_C(double value) : base(value, UnitsCodes.m_H2O_4_degrees_C) { }
         public static explicit operator mH2O_4_degrees_C(double value)
         {
             return new mH2O_4_degrees_C(value);

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using HartUniversalCommandsLib;
 using InterfacesLib;
-using LCDCommandsLib;
 using Xunit;
 using static Raport2.Tests.Ui;
 
@@ -18,7 +17,7 @@ namespace Raport2.Tests.Brasatra
         }
 
         [Fact]
-        public void DisplayVariableAndDecimalPointWrittenReadBackChanged()
+        public void DisplayVariableDecimalPointAndUserUnitWrittenInTheirOrderAndReadBack()
         {
             var modem = new StandInModem(188, 123, 0x010203, new byte[] { 0x12, 0xAB, 0x34, 0xCD });  // an MPC5
             var host = new StandInHost(modem);
@@ -33,38 +32,23 @@ namespace Raport2.Tests.Brasatra
 
             Choose(plugin, "cmbLCD1DisplayVar", "Percent of Range");
             Choose(plugin, "cbxMeterDisplayDecimalPoint", "XXXX.XX");
+            Find(plugin, "tbxUserUnit").Text = "bar";
+            Find(plugin, "tbxRearrangeShift").Text = 1.5f.ToString();
+            Find(plugin, "tbxRearrangeAmpl").Text = (-2f).ToString();
             Assert.True(plugin.IsDataChanged);
             host.DoCommands(plugin.GetWriteCommands());
+            // 132: local control, meter, display mode, display variable, decimal point, contrast; 244: unit, shift, amplification.
+            Assert.Equal(new byte[] { 1, 1, 0, 1, 3, 10 }, modem.Requests[132]);
+            Assert.Equal(new byte[] { 0x62, 0x61, 0x72, 0x20, 0x20, 0x20, 0x20, 0x20, 0x3F, 0xC0, 0, 0, 0xC0, 0, 0, 0 }, modem.Requests[244]);
 
             var device = modem.Identify();
             plugin.Device = device;
             host.Read(plugin);
             Assert.Equal("Percent of Range", ((ComboBox)Find(plugin, "cmbLCD1DisplayVar")).SelectedValue);
             Assert.Equal("XXXX.XX", ((ComboBox)Find(plugin, "cbxMeterDisplayDecimalPoint")).SelectedValue);
+            Assert.Equal("bar", Find(plugin, "tbxUserUnit").Text.Trim());
+            Assert.Equal((-2f).ToString("0.00"), Find(plugin, "tbxRearrangeAmpl").Text);
             Assert.False(plugin.IsDataChanged);
-        }
-
-        [Fact]
-        public void RequestsCarryTheValuesInTheirOrderAndRepliesFillTheDevice()
-        {
-            var device = new BrasatraDeviceWithLCD(new HartUniversalDevice());
-            var write = new Command132(device, LcdLocalControl.Enabled, LcdMeterConfiguration.Disabled, LcdMeterDisplayMode.Rotation | LcdMeterDisplayMode.LcdBiasRatio,
-                LcdMeterDisplayVariable.UserRerange | LcdMeterDisplayVariable.DisplayUnits, LcdMeterDisplayDecimalPoint.Dec4, 12);
-            Assert.Equal(new byte[] { 1, 0, 0x0A, 0x13, 3, 12 }, write.GetData());
-            Assert.True(new Command133(device).SetData(write.GetData()));
-            Assert.Equal(LcdMeterDisplayVariable.UserRerange | LcdMeterDisplayVariable.DisplayUnits, device.LCDMeterDisplayVariable);
-            Assert.Equal(LcdMeterDisplayDecimalPoint.Dec4, device.LCDMeterDisplayDecimalPoint);
-            Assert.Equal(12, device.LCDMeterDispEBiasCnt);
-
-            var unit = new Command244(device, "bar", 1.5f, -2f);
-            Assert.Equal(new byte[] { 0x62, 0x61, 0x72, 0x20, 0x20, 0x20, 0x20, 0x20, 0x3F, 0xC0, 0, 0, 0xC0, 0, 0, 0 }, unit.GetData());
-            Assert.True(new Command245(device).SetData(unit.GetData()));
-            Assert.Equal("bar     ", device.UserUnit);
-            Assert.Equal(1.5f, device.RearrangeShift);
-            Assert.Equal(-2f, device.RearrangeAmpl);
-
-            Assert.False(new Command133(device).SetData(new byte[5]));
-            Assert.False(new Command245(device).SetData(new byte[15]));
         }
     }
 }

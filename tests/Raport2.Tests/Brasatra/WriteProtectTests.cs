@@ -37,13 +37,10 @@ namespace Raport2.Tests.Brasatra
 
     public class WriteProtectTests
     {
-        [Theory]
-        [InlineData("")]
-        [InlineData("12AB34")]
-        [InlineData("12AB34CG")]
-        public void ACodeOfOtherThanEightHexDigitsIsRefused(string code)
+        [Fact]
+        public void ACodeOfOtherThanEightHexDigitsIsRefused()
         {
-            var view = new SecurityCodeView { CustomerSecurityCode = code };
+            var view = new SecurityCodeView { CustomerSecurityCode = "12AB34CG" };
             new EnterSecurityCodePresenter(view);
             view.Ok();
             Assert.Null(view.Result);

@@ -9,10 +9,10 @@ namespace Raport2.Tests.Core
         [Fact]
         public void AbsoluteValuesConvertBetweenUnits()
         {
-            Assert.Equal(100.0, 1.0.CreateAbsoluteValueWithUnit(UnitsCodes.bar).GetInUnit(UnitsCodes.kPa).Value, 6);
+            Assert.Equal(100.0, 1.0.CreateAbsoluteValueWithUnit(UnitsCodes.bar).GetInUnit(UnitsCodes.kPA).Value, 6);
             Assert.Equal(298.15, 25.0.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius).GetInUnit(UnitsCodes.Kelvin).Value, 6);
             Assert.Equal(77.0, 25.0.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius).GetInUnit(UnitsCodes.Fahrenheit).Value, 6);
-            Assert.Equal(UnitsCodes.kPa, 1.0.CreateAbsoluteValueWithUnit(UnitsCodes.bar).GetInUnit(UnitsCodes.kPa).Unit);
+            Assert.Equal(UnitsCodes.kPA, 1.0.CreateAbsoluteValueWithUnit(UnitsCodes.bar).GetInUnit(UnitsCodes.kPA).Unit);
         }
 
         [Fact]
@@ -25,9 +25,9 @@ namespace Raport2.Tests.Core
         public void ComparisonsTakeTheUnitsIntoAccount()
         {
             var oneBar = 1.0.CreateAbsoluteValueWithUnit(UnitsCodes.bar);
-            Assert.True(oneBar.IsGreater(99.0.CreateAbsoluteValueWithUnit(UnitsCodes.kPa), 2));
+            Assert.True(oneBar.IsGreater(99.0.CreateAbsoluteValueWithUnit(UnitsCodes.kPA), 2));
             Assert.True(oneBar.IsEqual(1000.0.CreateAbsoluteValueWithUnit(UnitsCodes.mbar), 2));
-            Assert.True(oneBar.IsLess(101.0.CreateAbsoluteValueWithUnit(UnitsCodes.kPa), 2));
+            Assert.True(oneBar.IsLess(101.0.CreateAbsoluteValueWithUnit(UnitsCodes.kPA), 2));
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Raport2.Tests.Generic
             Assert.Equal(80f, device.UpperRangeValue);
             Assert.Equal(-20f, device.LowerRangeValue);
             Assert.Equal(2.5f, device.DampingValue);
-            Assert.Equal(UnitsCodes.kPa, device.PVUnitsCode);
+            Assert.Equal(UnitsCodes.kPA, device.PVUnitsCode);
             Assert.False(plugin.IsDataChanged);
         }
 

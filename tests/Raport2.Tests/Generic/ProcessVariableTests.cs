@@ -17,10 +17,10 @@ namespace Raport2.Tests.Generic
         static Data Point(DateTime time, double pv)
         {
             var d = new Data { Time = time, Current = 12f, PercentOfRange = 50f };
-            d.Values.Add(TypeOfChart.PV, pv.CreateAbsoluteValueWithUnit(UnitsCodes.kPa));
+            d.Values.Add(TypeOfChart.PV, pv.CreateAbsoluteValueWithUnit(UnitsCodes.kPA));
             d.Values.Add(TypeOfChart.SV, 21.5.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius));
             d.Values.Add(TypeOfChart.TV, 22.0.CreateAbsoluteValueWithUnit(UnitsCodes.Celsius));
-            d.Values.Add(TypeOfChart.FV, 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.NONE));
+            d.Values.Add(TypeOfChart.FV, 0.0.CreateAbsoluteValueWithUnit(UnitsCodes.None));
             return d;
         }
 

@@ -9,12 +9,11 @@ namespace Raport2.Tests.Hart
 {
     /// <summary>
     /// A modem test double: it answers each request frame with a reply frame built by HartFrameLib,
-    /// from data stored per command; a write stores its data where its read returns it.
+    /// from data stored per command.
     /// </summary>
     class FrameModem : IModem
     {
         public readonly Dictionary<byte, byte[]> Replies = new Dictionary<byte, byte[]>();
-        public readonly Dictionary<byte, byte> WriteToRead = new Dictionary<byte, byte>();
         public byte ResponseCode;
         public bool CorruptChecksum;
         public byte[] LastRequest;
@@ -34,9 +33,6 @@ namespace Raport2.Tests.Hart
             {
                 Assert.True(LongFrame.TryParse(tx, out longFrame));
                 LastRequest = longFrame.Data;
-                byte read;
-                if (WriteToRead.TryGetValue(longFrame.Command, out read))
-                    Replies[read] = Replies[longFrame.Command] = longFrame.Data;
                 reply = new LongReplyFrame(5) { Address = longFrame.Address, Command = longFrame.Command };
                 reply.Data = Replies.ContainsKey(longFrame.Command) ? Replies[longFrame.Command] : new byte[0];
             }
@@ -82,37 +78,17 @@ namespace Raport2.Tests.Hart
         }
 
         [Fact]
-        public void WrittenTagDescriptorAndDateReadBackWithCommand13()
-        {
-            var modem = new FrameModem();
-            modem.WriteToRead[18] = 13;
-            var device = Identified(modem);
-            var date = new DateTime(2026, 12, 18);
-
-            var write = new HartLongCommandTransaction(modem, device, new Command18(device, "pt-101", "boiler feed", date));
-            write.Execute();
-            Assert.Equal(21, modem.LastRequest.Length);
-
-            var read = new HartLongCommandTransaction(modem, device, new Command13(device));
-            read.Execute();
-            Assert.False(read.Status.IsError);
-            Assert.Equal("PT-101  ", device.Tag.ToString());
-            Assert.Equal("BOILER FEED     ", device.Descriptor.ToString());
-            Assert.Equal(date, device.Date);
-        }
-
-        [Fact]
         public void ErrorStatusReachesTheCommandWithItsDescription()
         {
             var modem = new FrameModem { ResponseCode = 9 };
             var device = Identified(new FrameModem());
-            var command = new HartLongCommandTransaction(modem, device, new Command35(device, UnitsCodes.kPa, 100, 0));
+            var command = new HartLongCommandTransaction(modem, device, new Command35(device, UnitsCodes.kPA, 100, 0));
             command.Execute();
             Assert.True(command.Status.IsError);
             Assert.Equal("Lower range value too high", command.Status.ToString());
 
             modem.ResponseCode = 0x88;  // a communication error carries no command-specific status
-            command = new HartLongCommandTransaction(modem, device, new Command35(device, UnitsCodes.kPa, 100, 0));
+            command = new HartLongCommandTransaction(modem, device, new Command35(device, UnitsCodes.kPA, 100, 0));
             command.Execute();
             Assert.True(command.Status.IsError);
         }

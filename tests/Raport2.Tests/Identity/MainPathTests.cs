@@ -199,6 +199,16 @@ namespace Raport2.Tests.Identity
         }
 
         [Fact]
+        public void AnApt2000IsServedByTheLi24PluginWhoseDeviceTheOutputTableReads()
+        {
+            Views views = Start(188, 121);
+            views.Identify();
+            Assert.Equal("Brasatra APT-2000ALW", views.DeviceName);
+            Assert.Equal(Li24HartCommandsLib.SensorTypes.PT100_3850, ((ComboBox)views.Box("cmbSensorTypes")).SelectedValue);
+            Assert.Equal("0", views.Box("labelDimensions").Text);  // the output table's size, read by 039 on the Li-24 plug-in's device
+        }
+
+        [Fact]
         public void NewDeviceOpensAnOfflineTypeAndItsExportedConfigurationImportsBack()
         {
             Views views = Start(38, 5);

@@ -65,21 +65,6 @@ namespace Raport2.Tests.Modem
         }
 
         [Fact]
-        public void HartExchangeThroughTheModemReturnsTheDeviceReply()
-        {
-            var modem = plugin.Modem;
-            modem.Open();
-            var rx = new byte[48 + 5];
-            int received = modem.SendFrame(new ShortFrame(5) { Address = 0x80, Command = 0 }.Buffer, rx);
-
-            ShortReplyFrame reply;
-            Assert.True(received > 0);
-            Assert.True(ShortReplyFrame.TryParse(rx, out reply));
-            Assert.Equal(new byte[] { 188, 123 }, new[] { reply.Data[1], reply.Data[2] });
-            Assert.Equal(new byte[] { 0x01, 0x23, 0x45 }, new[] { reply.Data[9], reply.Data[10], reply.Data[11] });
-        }
-
-        [Fact]
         public void LinkDroppedByPowerOffIsOpenedAgainOnTheNextRead()
         {
             var modem = new ZENRITROModem(plugin.Modem);

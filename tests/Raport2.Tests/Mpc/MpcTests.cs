@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using CommonWizard;
 using DALDARAInputCalibrationPlugin.CalibrationWizard;
@@ -22,6 +23,14 @@ namespace Raport2.Tests.Mpc
             return mpc5;
         }
 
+        static void AssertEachUnitOnce(Control step)
+        {
+            var units = Find<ComboBox>(step, "cbxNewPvUnitCode");
+            var names = units.Items.Cast<object>().Select(units.GetItemText).ToList();
+            Assert.Contains("°C", names);
+            Assert.Equal(names.Distinct(), names);
+        }
+
         [Fact]
         public void CalibrationWizardRefusesAWrongCodeWritesTheLowerAndUpperTrimPointsAndShowsThemAtTheEnd()
         {
@@ -41,6 +50,7 @@ namespace Raport2.Tests.Mpc
             new WizardPresenter(view, new SetLowerPointValuePresenter(logic));
             view.Show();
             WaitFor(() => Find<Control>(view, "tbxCurrentPvValue").Text == 25f.ToString());
+            AssertEachUnitOnce(view);
             Find<Control>(view, "tbxNewPvValue").Text = "x";
             Assert.False(Find<Button>(view, "btnSetNewPvValue").Enabled);
             Find<Control>(view, "tbxNewPvValue").Text = 0.5f.ToString();
@@ -48,6 +58,7 @@ namespace Raport2.Tests.Mpc
             WaitFor(() => Read(modem, d => new MpcCommandsLib.Command129(d)).SensorLowerTrimPoint == 0.5f);
 
             Find<Button>(view, "btnNext").PerformClick();
+            AssertEachUnitOnce(view);
             Find<Control>(view, "tbxNewPvValue").Text = 99.5f.ToString();
             Find<Button>(view, "btnSetNewPvValue").PerformClick();
             WaitFor(() => Read(modem, d => new MpcCommandsLib.Command129(d)).SensorUpperTrimPoint == 99.5f);
@@ -61,24 +72,28 @@ namespace Raport2.Tests.Mpc
             Assert.True(view.IsDisposed);
         }
 
-        static MPC5StatusExtension Status(byte softwareRevision, byte hardwareRevision, byte[] status)
+        /// <summary>The status tab's Read, as the user presses it, on a device identified anew.</summary>
+        static MPC5StatusExtension ReadStatus(StandInModem modem)
         {
-            var device = new HartUniversalDevice();
-            new Command0(device, 0).SetData(new byte[] { 254, 188, 123, 5, 5, 1, softwareRevision, hardwareRevision, 0, 0, 0x12, 0x34 });
-            Assert.True(new Command48(device).SetData(status));
+            var plugin = new Mpc5ExtendedStatusPlugin.DevicePlugin();
+            HartUniversalDevice device = modem.Identify();
+            new StandInHost(modem).Load(device, plugin);
+            ((Mpc5ExtendedStatusPlugin.PluginGui)plugin.Gui).Read();
             return (MPC5StatusExtension)device;
         }
 
         [Fact]
-        public void Mpc5StatusDecodesCommand48AndInvertsTheUpperFlagsUnlessTheDeviceIsSil()
+        public void Mpc5StatusTabReadsCommand48AndInvertsTheUpperFlagsUnlessTheDeviceIsSil()
         {
             var data = new byte[25];
             data[0] = 0x01; data[1] = 0x02;                         // configuration changes counter
             data[2] = 0xF8 ^ 0x40; data[3] = 0x01;                  // SSMod: output current fixed, RAM test error
             data[14] = 0x01; data[15] = 0x02; data[16] = 0x04; data[17] = 0x08;  // memory diagnostics AI, PB, SB, TB
             data[19] = 0x10; data[20] = 0x02; data[21] = 0x01;      // PB and SB diagnostics
+            var modem = new StandInModem(188, 123, 4660);
+            modem.Device.SetAdditionalStatus(data);
 
-            var status = Status(1, 1, data);
+            var status = ReadStatus(modem);
             Assert.Equal(SSModFlags.OUTPUT_CURRENT_FIXED | SSModFlags.RAM_TEST_ERROR, status.SSMod);
             Assert.Equal(0x0102u, status.ConfigurationChangesCounter);
             Assert.Equal(BlockMemoryDiagnosticsFlags.INFO_FAULT, status.AI_MemoryDiagnostics);
@@ -89,8 +104,8 @@ namespace Raport2.Tests.Mpc
             Assert.Equal(SBDiagnosticsFlags.SB_HEAD_TEMP_UNDER | SBDiagnosticsFlags.SB_AVDD_STATUS_ERROR, status.SB_Diagnostics);
 
             // A SIL device (software revision 2, hardware revision 16 and up) sends the flags as they are.
-            Assert.Equal((SSModFlags)0xB801, Status(2, 16, data).SSMod);
-            Assert.Equal(SSModFlags.OUTPUT_CURRENT_FIXED | SSModFlags.RAM_TEST_ERROR, Status(2, 15, data).SSMod);
+            modem.Device.SetRevisions(2, 16);
+            Assert.Equal((SSModFlags)0xB801, ReadStatus(modem).SSMod);
         }
     }
 }

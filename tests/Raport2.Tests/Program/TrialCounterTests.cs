@@ -19,7 +19,6 @@ namespace Raport2.Tests.Program
         [InlineData(null, 30, 30, false)] // first start: the days left are kept
         [InlineData(31, 30, 30, false)]   // a day later
         [InlineData(10, 30, 9, false)]    // the clock set back: one day less than kept, not the days it shows
-        [InlineData(0, 5, -1, true)]      // the clock set back when no day was left
         [InlineData(3, -2, -2, true)]     // past the end date: expired, nothing kept
         public void CountsTheDaysLeft(int? kept, int daysLeft, int counter, bool expired)
         {

@@ -70,7 +70,7 @@ namespace DALDARAInputCalibrationPlugin.CalibrationWizard.LowerPointStep
             // 
             this.btnSetNewPvValue.Location = new Point(152, 149);
             this.btnSetNewPvValue.Name = "btnSetNewPvValue";
-            this.btnSetNewPvValue.Size = new Size(72, 22);
+            this.btnSetNewPvValue.Size = new Size(72, 20);
             this.btnSetNewPvValue.TabIndex = 0;
             this.btnSetNewPvValue.Text = "Set";
             // 

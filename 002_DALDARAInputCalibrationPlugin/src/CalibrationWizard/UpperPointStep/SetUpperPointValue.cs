@@ -100,7 +100,7 @@ namespace DALDARAInputCalibrationPlugin.CalibrationWizard.UpperPointStep
             // 
             this.btnSetNewPvValue.Location = new System.Drawing.Point(153, 152);
             this.btnSetNewPvValue.Name = "btnSetNewPvValue";
-            this.btnSetNewPvValue.Size = new System.Drawing.Size(72, 22);
+            this.btnSetNewPvValue.Size = new System.Drawing.Size(72, 20);
             this.btnSetNewPvValue.TabIndex = 10;
             this.btnSetNewPvValue.Text = "Set";
             // 
