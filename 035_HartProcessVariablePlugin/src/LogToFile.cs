@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using HartUniversalCommandsLib;
 using ConvertersLib;
@@ -26,6 +27,7 @@ namespace HartProcessVariablePlugin
         /// </summary>
         private List<Data> listOfData = new List<Data>();
         private string fileName = "";
+        private static readonly NumberFormatInfo decimalComma = new NumberFormatInfo() { NumberDecimalSeparator = "," };
 
         public LogToFile() 
         {
@@ -53,15 +55,14 @@ namespace HartProcessVariablePlugin
                     values = "";
                     foreach (var item in points[i].Values)
                     {
-                        // Numbers are quoted because ToString uses the current culture, which may
-                        // use a comma as the decimal separator, for example writing 4.5 as 4,5.
-                        values = values + "\"" + item.Value.Value.ToString() + "\",";
+                        // Numbers are quoted because they carry a decimal comma, 4.5 as 4,5.
+                        values = values + "\"" + item.Value.Value.ToString(decimalComma) + "\",";
                         values = values + item.Value.Unit.GetDescription() + ",";
                     }
                     // Drops the trailing comma. A point with no Values entries makes Remove(-1)
                     // throw ArgumentOutOfRangeException.
                     values = values.Remove(values.Length - 1);                    
-                    sw.WriteLine(points[i].Time.ToString() + ",\"" + points[i].Current.ToString() + "\",\"" + points[i].PercentOfRange.ToString() + "\"," + values);                                        
+                    sw.WriteLine(points[i].Time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + ",\"" + points[i].Current.ToString(decimalComma) + "\",\"" + points[i].PercentOfRange.ToString(decimalComma) + "\"," + values);                                        
                 }
                 sw.Close();
             }            
@@ -112,17 +113,17 @@ namespace HartProcessVariablePlugin
                         string ufv = m.Result("${UFv}");
                         Data d = new Data()
                         {
-                            Time = DateTime.Parse(t), 
-                            Current = float.Parse(c),
-                            PercentOfRange = float.Parse(r)
+                            Time = DateTime.ParseExact(t, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), 
+                            Current = float.Parse(c, decimalComma),
+                            PercentOfRange = float.Parse(r, decimalComma)
                         };
                         // Values are parsed as float and widened to double, so they keep only
                         // float precision. The unit text becomes a UnitsCodes through
                         // ConvertersLib.Enum.Parse with the plugin resources.
-                        d.Values.Add(TypeOfChart.PV, ((double)float.Parse(pv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), upv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
-                        d.Values.Add(TypeOfChart.SV, ((double)float.Parse(sv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), usv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
-                        d.Values.Add(TypeOfChart.TV, ((double)float.Parse(tv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), utv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
-                        d.Values.Add(TypeOfChart.FV, ((double)float.Parse(fv)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), ufv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.PV, ((double)float.Parse(pv, decimalComma)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), upv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.SV, ((double)float.Parse(sv, decimalComma)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), usv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.TV, ((double)float.Parse(tv, decimalComma)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), utv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
+                        d.Values.Add(TypeOfChart.FV, ((double)float.Parse(fv, decimalComma)).CreateAbsoluteValueWithUnit((UnitsCodes)ConvertersLib.Enum.Parse(typeof(UnitsCodes), ufv, HartProcessVariablePlugin.Resources.Resource.ResourceManager)));
                         listOfData.Add(d);
                     }
                     // Checked after every line, matched or not, so cancelling discards everything

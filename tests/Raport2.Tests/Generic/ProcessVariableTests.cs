@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
 using ChartControl;
 using HartProcessVariablePlugin;
 using HartProcessVariablePlugin.BufferStrategy;
@@ -48,23 +51,40 @@ namespace Raport2.Tests.Generic
         }
 
         [Fact]
-        public void LogColumnsFollowTheirHeader()
+        public void LogColumnsFollowTheirHeaderAndAreReadBackInAnyCulture()
         {
             string file = Path.GetTempFileName();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());  // as on the tab's UI thread
             try
             {
-                new LogToFile().SaveValues(file, new List<Data> { Point(new DateTime(2024, 3, 5, 13, 2, 3), 25) });
-                string[] lines = File.ReadAllLines(file);
-                string[] header = lines[0].Split(',');
-                string[] row = lines[1].Replace("\"", "").Split(',');
-                Assert.Equal(header.Length, row.Length);
-                Assert.Equal("25", row[Array.IndexOf(header, "PV")]);
-                Assert.Equal("22", row[Array.IndexOf(header, "TV")]);
-                Assert.Equal("0", row[Array.IndexOf(header, "FV")]);
-                Assert.Equal("°C", row[Array.IndexOf(header, "Unit TV")]);
+                foreach (string name in new[] { "pl-PL", "en-US" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+                    var points = new List<Data> { Point(new DateTime(2024, 3, 5, 13, 2, 3), 25), Point(new DateTime(2024, 3, 5, 13, 2, 4), -4.5) };
+                    points.ForEach(d => d.Values[TypeOfChart.FV] = 0.0.CreateAbsoluteValueWithUnit((UnitsCodes)250));
+                    var log = new LogToFile();
+                    log.SaveValues(file, points);
+                    string[] lines = File.ReadAllLines(file);
+                    string[] header = lines[0].Split(',');
+                    string[] row = Regex.Matches(lines[1], "\"[^\"]*\"|[^,]+").Cast<Match>().Select(m => m.Value.Trim('"')).ToArray();
+                    Assert.Equal(header.Length, row.Length);
+                    Assert.Equal("25", row[Array.IndexOf(header, "PV")]);
+                    Assert.Equal("21,5", row[Array.IndexOf(header, "SV")]);
+                    Assert.Equal("22", row[Array.IndexOf(header, "TV")]);
+                    Assert.Equal("0", row[Array.IndexOf(header, "FV")]);
+                    Assert.Equal("°C", row[Array.IndexOf(header, "Unit TV")]);
+
+                    List<Data> read = null;
+                    log.ValuesReaded += (sender, e) => read = (List<Data>)e.Result;
+                    log.ReadValues(file, null);
+                    Assert.Equal(points.Select(d => d.Time), read.Select(d => d.Time));
+                    Assert.Equal(points.SelectMany(d => d.Values.Values.Select(v => v.Value + " " + v.Unit)), read.SelectMany(d => d.Values.Values.Select(v => v.Value + " " + v.Unit)));
+                }
             }
             finally
             {
+                Thread.CurrentThread.CurrentCulture = culture;
                 File.Delete(file);
             }
         }
