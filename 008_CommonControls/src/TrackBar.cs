@@ -19,6 +19,8 @@ namespace CommonControls
             this.oryginalBackColor = this.BackColor;
             this.IsChangedColor = Color.Yellow;
             this.IsNotValidColor = Color.Red;
+            // Mono raises the base class's ValueChanged without calling OnValueChanged.
+            base.ValueChanged += delegate { this.OnValueChanged(EventArgs.Empty); };
         }
 
         private void UpdateBackColor()

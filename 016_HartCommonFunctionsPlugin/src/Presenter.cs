@@ -97,10 +97,12 @@ namespace HartCommonFunctionsPlugin
 				WizardTitle = HartCommonFunctionsPlugin.SetDampingValueWizard.DampingValueWizard.DampingValueWizardDesc,
 			};
 			// ShowDialog returns once the wizard closes; a Cancel result leads to the view being
-			// disposed.
+			// disposed and CommonPracticeDevicePlugin rereading its values, as after the range wizard.
 			if (wizardView.ShowDialog() == DialogResult.Cancel)
 			{
 				wizardView.Dispose();
+			    this.CommonPracticeDevicePlugin.ReadValuesFromCommand15();
+			    this.UpdateCommonPracticeDevicePluginView();
 			}
 		}
 

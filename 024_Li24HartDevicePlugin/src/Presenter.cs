@@ -639,7 +639,7 @@ namespace Li24HartDevicePlugin
             {
                 return (!inputTypeInvalid && !biasChan2Invalid &&
                         !biasChan1Invalid && !externCJCInvalid &&
-                        !wireResCh2Invalid && !wireResCh1Invalid);
+                        !wireResCh2Invalid && !wireResCh1Invalid && !customAlarmCurrentInvalid);
             }
         }
         internal bool DataChanged

@@ -408,6 +408,7 @@ namespace LCDConfiguratorPlugin
             // 
             this.trackBarContrast.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.trackBarContrast.Location = new System.Drawing.Point(5, 231);
+            this.trackBarContrast.Maximum = 15;
             this.trackBarContrast.Name = "trackBarContrast";
             this.trackBarContrast.Size = new System.Drawing.Size(210, 31);
             this.trackBarContrast.TabIndex = 12;

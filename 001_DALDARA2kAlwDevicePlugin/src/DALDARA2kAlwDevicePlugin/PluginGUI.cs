@@ -234,6 +234,9 @@ namespace DALDARA2kAlwDevicePlugin
             this.valuesAIFBModeBindingSource.DataMember = "ValuesAIFBMode";
             this.valuesAlarmCurrentBindingSource.DataMember = "ValuesAlarmCurrent";
             this.valuesCurrentModeBindingSource.DataMember = "ValuesCurrentMode";
+            // Mono binds a combo box to its list only once it has a binding context, which a page added
+            // to the window hidden has not: a value set before its first view would be lost.
+            this.BindingContext = new BindingContext();
         }
         public bool StartPointRadInvalid
         {

@@ -116,8 +116,11 @@ namespace Raport2_Application.MainForm
 			if (fileDialogOperations.ShowDialog() == DialogResult.OK)
 			{
 				reportPresenter.filename = fileDialogOperations.FileName;
+				var proxyViewKeeper = reportPresenter.GetProxyViewKeeper(fileDialogOperations.FileName);
+				if (proxyViewKeeper == null)
+					return;
 
-				if (!this.deviceIdentityPlugin.Verify(reportPresenter.GetProxyViewKeeper(fileDialogOperations.FileName)))
+				if (!this.deviceIdentityPlugin.Verify(proxyViewKeeper))
 				{
 					var loadConfigFromFile = MessageBox.Show(Resources.ReadNewConfigurationFromConfigFile, Resources.Configuration,
 						MessageBoxButtons.YesNoCancel,

@@ -253,7 +253,7 @@ namespace Raport2_GUI.MainForm
             this.InitializeComponent();
             this.tabs = new List<Control>();
             this.listItems = new ManagedListItems(this.listView, this);
-            this.Closed += new EventHandler(MainView_Closed);
+            this.FormClosing += new FormClosingEventHandler(MainView_FormClosing);
         }
 
         /// <summary>
@@ -269,15 +269,15 @@ namespace Raport2_GUI.MainForm
         }
 
         /// <summary>
-        /// The interface's Closing event is raised from Closed, after the window has already
-        /// closed. The reason passed is always UserClosing, even when Exit calls Close. The null
-        /// check covers the case where nobody subscribed.
+        /// The interface's Closing event is raised from FormClosing with the form's own event
+        /// args, so a handler's Cancel keeps the window open. The null check covers the case
+        /// where nobody subscribed.
         /// </summary>
-        void MainView_Closed(object sender, EventArgs e)
+        void MainView_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Closing != null)
             {
-                Closing(sender,new FormClosingEventArgs(CloseReason.UserClosing,true));
+                Closing(sender,e);
             }
         }
 
@@ -386,7 +386,7 @@ namespace Raport2_GUI.MainForm
         #endregion
         #region Menu
         /// <summary>
-        /// Closing here leads to the Closed handler, which raises the interface's Closing event.
+        /// Closing here leads to the FormClosing handler, which raises the interface's Closing event.
         /// </summary>
         private void menuItemExit_Click(object sender, EventArgs e)
         {
@@ -477,7 +477,7 @@ namespace Raport2_GUI.MainForm
 
 
         /// <summary>
-        /// Raised only from MainView_Closed, not from the form's own closing sequence.
+        /// Raised from MainView_FormClosing, the handler of the form's FormClosing event.
         /// </summary>
         public event FormClosingEventHandler Closing;
 

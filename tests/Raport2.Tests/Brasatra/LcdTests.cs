@@ -35,10 +35,11 @@ namespace Raport2.Tests.Brasatra
             Find(plugin, "tbxUserUnit").Text = "bar";
             Find(plugin, "tbxRearrangeShift").Text = 1.5f.ToString();
             Find(plugin, "tbxRearrangeAmpl").Text = (-2f).ToString();
+            ((TrackBar)Find(plugin, "trackBarContrast")).Value = 12;
             Assert.True(plugin.IsDataChanged);
             host.DoCommands(plugin.GetWriteCommands());
             // 132: local control, meter, display mode, display variable, decimal point, contrast; 244: unit, shift, amplification.
-            Assert.Equal(new byte[] { 1, 1, 0, 1, 3, 10 }, modem.Requests[132]);
+            Assert.Equal(new byte[] { 1, 1, 0, 1, 3, 12 }, modem.Requests[132]);
             Assert.Equal(new byte[] { 0x62, 0x61, 0x72, 0x20, 0x20, 0x20, 0x20, 0x20, 0x3F, 0xC0, 0, 0, 0xC0, 0, 0, 0 }, modem.Requests[244]);
 
             var device = modem.Identify();
@@ -48,6 +49,7 @@ namespace Raport2.Tests.Brasatra
             Assert.Equal("XXXX.XX", ((ComboBox)Find(plugin, "cbxMeterDisplayDecimalPoint")).SelectedValue);
             Assert.Equal("bar", Find(plugin, "tbxUserUnit").Text.Trim());
             Assert.Equal((-2f).ToString("0.00"), Find(plugin, "tbxRearrangeAmpl").Text);
+            Assert.Equal(12, ((TrackBar)Find(plugin, "trackBarContrast")).Value);
             Assert.False(plugin.IsDataChanged);
         }
     }

@@ -77,6 +77,11 @@ namespace Raport2.Tests.Li24
                 Assert.Equal(InputRanges._1_V, Selected(li24, "cmbInputRange"));
                 Assert.Equal(SensorTypes.TC_K, Selected(li24, "cmbSensorTypes"));
                 Assert.False(li24.IsDataChanged);
+
+                // A custom alarm current that is no number greys out Write, as the other fields do.
+                Choose(li24, "cmbCurrentAlarms", Li24HartDevicePlugin.MyIMode.ALARM_CURRENT_CUSTOM);
+                Find(li24, "txtCustomAlarm").Text = "x";
+                Assert.False(li24.IsDataValid);
             }
         }
 

@@ -31,6 +31,13 @@ namespace Raport2.Tests.Program
                     var loaded = presenter.DevicePlugins.Select(p => p.GetType().FullName).ToList();
                     Assert.Contains("HartUniversalDevicePlugin.DevicePlugin", loaded);
                     Assert.Contains("HartCommonPracticeDevicePlugin.DevicePlugin", loaded);
+
+                    // A close that the interface's Closing cancels (the answer No) keeps the window open.
+                    var view = (Form)factory.GetMainView();
+                    view.Show();
+                    ((IMainView)view).Closing += (sender, e) => e.Cancel = true;
+                    view.Close();
+                    Assert.True(view.Visible);
                 }
                 finally
                 {

@@ -32,21 +32,41 @@ namespace Raport2.Tests.Wizards
         }
 
         [Fact]
-        public void DampingWizardShowsTheDampingSendsCommand34AndItReadsBack()
+        public void DampingWizardShowsTheDampingSendsCommand34AndTheCommonPracticeTabWritesItBack()
         {
             var modem = new StandInModem(188, 122, 4660);
-            var device = modem.Identify();
-            var view = Shown(new Damping.StepNo1Presenter(new Damping.WizardLogic(modem, device, new StandInHost(modem, checkStatus: false))));
+            var host = new StandInHost(modem, checkStatus: false);
+            var practice = new HartCommonPracticeDevicePlugin.DevicePlugin();
+            var functions = new HartCommonFunctionsPlugin.DevicePlugin();
+            host.Load(modem.Identify(), practice, functions);
+            host.Read(practice);
+            string shown = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                var view = Application.OpenForms.OfType<WizardView>().SingleOrDefault();
+                var current = view == null ? null : Find<TextBox>(view, "txtCurrentDampingValue");
+                if (current == null || current.Text != 1f.ToString("0.00"))
+                    return;
+                timer.Stop();
+                Find<TextBox>(view, "txtProvidedDampingValue").Text = 2.5f.ToString();
+                Click(view, "btnSetDampingValue");
+                shown = current.Text;
+                Click(view, "btnNext");
+            };
+            timer.Start();
+            using (var form = new Form())
+            {
+                form.Controls.Add((Control)functions.Gui);
+                form.Show();  // the buttons click only when shown
+                Find<Button>((Control)functions.Gui, "btnSetDampingValue").PerformClick();
+            }
 
-            var current = Find<TextBox>(view, "txtCurrentDampingValue");
-            WaitFor(() => current.Text == 1f.ToString("0.00"));
-            Find<TextBox>(view, "txtProvidedDampingValue").Text = 2.5f.ToString();
-            Click(view, "btnSetDampingValue");
-
-            Assert.Equal(2.5f.ToString("0.00"), current.Text);
+            Assert.Equal(2.5f.ToString("0.00"), shown);
             Assert.Equal(2.5f, modem.Read(d => new Command15(d)).DampingValue);
-            Click(view, "btnNext");
-            Assert.True(view.IsDisposed);
+            Assert.Equal(2.5f.ToString(), Find(practice, "txtboxDampingValue").Text);
+            host.Write(practice);
+            Assert.Equal(2.5f, modem.Read(d => new Command15(d)).DampingValue);
         }
 
         [Fact]
