@@ -28,6 +28,7 @@ namespace HartProcessVariablePlugin
         private List<Data> listOfData = new List<Data>();
         private string fileName = "";
         private static readonly NumberFormatInfo decimalComma = new NumberFormatInfo() { NumberDecimalSeparator = "," };
+        private const string timeFormat = "yyyy-MM-dd HH:mm:ss";
 
         public LogToFile() 
         {
@@ -62,7 +63,7 @@ namespace HartProcessVariablePlugin
                     // Drops the trailing comma. A point with no Values entries makes Remove(-1)
                     // throw ArgumentOutOfRangeException.
                     values = values.Remove(values.Length - 1);                    
-                    sw.WriteLine(points[i].Time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + ",\"" + points[i].Current.ToString(decimalComma) + "\",\"" + points[i].PercentOfRange.ToString(decimalComma) + "\"," + values);                                        
+                    sw.WriteLine(points[i].Time.ToString(timeFormat, CultureInfo.InvariantCulture) + ",\"" + points[i].Current.ToString(decimalComma) + "\",\"" + points[i].PercentOfRange.ToString(decimalComma) + "\"," + values);                                        
                 }
                 sw.Close();
             }            
@@ -113,7 +114,7 @@ namespace HartProcessVariablePlugin
                         string ufv = m.Result("${UFv}");
                         Data d = new Data()
                         {
-                            Time = DateTime.ParseExact(t, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), 
+                            Time = DateTime.ParseExact(t, timeFormat, CultureInfo.InvariantCulture), 
                             Current = float.Parse(c, decimalComma),
                             PercentOfRange = float.Parse(r, decimalComma)
                         };

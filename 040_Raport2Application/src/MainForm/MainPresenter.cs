@@ -128,7 +128,7 @@ namespace Raport2_Application.MainForm
 
 					if (loadConfigFromFile == DialogResult.Yes)
 					{
-						this.Device = this.deviceIdentityPlugin.CreateDevice(reportPresenter.GetProxyViewKeeper(fileDialogOperations.FileName));
+						this.Device = this.deviceIdentityPlugin.CreateDevice(proxyViewKeeper);
 						LoadSpecificPlugins();
 
 						this.deviceIsIdentified = false;

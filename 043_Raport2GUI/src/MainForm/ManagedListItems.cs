@@ -1,9 +1,10 @@
 /*
  * Keeps the plugin controls of the main window in its list: one row per control, labelled with
  * IGui.TabLabel (or the control's Text when it is no IGui), with " *" after the label while its
- * data are changed. Every control lies in the page from the start, hidden, so that its data
- * bindings work before it is first shown. Choosing a row shows that control in the window in place
- * of the list, under a Back button that brings the list back.
+ * data are changed. Every control lies in the page from the start, hidden; under Mono its bound
+ * lists take values before it is first shown only where it has a binding context of its own (001's
+ * and 037's pages set one). Choosing a row shows that control in the window in place of the list,
+ * under a Back button that brings the list back.
  */
 using System;
 using System.Windows.Forms;
