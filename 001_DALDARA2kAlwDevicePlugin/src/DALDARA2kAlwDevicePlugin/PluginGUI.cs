@@ -291,7 +291,7 @@ namespace DALDARA2kAlwDevicePlugin
 
         public string LblHartError
         {
-            set { cheDS33Error.Text = value; }
+            set { cheHartError.Text = value; }
         }
 
         public string LblAdcError
@@ -314,6 +314,8 @@ namespace DALDARA2kAlwDevicePlugin
             set
             {
                 lblTemperatureFrom.Text = value;
+
+                lblPressureFrom.Text = value;
             }
         }
 
