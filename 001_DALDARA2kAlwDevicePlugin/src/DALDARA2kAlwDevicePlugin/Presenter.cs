@@ -383,10 +383,12 @@ namespace DALDARA2kAlwDevicePlugin
                 view.BtnReadEnabled = true;
                 view.BtnWriteEnabled = true;
 
-                longTagChanged = longTagInvalid = startPointRadChanged = startPointRadInvalid = alarmCurrentChanged =
-                    currentModeChanged =
-                    hartErrorChanged = adcErrorChanged = eepromErrorChanged = oscillatorErrorChanged = ds33ErrorChanged =
-                                                                                                       false;
+                // A report only reads the device; the pending edits of the tab stay.
+                if (view == this.view)
+                    longTagChanged = longTagInvalid = startPointRadChanged = startPointRadInvalid = alarmCurrentChanged =
+                        currentModeChanged =
+                        hartErrorChanged = adcErrorChanged = eepromErrorChanged = oscillatorErrorChanged = ds33ErrorChanged =
+                                                                                                           false;
 
                 view.LongTag = device.LongTag;
                 view.StartPointRad = Math.Round(device.StartPointRad,2).ToString();
@@ -406,7 +408,8 @@ namespace DALDARA2kAlwDevicePlugin
                 view.SlaveSoftwareRevision = device.SlaveSoftwareRevision.ToString();
                 view.AdcHardwareRevision = device.AdcHardwareRevision.ToString();
                 view.HartSoftwareRevision = device.HartSoftwareRevision.ToString();
-                alarmConfiguration = device.AlarmConfiguration;
+                if (view == this.view)
+                    alarmConfiguration = device.AlarmConfiguration;
                 view.AlarmCurrent = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ALARM_CURRENT_LOW) ? DALDARA2kAlwDevicePlugin.Properties.Resource.LowAlarmCurrent : DALDARA2kAlwDevicePlugin.Properties.Resource.HighAlarmCurrent;
                 view.CurrentMode = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.NAMUR_MODE) ? DALDARA2kAlwDevicePlugin.Properties.Resource.NamurCurrentMode : DALDARA2kAlwDevicePlugin.Properties.Resource.NormalCurrentMode;
                 view.OutputMode = device.AIFBMode.GetDescription();
