@@ -48,6 +48,7 @@ namespace DALDARAInputCalibrationPlugin.CalibrationWizard.LowerPointStep
 
         public void Dispose()
         {
+            this.logic.CurrentPvUpdated -= new EventHandler<TextEventArgs>(this.logic_CurrentPvUpdated);
             this.exec = null;
         }
 
