@@ -85,8 +85,11 @@ namespace DALDARAInputCalibrationPlugin.CalibrationWizard.ProtectionStep
 
 			Brush b = new SolidBrush(Color.Red);
 			g.DrawString(captchaString, f, b, 20, 15);
+			b.Dispose();
+			f.Dispose();
+			g.Dispose();
 
-			gui.CaptchaImage = Image.FromHbitmap(myBitmap.GetHbitmap());
+			gui.CaptchaImage = myBitmap;
 		}
 	}
 }
