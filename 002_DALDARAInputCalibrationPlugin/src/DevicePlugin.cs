@@ -59,6 +59,7 @@ namespace DALDARAInputCalibrationPlugin
                 wizardView.Dispose();
                 return;
             }
+            wizardView.Dispose();
         }
 
         private void wizardPresenter_OnCancel(object sender, EventArgs e)
