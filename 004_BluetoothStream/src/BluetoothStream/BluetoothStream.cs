@@ -259,12 +259,14 @@ namespace BluetoothStream {
 			// Lists up to 255 devices the system remembers, without running an inquiry for unknown
 			// ones.
 			BluetoothDeviceInfo[] devlist = cli.DiscoverDevices(255, false, true, false, false);
+			cli.Close();
 			return devlist;
 		}
 
 		public BluetoothDeviceInfo[] SearchDevicesInArea() {
 			BluetoothClient cli = new BluetoothClient();
 			BluetoothDeviceInfo[] devlist = cli.DiscoverDevicesInRange();
+			cli.Close();
 			return devlist;
 		}
 
