@@ -35,7 +35,7 @@ namespace QuabeVik
 
         protected override bool ProcessRxFrame()
         {
-            string tmp = Encoding.ASCII.GetString(rxFrame, 0, rxFrame.Length);
+            string tmp = Encoding.ASCII.GetString(rxFrame, 0, received);
             string[] substrings = tmp.TrimStart('\r').Split('\r');
             if (substrings.Length < 2)
                 return false;

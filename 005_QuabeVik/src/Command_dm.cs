@@ -34,7 +34,7 @@ namespace QuabeVik
         protected override bool ProcessRxFrame()
         {
             // odpowiedz: 0x0D + ascii (bez konca linii) 
-            string rx = System.Text.Encoding.ASCII.GetString(rxFrame, 0, rxFrame.Length);
+            string rx = System.Text.Encoding.ASCII.GetString(rxFrame, 0, received);
             string[] bluetooth_id = rx.TrimStart('\r').Split('\r');
 			if(bluetooth_id.Length < 1)
 				return false;

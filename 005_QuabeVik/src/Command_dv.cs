@@ -38,7 +38,7 @@ namespace QuabeVik
 
         protected override bool ProcessRxFrame()
         {
-            string tmp = Encoding.ASCII.GetString(rxFrame, 0, rxFrame.Length);
+            string tmp = Encoding.ASCII.GetString(rxFrame, 0, received);
             string[] substrings = tmp.Replace("\n\r", "\r").TrimStart('\r').Split('\r');
             if (substrings.Length < 8)
                 return false;
