@@ -33,8 +33,8 @@ namespace QuabeVik
       this.InitializeComponent();
       //I can't fill it in infinit loop, so I do it in constructor
       KnownDevices = bt.GetKnownDevices();
-      // Attached in code rather than in InitializeComponent, and never detached, so any change to
-      // the checked state raises a squawk event.
+      // Attached in code rather than in InitializeComponent; the Squawk setter detaches it around
+      // its assignment, so only other changes to the checked state raise a squawk event.
       chbSquawk.CheckStateChanged += new EventHandler(chbSquawk_CheckStateChanged);
     }
 
@@ -233,9 +233,13 @@ namespace QuabeVik
     /// </summary>
     public bool Squawk
     {
-      // Unlike USBCompliant, setting this from code raises SquawkOn or SquawkOff whenever the
-      // checked state actually changes.
-      set { this.chbSquawk.Checked = value; }
+      // Like USBCompliant, setting this from code raises neither SquawkOn nor SquawkOff.
+      set
+      {
+        chbSquawk.CheckStateChanged -= new EventHandler(chbSquawk_CheckStateChanged);
+        this.chbSquawk.Checked = value;
+        chbSquawk.CheckStateChanged += new EventHandler(chbSquawk_CheckStateChanged);
+      }
     }
 
     /// <summary>
