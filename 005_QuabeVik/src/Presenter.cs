@@ -99,7 +99,9 @@ namespace QuabeVik
 
 		private void on_SetTimeToPowerOff(object sender, EventArgs e)
 		{
-			ushort time = ushort.Parse(gui.TimeToPowerOff);
+			ushort time;
+			if (!ushort.TryParse(gui.TimeToPowerOff, out time))
+				return;
 
             ICommand[] commands = new ICommand[2]
             {
