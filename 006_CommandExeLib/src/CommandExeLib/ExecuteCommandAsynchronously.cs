@@ -55,7 +55,10 @@ namespace CommandExeLib
          // finally block uses them.
          this.callback = callback;
          Thread newThread = ThreadFactory.GetThread(new ThreadStart(Run));
-         resetEvent = new ManualResetEvent(false);
+         if (resetEvent == null)
+            resetEvent = new ManualResetEvent(false);
+         else
+            resetEvent.Reset();
          result = new AsyncResult(this, state);
          newThread.Start();
          return result;
