@@ -53,6 +53,7 @@ namespace CommonControls
 
         protected override void OnCheckStateChanged(EventArgs e)
         {
+            base.OnCheckStateChanged(e);
             if (this.ValueChanged != null && this.Focused)
             {
                 this.Parent.Focus();
