@@ -59,6 +59,7 @@ namespace CommonControls
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            base.OnSelectedIndexChanged(e);
             if (this.ValueChanged != null && this.SelectedItem != null && this.Focused)
             {
                 this.Parent.Controls[0].Focus();
