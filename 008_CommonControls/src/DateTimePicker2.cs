@@ -53,6 +53,7 @@ namespace CommonControls
 
         protected override void OnTextChanged(EventArgs e)
         {
+            base.OnTextChanged(e);
             if (this.TextChanged != null)
                 this.TextChanged(this, new TextEventArgs(this.Value.ToString("yyyy-MM-dd")));
         }
