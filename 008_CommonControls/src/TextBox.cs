@@ -54,6 +54,7 @@ namespace CommonControls
 
         protected override void OnTextChanged(EventArgs e)
         {
+            base.OnTextChanged(e);
             if (this.TextChanged != null)
                 this.TextChanged(this, new TextEventArgs(this.Text));
         }
