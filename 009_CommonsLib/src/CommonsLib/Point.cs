@@ -28,7 +28,7 @@ namespace CommonsLib
 
         public override bool Equals(object obj)
         {
-            if (obj.GetType() != this.GetType())
+            if (obj == null || obj.GetType() != this.GetType())
                 return false;
 
 			Point p = (Point)obj;
