@@ -28,7 +28,7 @@ namespace CommonsLib
         {
             get
             {
-                if ((index < 0) || (index > 24))
+                if ((index < 0) || (index > 23))
                     throw new ArgumentException(Resource.IndexOutOfRange);
                 else
                     return ((((value >> index) & 1) == 1) ? true : false);
