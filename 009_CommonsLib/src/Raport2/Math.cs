@@ -13,6 +13,8 @@ namespace Raport2
         public static decimal RoundAwayFromZero(decimal startValue, int digits)
         {
             int s = 0;
+            int sign = System.Math.Sign(startValue);
+            startValue = System.Math.Abs(startValue);
 
             startValue *= System.Convert.ToDecimal(OpenNETCF.Math2.Pow(10, digits + 1));
             s = System.Convert.ToInt32(decimal.Floor(startValue) - decimal.Floor(startValue / 10) * 10);
@@ -23,12 +25,14 @@ namespace Raport2
 
             startValue /= System.Convert.ToDecimal(OpenNETCF.Math2.Pow(10, digits));
 
-            return startValue;
+            return startValue * sign;
         }
 
         public static double RoundAwayFromZero(double startValue, int digits)
         {
             int s = 0;
+            int sign = System.Math.Sign(startValue);
+            startValue = System.Math.Abs(startValue);
 
             startValue *= System.Convert.ToDouble(OpenNETCF.Math2.Pow(10, digits + 1));
             s = System.Convert.ToInt32(OpenNETCF.Math2.Floor(startValue) - OpenNETCF.Math2.Floor(startValue / 10) * 10);
@@ -39,7 +43,7 @@ namespace Raport2
 
             startValue /= System.Convert.ToDouble(OpenNETCF.Math2.Pow(10, digits));
 
-            return startValue;
+            return startValue * sign;
         }
     }
 
