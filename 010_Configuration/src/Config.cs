@@ -131,7 +131,10 @@ namespace Configuration
             bool result = false;
 
             object autoActualizationEnabled = GetSettingsValue("autoActualization");
-            bool.TryParse(autoActualizationEnabled.ToString(), out result);
+            if (autoActualizationEnabled != null)
+            {
+                bool.TryParse(autoActualizationEnabled.ToString(), out result);
+            }
 
             return result;
         }
@@ -145,7 +148,10 @@ namespace Configuration
             bool result = false;
 
             object logViewerEnabled = GetSettingsValue("logViewerEnabled");
-            bool.TryParse(logViewerEnabled.ToString(), out result);
+            if (logViewerEnabled != null)
+            {
+                bool.TryParse(logViewerEnabled.ToString(), out result);
+            }
 
             return result;
         }
@@ -213,6 +219,11 @@ namespace Configuration
             if (plugin == null)
             {
                 return;
+            }
+
+            if (plugins == null)
+            {
+                plugins = doc.DocumentElement.AppendChild(doc.CreateElement("Plugins"));
             }
 
             if (plugins != null)
@@ -374,9 +385,9 @@ namespace Configuration
                         Directory.CreateDirectory(ConfigFolderName);
                     }
                     doc.Save(ConfigFileName);
+                    changed = false;
                 }
                 catch { }
-                changed = false;
             }
         }
 
