@@ -27,13 +27,15 @@ namespace VelleRel
                 return string.Empty;
             }
 
-            StreamReader streamCheckSource = new StreamReader(filePath);
-            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            // Hashes the raw bytes of the base stream, so the reader's text decoding plays no part
-            // in the checksum.
-            updatePrefix = BitConverter.ToString(md5.ComputeHash(streamCheckSource.BaseStream));
-            updatePrefix = updatePrefix.Replace("-", string.Empty).ToLower();
-            streamCheckSource.Close();
+            using (StreamReader streamCheckSource = new StreamReader(filePath))
+            using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
+            {
+                // Hashes the raw bytes of the base stream, so the reader's text decoding plays no part
+                // in the checksum.
+                updatePrefix = BitConverter.ToString(md5.ComputeHash(streamCheckSource.BaseStream));
+                updatePrefix = updatePrefix.Replace("-", string.Empty).ToLower();
+                streamCheckSource.Close();
+            }
             return updatePrefix;
         }
 
