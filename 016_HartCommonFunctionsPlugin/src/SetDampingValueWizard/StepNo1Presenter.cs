@@ -38,7 +38,7 @@ namespace HartCommonFunctionsPlugin.SetDampingValueWizard
                 dampingValue = result;
             }
             //Check that value is within device supported damping range.
-            view.ProvidedDampingValueIsValid = (retVal && result <= 60);
+            view.ProvidedDampingValueIsValid = (retVal && result >= 0 && result <= 60);
         } // view_ProvidedDampingValueChanged
 
         void view_BtnSetDampingValueClicked(object sender, EventArgs e)

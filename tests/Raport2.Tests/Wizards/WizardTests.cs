@@ -70,7 +70,7 @@ namespace Raport2.Tests.Wizards
         }
 
         [Fact]
-        public void DampingAboveSixtySecondsOrNotANumberIsRefused()
+        public void DampingBelowZeroAboveSixtySecondsOrNotANumberIsRefused()
         {
             var modem = new StandInModem(188, 122, 4660);
             var device = modem.Identify();
@@ -83,6 +83,8 @@ namespace Raport2.Tests.Wizards
             provided.Text = 60.5f.ToString();
             Assert.False(set.Enabled);
             provided.Text = "x";
+            Assert.False(set.Enabled);
+            provided.Text = (-1f).ToString();
             Assert.False(set.Enabled);
             view.Close();
         }
