@@ -82,7 +82,7 @@ namespace HartCommonFunctionsPlugin.SetRangeWizard
         public void DoCommandWithOutputStatus(ICommand command, out string status)
         {
             DoCommand(command);
-            status = command.Status.ToString();
+            status = command.Status != null ? command.Status.ToString() : string.Empty;
         }
 
         public bool DoCommand15()
