@@ -45,6 +45,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
             //
             this.btnSend.Location = new System.Drawing.Point(59, 162);
             this.btnSend.Name = "btnSend";
+            this.btnSend.Text = "Send";
             this.btnSend.Size = new System.Drawing.Size(100, 20);
             this.btnSend.TabIndex = 0;
             //
