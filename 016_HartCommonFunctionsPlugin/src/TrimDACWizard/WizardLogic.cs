@@ -59,6 +59,7 @@ namespace HartCommonFunctionsPlugin.TrimDACWizard
         }
         void DoCommand(ICommand command, int repeatTimes)
         {
+            view.Dispose();
             view = new ProgressWindow();
             CommandsExecutor commandExecutor =
                 new CommandsExecutor(view, new ICommand[] { command });
