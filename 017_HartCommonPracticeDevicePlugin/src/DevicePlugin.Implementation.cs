@@ -127,8 +127,8 @@ namespace HartCommonPracticeDevicePlugin
             //Unregister delegates of the current host.
             if (host != null)
             {
-                host.OnEndRead -= new EndReadHandler(host_OnStartRead);
-                host.OnEndWrite -= new EndWriteHandler(host_OnStartWrite);
+                host.OnStartRead -= new StartReadHandler(host_OnStartRead);
+                host.OnStartWrite -= new StartWriteHandler(host_OnStartWrite);
                 host.OnEndRead -= new EndReadHandler(UpdateView);
                 host.OnEndWrite -= new EndWriteHandler(UpdateView);
             }
