@@ -358,6 +358,7 @@ namespace HartCommonPracticeDevicePlugin
                 config.Add(new ReportElement(lblDampingValue, "txtDampingValue", dampingValue, dampingValue));
                 config.Add(new ReportElement(lblLowerSensorLimit, "txtLowerSensorLimit", lowerSensorLimit, lowerSensorLimit));
                 config.Add(new ReportElement(lblUpperSensorLimit, "txtUpperSensorLimit", upperSensorLimit, upperSensorLimit));
+                config.Add(new ReportElement(lblMinimumSpan, "txtMinimumSpan", minimumSpan, minimumSpan));
                 
             }
             catch (Exception)
