@@ -63,7 +63,7 @@ namespace HartFrameLib
             if (preambles < 2)
                 return false;
 
-            if (startIndex + preambles + 11 >= buffer.Length)
+            if (startIndex + preambles + 11 > buffer.Length)
                 return false;
 
             byte endChar = buffer[startPos++];
