@@ -55,7 +55,7 @@ namespace HartFrameLib
             if (preambles < 2)
                 return false;
 
-            if (startIndex + preambles + 7 >= buffer.Length)
+            if (startIndex + preambles + 7 > buffer.Length)
                 return false;
 
             byte endChar = buffer[startPos++];
