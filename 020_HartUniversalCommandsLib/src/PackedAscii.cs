@@ -9,6 +9,7 @@ namespace HartUniversalCommandsLib
         
         public PackedAscii()
         {
+            packedAscii = new byte[0];
         }
 
         public PackedAscii(string ascii, int length)
