@@ -44,7 +44,7 @@ namespace Li24HartCommandsLib
 			{
 				if (entry == data[1] - 1)
 				{
-					if (entry < device.OutTable.Length)
+					if (entry < device.LinTable.Length)
 						device.LinTable[entry] = new Point(ConvertersLib.Converters.GetFloat(data, 2), Converters.GetFloat(data, 6));
 				}
 				else
