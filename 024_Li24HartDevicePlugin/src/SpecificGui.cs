@@ -222,6 +222,7 @@ namespace Li24HartDevicePlugin
                 cmbCJC.DataSource = value;
                 cmbCJC.DisplayMember = "Description";
                 cmbCJC.ValueMember = "Value";
+                cjcList.Clear();
                 foreach (var inCjc in value)
                 {
                     cjcList.Add(inCjc);
@@ -297,15 +298,19 @@ namespace Li24HartDevicePlugin
 
         public void SensorConnectionEnabledItem(MyCJCTypes item, bool enabled)
         {
-            cmbCJC.DisplayMember = "Description";
-            cmbCJC.ValueMember = "Value";
+            var items = new List<InCjc>();
             foreach (var cjc in cjcList)
             {
-                if (cjc.Value == item)
+                if (cjc.Value == item ? enabled : cmbCJC.Items.Contains(cjc))
                 {
-                    if (enabled) cmbCJC.Items.Add(cjc);
+                    items.Add(cjc);
                 }
             }
+            var selected = cmbCJC.SelectedItem;
+            cmbCJC.DataSource = items.ToArray();
+            cmbCJC.DisplayMember = "Description";
+            cmbCJC.ValueMember = "Value";
+            if (selected != null && cmbCJC.Items.Contains(selected)) cmbCJC.SelectedItem = selected;
         }
 
         public string BiasChan1
