@@ -47,7 +47,7 @@ namespace DalmeLio
         private byte filtration;
         public byte Filtration
         {
-            get { return filtration; }
+            get { byte parsed; return byte.TryParse(filtrationTextBox.Text, out parsed) ? parsed : filtration; }
             set 
             { 
                 filtration = value;
