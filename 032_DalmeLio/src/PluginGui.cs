@@ -207,11 +207,11 @@ namespace DalmeLio
         public string LblFiltration { set { filtrationLabel.Text = value; } }
         public string LblCurrentMode { set { lblCurrentMode.Text = value; } }
         public string LblAlarmCurrent { set { lblAlarmCurrent.Text = value; } }
-        public string LblHartError { set { cheADCDynError.Text = value; } }
+        public string LblHartError { set { cheHartModemError.Text = value; } }
         public string LblAdcError { set { cheAdcError.Text = value; } }
         public string LblEepromError { set { cheEepromError.Text = value; } }
         public string LblOscillatorError { set { cheOscillatorError.Text = value; } }
-        public string LblFrom { set { lblTemperatureFrom.Text = value; } }
+        public string LblFrom { set { lblTemperatureFrom.Text = value; lblPressureFrom.Text = value; } }
         public string LblTo { set { lblTemperatureTo.Text = value; lblPressureTo.Text = value; } }
 
         public bool UndoZeroTrim { get { return rbtnUndoZeroTrim.Checked; } }
