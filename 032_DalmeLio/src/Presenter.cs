@@ -184,7 +184,7 @@ namespace DalmeLio
         {
             if (word == string.Empty)
                 return true;
-            return word.ToCharArray().ToList().Any(ch => ch < 127);
+            return word.ToCharArray().ToList().All(ch => ch < 127);
         }
 
         private void view_StartPointRadChange(object sender, TextEventArgs e)
@@ -217,7 +217,7 @@ namespace DalmeLio
             {
                 _deviceSerializeProxy.longTag = e.Value.Replace("\0", "").Replace(" ", "");
                 longTagChanged = _deviceSerializeProxy.longTag != device.LongTag.Replace("\0", "").Replace(" ", "");
-                view.LongTagInvalid = !CheckSignsInWordAreValid(e.Value);
+                view.LongTagInvalid = longTagInvalid = !CheckSignsInWordAreValid(e.Value);
                 view.LongTagChanged = longTagChanged;
 
                 UpdateViewAfterChange();
@@ -404,9 +404,11 @@ namespace DalmeLio
                 view.BtnReadEnabled = true;
                 view.BtnWriteEnabled = true;
 
-                longTagChanged = longTagInvalid = startPointRadChanged = startPointRadInvalid =
-                        alarmCurrentChanged = currentModeChanged = adc7794DynChanged = adcErrorChanged =
-                        eepromErrorChanged = oscillatorErrorChanged = hartModemErrorChanged = false;
+                // A report only reads the device; the pending edits of the tab stay.
+                if (view == this.view)
+                    longTagChanged = longTagInvalid = startPointRadChanged = startPointRadInvalid =
+                            alarmCurrentChanged = currentModeChanged = adc7794DynChanged = adcErrorChanged =
+                            eepromErrorChanged = oscillatorErrorChanged = hartModemErrorChanged = false;
 
 
                 view.LongTag = device.LongTag;
@@ -425,7 +427,8 @@ namespace DalmeLio
                 view.TemperatureTo = device.MaxWorkTemperature.ToString("F1");
                 view.TemperatureToUnit = ConvertersLib.Enum.GetDescription(device.MaxWorkTemperatureUnit, HartUniversalCommandsLib.Resource.ResourceManager);
 
-                alarmConfiguration = device.AlarmConfiguration;
+                if (view == this.view)
+                    alarmConfiguration = device.AlarmConfiguration;
                 view.AlarmCurrent = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.ALARM_CURRENT_LOW) ? Properties.Resource.LowAlarmCurrent : Properties.Resource.HighAlarmCurrent;
                 view.CurrentMode = IsFlagSet(device.AlarmConfiguration, AlarmConfigFlags.NAMUR_MODE) ? Properties.Resource.NamurCurrentMode : Properties.Resource.NormalCurrentMode;
 
