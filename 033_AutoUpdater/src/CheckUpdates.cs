@@ -43,12 +43,15 @@ namespace AutoUpdater
 
             if (response != null)
             {
-                StreamReader sr = new StreamReader(response.GetResponseStream());
-                string text = sr.ReadLine();
-                while (text != null)
+                using (response)
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
                 {
-                    filesXml += text;
-                    text = sr.ReadLine();
+                    string text = sr.ReadLine();
+                    while (text != null)
+                    {
+                        filesXml += text;
+                        text = sr.ReadLine();
+                    }
                 }
                 return this.GetFilesToDownload(filesXml);
             }
@@ -145,7 +148,7 @@ namespace AutoUpdater
                         {
                             string version = string.Empty;
                             bool isUpdateNecessary = false;
-                            if (fileName.Substring(fileName.Length - 4, 4) == ".dll" || fileName.Substring(fileName.Length - 4, 4) == ".exe")
+                            if (fileName.EndsWith(".dll", StringComparison.Ordinal) || fileName.EndsWith(".exe", StringComparison.Ordinal))
                             {
                                 version = node.Attributes["version"].Value;
                                 isUpdateNecessary = this.CheckVersion(fileName, version);
