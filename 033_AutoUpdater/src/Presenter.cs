@@ -15,6 +15,7 @@ namespace AutoUpdater
     public class Presenter
     {
         private IInstallerView view;
+        private ManagementEventWatcher processWatcher;
 
         [DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         static extern IntPtr SendMessage(IntPtr hwnd, uint Msg, IntPtr wParam, IntPtr lParam);
@@ -56,6 +57,10 @@ namespace AutoUpdater
                             {
                                 SendMessage(p.MainWindowHandle, 666U, IntPtr.Zero, IntPtr.Zero);
                             });
+                        }
+                        else
+                        {
+                            this.ProcessEnded(null, null);
                         }
                     }
                     else
@@ -109,6 +114,7 @@ namespace AutoUpdater
               new TimeSpan(0, 0, 1),
               @"TargetInstance isa ""Win32_Process"" AND TargetInstance.Name = '" + processName + "'");
             ManagementEventWatcher watcher = new ManagementEventWatcher(query);
+            this.processWatcher = watcher;
             watcher.EventArrived += new EventArrivedEventHandler(this.ProcessEnded);
 
             watcher.Start();
@@ -116,6 +122,13 @@ namespace AutoUpdater
 
         private void ProcessEnded(object sender, EventArrivedEventArgs e)
         {
+            if (this.processWatcher != null)
+            {
+                this.processWatcher.Stop();
+                this.processWatcher.Dispose();
+                this.processWatcher = null;
+            }
+
             Install install = new Install(view);
             install.FilesToUninstall = (from u in filesToDownload where u.Mode == FileDownloadedMode.Uninstall select u.Name).ToList<string>();
 

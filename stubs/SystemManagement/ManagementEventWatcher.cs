@@ -1,8 +1,9 @@
 // Stand-in for System.Management.ManagementEventWatcher, EventArrivedEventHandler and EventArrivedEventArgs (WMI).
 // Watches only for what the updater asks: an __InstanceDeletionEvent of the Win32_Process named in the condition
 // (TargetInstance.Name = 'X.exe'). A background thread polls System.Diagnostics.Process every WithinInterval and
-// raises EventArrived once, when no process of that name is left (at once when none runs). Under Mono a program
-// runs as "mono [options] X.exe ...", so there the name is also read from the command line.
+// raises EventArrived once, when processes of that name ran and none is left, unless Stop came first. Under Mono a
+// program runs as "mono [options] X.exe ...", so there the name is also read from the command line.
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -17,9 +18,10 @@ namespace System.Management
     {
     }
 
-    public class ManagementEventWatcher
+    public class ManagementEventWatcher : Component
     {
         private readonly WqlEventQuery query;
+        private volatile bool stopped;
 
         public ManagementEventWatcher(EventQuery query)
         {
@@ -38,14 +40,26 @@ namespace System.Management
             string exeName = name.Groups[1].Value;
             Thread thread = new Thread(() =>
             {
-                while (Process.GetProcesses().Any(p => IsNamed(p, exeName)))
+                bool ran = false;
+                while (!this.stopped)
                 {
+                    bool running = Process.GetProcesses().Any(p => IsNamed(p, exeName));
+                    if (ran && !running)
+                    {
+                        EventArrived?.Invoke(this, new EventArrivedEventArgs());
+                        return;
+                    }
+                    ran = running;
                     Thread.Sleep(this.query.WithinInterval);
                 }
-                EventArrived?.Invoke(this, new EventArrivedEventArgs());
             });
             thread.IsBackground = true;
             thread.Start();
+        }
+
+        public void Stop()
+        {
+            this.stopped = true;
         }
 
         private static bool IsNamed(Process process, string exeName)
