@@ -135,6 +135,7 @@ namespace AutoUpdater
                                                     this.view.AddItem(basePath + @"\" + nameFile + @": " + e.Source + e.InnerException + e.Message + e.StackTrace);
                                                 }
                                             }
+                                            return false;
                                         }
                                         else
                                         {
