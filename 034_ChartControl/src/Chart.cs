@@ -305,7 +305,7 @@ namespace ChartControl
         /// </summary>
         public void ClearPointsByTypeOfChart(TypeOfChart typeOfChart)
         {
-            if (this.chartControl.Series[typeOfChart.ToString()] != null)
+            if (this.chartControl.Series.FindByName(typeOfChart.ToString()) != null)
             {
                 this.chartControl.Series[typeOfChart.ToString()].Points.Clear();
             }
@@ -313,19 +313,19 @@ namespace ChartControl
 
         public void SetYMinByTypeOfChart(TypeOfChart typeOfChart, double min)
         {
-            if (this.chartControl.ChartAreas[typeOfChart.ToString()] != null)
+            if (this.chartControl.ChartAreas.FindByName(typeOfChart.ToString()) != null)
                 this.chartControl.ChartAreas[typeOfChart.ToString()].AxisY.Minimum = min;
         }
 
         public void SetYMaxByTypeOfChart(TypeOfChart typeOfChart, double max)
         {
-            if (this.chartControl.ChartAreas[typeOfChart.ToString()] != null)
+            if (this.chartControl.ChartAreas.FindByName(typeOfChart.ToString()) != null)
                 this.chartControl.ChartAreas[typeOfChart.ToString()].AxisY.Maximum = max;
         }
 
         public void DataBindXYByTypeOfChart(TypeOfChart typeOfChart, double[] xval, double[] yval)
         {
-            if (this.chartControl.Series[typeOfChart.ToString()] != null)
+            if (this.chartControl.Series.FindByName(typeOfChart.ToString()) != null)
             {
                 this.chartControl.Series[typeOfChart.ToString()].Points.DataBindXY(xval, yval);
             }
@@ -379,8 +379,8 @@ namespace ChartControl
                 HitTestResult hitTestResult = this.chartControl.HitTest(e.X, e.Y);
 
                 // The matched element types can still carry a null ChartArea (a chart title, for
-                // one), which ResetZoomInChart dereferences without a check.
-                if (this.IsChartArea(hitTestResult))
+                // one), so only hits with an area reset the zoom.
+                if (this.IsChartArea(hitTestResult) && hitTestResult.ChartArea != null)
                 {
                     this.ResetZoomInChart(hitTestResult.ChartArea);
                 }

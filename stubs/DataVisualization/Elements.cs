@@ -75,18 +75,29 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
+        /// The element of that name, or null when there is none.
+        /// </summary>
+        public T FindByName(string name)
+        {
+            foreach (T item in this)
+            {
+                if (item.Name == name)
+                    return item;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// The element of that name; as in the framework, a name that is not there throws.
         /// </summary>
         public T this[string name]
         {
             get
             {
-                foreach (T item in this)
-                {
-                    if (item.Name == name)
-                        return item;
-                }
-                throw new ArgumentException("No element named '" + name + "' in " + GetType().Name + ".");
+                T item = FindByName(name);
+                if (item == null)
+                    throw new ArgumentException("No element named '" + name + "' in " + GetType().Name + ".");
+                return item;
             }
         }
     }
