@@ -30,10 +30,11 @@ namespace HartProcessVariablePlugin.BufferStrategy
 
         public static explicit operator List<Data>(Buffer b)
         {
-            Data[] d = new Data[b.lData.Count];
+            Data[] d;
 
             lock (b.lData)
             {
+                d = new Data[b.lData.Count];
                 System.Array.Copy(b.lData.ToArray(), d, b.lData.Count);
             }
             return d.ToList();
