@@ -544,10 +544,12 @@ namespace HartProcessVariablePlugin
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
                 abortEvent.Set();
-                components.Dispose();
+                initEvent.Set();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }
