@@ -92,6 +92,7 @@ namespace InTablePlugin
 				view.Points = storage.ImportPoints(dialog.FileName);
 				UpdateButtons();
 			}
+			dialog.Dispose();
 			return;
 		}
 
@@ -280,7 +281,7 @@ namespace InTablePlugin
 		private void SetTableLabels(ILi24HartDevice device)
 		{
 			string inputType;
-			if (GetInputType(InputRanges.Resistance2000Ohm) == InputNames.Voltage)
+			if (GetInputType(device.InputRange) == InputNames.Resistance)
 				inputType = "Ω";
 			else
 				inputType = Resources.Resource.mV;
@@ -423,11 +424,11 @@ namespace InTablePlugin
 		private System.Collections.Generic.List<ICommand> GetCommandsForWriteTable(Point[] table)
 		{
 			System.Collections.Generic.List<ICommand> commands = new System.Collections.Generic.List<ICommand>();
-            for (int i = 0; i < table.Length; i++)
+            for (int i = 0; i < table.Length && i < device.LinTableInfo.Max; i++)
 			{
 				Point p = table[i];
-				// Row indexes are cast to byte, so only the first 256 rows keep distinct indexes;
-				// Insert is limited by LinTableInfo.Max, but Open and Add New are not.
+				// Rows past LinTableInfo.Max, which Open and Add New can make, are not written; Max
+				// is a byte, so each written row keeps its own byte index.
 				commands.Add(new HartLongCommandTransaction(modem, device, new Command149(device, 3, (byte)i, p.X, p.Y)));
 			}
 			return commands;
