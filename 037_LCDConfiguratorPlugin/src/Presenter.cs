@@ -167,7 +167,7 @@ namespace LCDConfiguratorPlugin
 
         #region validation region
 
-        internal bool DataValid => !userUnitInvalid && !lcd1DisplayVariableInvalid && !lcd2DisplayVariableInvalid
+        internal bool DataValid => !userUnitInvalid && !lcd1DisplayVariableInvalid && !lcd2DisplayVariableInvalid && contrastValid
                     && !lcd2DisplayUnitsInvalid && !localControlInvalid
                     && !meterConfigurationInvalid && !meterDisplayDecimalPointInvalid && !meterDisplayModeInvalid
                     && !meterDisplayVariableInvalid && !rearrangeAmplInvalid && !rearrangeShiftInvalid;
@@ -175,6 +175,7 @@ namespace LCDConfiguratorPlugin
         internal bool DataChanged => lcd1DisplayVariableChanged | lcd2DisplayUnitsChanged | lcd2DisplayVariableChanged
                     | localControlChanged | userUnitChanged | contrastChanged
                     | meterConifgurationChanged | meterDisplayDecimalPointChanged
+                    | meterDisplayModeChanged | rotationModeChanged | testLcdModeChanged | lcdBiasRatioChanged
                     | rearrangeShiftChanged | rearrangeAmplChanged;
         
         #endregion
@@ -523,7 +524,7 @@ namespace LCDConfiguratorPlugin
         #endregion
         #region contrast
 
-        private bool contrastValid;
+        private bool contrastValid = true;
         private bool contrastChanged => device != null && device.LCDMeterDispEBiasCnt != _deviceSerializeProxy.LCDMeterDispEBiasCnt;
 
         private void view_ContrastChange(object sender, ChangeContrastEventArg e)
@@ -535,6 +536,7 @@ namespace LCDConfiguratorPlugin
             }
             view.ContrastChanged = contrastChanged;
             view.ContrastInvalid = !contrastValid;
+            UpdateViewAfterChange();
         }
 
         #endregion
@@ -833,8 +835,17 @@ namespace LCDConfiguratorPlugin
         {
             var reportGeneratorDeviceWrapper = new ReportGeneratorProxy(device);
 
-            InitializeView(reportGeneratorDeviceWrapper);
-            UpdateView((IPluginView)reportGeneratorDeviceWrapper);
+            var pendingProxy = _deviceSerializeProxy;
+            _deviceSerializeProxy = new LcdConfigurationDeviceSerializeProxy();
+            try
+            {
+                InitializeView(reportGeneratorDeviceWrapper);
+                UpdateView((IPluginView)reportGeneratorDeviceWrapper);
+            }
+            finally
+            {
+                _deviceSerializeProxy = pendingProxy;
+            }
 
             return reportGeneratorDeviceWrapper.ExportSection();
         }

@@ -35,7 +35,10 @@ namespace Raport2.Tests.Brasatra
             Find(plugin, "tbxUserUnit").Text = "bar";
             Find(plugin, "tbxRearrangeShift").Text = 1.5f.ToString();
             Find(plugin, "tbxRearrangeAmpl").Text = (-2f).ToString();
+            ((TrackBar)Find(plugin, "trackBarContrast")).Value = 3;  // below 5: not written
+            Assert.False(plugin.IsDataValid);
             ((TrackBar)Find(plugin, "trackBarContrast")).Value = 12;
+            Assert.True(plugin.IsDataValid);
             Assert.True(plugin.IsDataChanged);
             host.DoCommands(plugin.GetWriteCommands());
             // 132: local control, meter, display mode, display variable, decimal point, contrast; 244: unit, shift, amplification.
