@@ -97,18 +97,20 @@ namespace MPCLinTablePlugin
 
         private void view_OpenClicked(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                view.Points = new DataStorage().ImportPoints(openFileDialog.FileName);
+                openFileDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    view.Points = new DataStorage().ImportPoints(openFileDialog.FileName);
+                }
             }
         }
 
         private void view_ToolStripButtonWriteClicked(object sender, EventArgs e)
         {
             Point[] table = view.Points;
-            if (!ValidTable(table))
+            if (!ValidTable(table) || table.Length % 3 != 0)
             {
                 MessageGenerator.DisplayMessage(Resources.Resource.InvalidTableMessage, Resources.Resource.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
