@@ -85,16 +85,18 @@ namespace OutTablePlugin
 
         private void view_OpenClicked(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
-            DialogResult dialogResult = openFileDialog.ShowDialog();
-
-            if (dialogResult == DialogResult.OK)
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
-                view.Points = new DataStorage().ImportPoints(openFileDialog.FileName);
-                // Loading a file replaces the table entirely, so the Insert and Remove button
-                // states are refreshed.
-                UpdateButtons();
+                openFileDialog.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+                DialogResult dialogResult = openFileDialog.ShowDialog();
+
+                if (dialogResult == DialogResult.OK)
+                {
+                    view.Points = new DataStorage().ImportPoints(openFileDialog.FileName);
+                    // Loading a file replaces the table entirely, so the Insert and Remove button
+                    // states are refreshed.
+                    UpdateButtons();
+                }
             }
         }
 
@@ -117,9 +119,9 @@ namespace OutTablePlugin
         private void view_InsertClicked(object sender, EventArgs e)
         {
             Point[] table = view.Points;
-            // Inserting stops once the table reaches the limit reported in LinTableInfo.Max.
+            // Inserting stops once the table reaches the limit reported in OutTableInfo.Max.
             // UpdateButtons uses the same limit.
-            bool isTableValid = table.Length < device.LinTableInfo.Max;
+            bool isTableValid = table.Length < device.OutTableInfo.Max;
             if (isTableValid)
             {
                 // No selection (-1) and the first row both insert at the front. The new point goes
@@ -140,7 +142,7 @@ namespace OutTablePlugin
             int selectedPointIndex = view.SelectedPointIndex;
             // Remove needs both a non-empty table and a selected row.
             view.RemoveButtonEnabled = ((table.Length > 0) && (selectedPointIndex != -1));
-            view.InsertButtonEnabled = table.Length < device.LinTableInfo.Max;
+            view.InsertButtonEnabled = table.Length < device.OutTableInfo.Max;
         }
 
         /// <summary>
