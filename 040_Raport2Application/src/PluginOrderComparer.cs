@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using PluginManager;
 
 namespace Raport2_Application
@@ -14,7 +15,35 @@ namespace Raport2_Application
                 return 1;
             else if (x.FullName == yDependsOn)
                 return -1;
-            return 0;
+            return GetDepth(x).CompareTo(GetDepth(y));
+        }
+
+        private int GetDepth(Type type)
+        {
+            int depth = 0;
+            HashSet<string> seen = new HashSet<string>();
+            seen.Add(type.FullName);
+            string antecedent = GetAntecedent(type);
+            while (!string.IsNullOrEmpty(antecedent) && seen.Add(antecedent))
+            {
+                depth++;
+                Type next = FindType(antecedent);
+                if (next == null)
+                    break;
+                antecedent = GetAntecedent(next);
+            }
+            return depth;
+        }
+
+        private Type FindType(string fullName)
+        {
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type found = assembly.GetType(fullName, false);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         private string GetAntecedent(Type type)
