@@ -43,9 +43,9 @@ namespace Raport2_Application.Report
             {
                 FileInfo fileInfo = new FileInfo(this.filename);
 
-                // Only an exact lower-case ".xml" extension is handled; for "a.XML" Extension is
-                // ".XML", no case matches and nothing is written.
-                switch (fileInfo.Extension)
+                // Only an ".xml" extension, in any letter case, is handled; for any other
+                // extension no case matches and nothing is written.
+                switch (fileInfo.Extension.ToLowerInvariant())
                 {
                     case ".xml":
 
@@ -77,7 +77,7 @@ namespace Raport2_Application.Report
             {
                 FileInfo fileInfo = new FileInfo(this.filename);
 
-                if (fileInfo.Extension == ".xml")
+                if (fileInfo.Extension.ToLowerInvariant() == ".xml")
                 {
                     StreamReader streamReader = fileInfo.OpenText();
                     try
