@@ -9,12 +9,15 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 using CommonsLib;
 
 namespace TableLinearizationControls
 {
     public class DataStorage
     {
+        private static readonly NumberFormatInfo CommaFormat = new NumberFormatInfo { NumberDecimalSeparator = "," };
+
         public DataStorage()
         {
         }
@@ -44,10 +47,9 @@ namespace TableLinearizationControls
                     string x = match.Result("${X}");
                     string y = match.Result("${Y}");
 
-                    // float.Parse uses the current culture, so the comma is read as the decimal
-                    // separator only in cultures that use one.
-                    float fx = float.Parse(x);
-                    float fy = float.Parse(y);
+                    // The comma is always read as the decimal separator, whatever the current culture.
+                    float fx = float.Parse(x, NumberStyles.Float, CommaFormat);
+                    float fy = float.Parse(y, NumberStyles.Float, CommaFormat);
 
                     points.Add(new CommonsLib.Point(fx, fy));
                 }
@@ -78,11 +80,12 @@ namespace TableLinearizationControls
 
                 for (int i = 0; i < points.Length; i++)
                 {
-                    stream.WriteLine(points[i].X + ";" + points[i].Y);
+                    stream.WriteLine(Convert.ToString(points[i].X, CommaFormat) + ";" + Convert.ToString(points[i].Y, CommaFormat));
                 }
 
                 stream.Close();
             }
+            dialog.Dispose();
         }
     }
 }

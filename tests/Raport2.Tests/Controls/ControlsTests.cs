@@ -1,5 +1,8 @@
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using ChartControl;
@@ -31,7 +34,7 @@ namespace Raport2.Tests.Controls
         }
 
         [Fact]
-        public void TablePanelTakesPointsAndGivesBackTheEditedOnes()
+        public void TablePanelGivesBackTheEditedPointsAndTableFilesReadInAnyCulture()
         {
             PluginGui gui = new PluginGui();
             using (Shown(gui))
@@ -49,6 +52,21 @@ namespace Raport2.Tests.Controls
                 Assert.Equal(new Point(40.5f, 30), gui.Points[1]);
                 Assert.Equal(1, changed.Index);
                 Assert.Equal("30", changed.YValue);
+            }
+
+            // A table file holds decimal commas, read as such whatever the culture.
+            string file = Path.GetTempFileName();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                File.WriteAllText(file, "12,5;-2\n");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(new[] { new Point(12.5f, -2) }, new DataStorage().ImportPoints(file));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(file);
             }
         }
 
