@@ -23,6 +23,8 @@ namespace TableLinearizationControls
 
         int focused = -1;
         TableEditorEventHandler eventHandler;
+        System.Drawing.Font boldFont;
+        System.Drawing.Font boldFontBase;
 
         #endregion
 
@@ -138,7 +140,7 @@ namespace TableLinearizationControls
                         focused = 0;
                         TableDataPair curent = GetTableDataPair(focused);
                         if (curent != null)
-                            curent.LabelFont = new System.Drawing.Font(curent.Font, System.Drawing.FontStyle.Bold);
+                            curent.LabelFont = GetBoldFont(curent.Font);
                     }
                 }
                 else
@@ -235,7 +237,17 @@ namespace TableLinearizationControls
                 GetTableDataPair(focused).LabelFont = this.Font;
             TableDataPair curent = sender as TableDataPair;
             focused = curent.Index;
-            curent.LabelFont = new System.Drawing.Font(curent.Font, System.Drawing.FontStyle.Bold);
+            curent.LabelFont = GetBoldFont(curent.Font);
+        }
+
+        System.Drawing.Font GetBoldFont(System.Drawing.Font baseFont)
+        {
+            if (boldFont == null || !ReferenceEquals(boldFontBase, baseFont))
+            {
+                boldFontBase = baseFont;
+                boldFont = new System.Drawing.Font(baseFont, System.Drawing.FontStyle.Bold);
+            }
+            return boldFont;
         }
 
         int GetFocusedTableDataPairIndex()
@@ -303,7 +315,9 @@ namespace TableLinearizationControls
 
         void RemoveControl(int index)
         {
+            Control removed = this.panel1.Controls[index];
             this.panel1.Controls.RemoveAt(index);
+            removed.Dispose();
             // Only removing the focused row moves the focus, to the new last row; the row after it
             // is never chosen. If the panel becomes empty, the focus becomes -1.
             if (focused == index)
@@ -311,7 +325,7 @@ namespace TableLinearizationControls
                 focused = this.panel1.Controls.Count - 1;
                 TableDataPair curent = GetTableDataPair(focused);
                 if (curent != null)
-                    curent.LabelFont = new System.Drawing.Font(curent.Font, System.Drawing.FontStyle.Bold);
+                    curent.LabelFont = GetBoldFont(curent.Font);
             }
         }
 
