@@ -30,12 +30,21 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
+        public bool UseFont { get; set; }
     }
 
     public class AppearanceObject
     {
         public Color BackColor { get; set; }
-        public Font Font { get; set; }
+        private Font font;
+
+        /// <summary>Setting a font also sets Options.UseFont.</summary>
+        public Font Font
+        {
+            get { return font; }
+            set { font = value; Options.UseFont = true; }
+        }
+
         public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 }

@@ -48,7 +48,10 @@ namespace Raport2_GUI.MainForm
 
                 // A new Font built from the page font keeps the family and size and changes only
                 // the style of the header.
+                Font oldFont = parent.Appearance.Header.Options.UseFont ? parent.Appearance.Header.Font : null;
                 parent.Appearance.Header.Font = new Font(parent.Font, fontStlye);
+                if (oldFont != null)
+                    oldFont.Dispose();
             }
         }
 
