@@ -70,15 +70,15 @@ namespace Raport2_GUI.MainForm
         }
 
         /// <summary>
-        /// Recursion also reaches grandchildren through DoActionForAllControls, so deep controls
-        /// can be attached more than once and then raise the event repeatedly.
+        /// DoActionForAllControls already reaches grandchildren, so each descendant is attached
+        /// exactly once.
         /// </summary>
         private void RegisterMouseMoveEventHandler(Control control, MouseEventHandler handler)
         {
             control.MouseMove += handler;
 
             DoActionForAllControls(control.Controls,
-                                    c => { RegisterMouseMoveEventHandler(c, handler); }
+                                    c => { c.MouseMove += handler; }
             );
 
         }
@@ -97,7 +97,7 @@ namespace Raport2_GUI.MainForm
             control.MouseLeave += handler;
 
             DoActionForAllControls(control.Controls,
-                                    c => { RegisterMouseLeaveEventHandler(c, handler); }
+                                    c => { c.MouseLeave += handler; }
             );
         }
 
