@@ -124,6 +124,7 @@ namespace Raport2_GUI.ModemConfigForm
             {
                 // Each call builds a fresh pop-up around the control, while a null control keeps
                 // the earlier pop-up and status.
+                if (this.popupConfig != null) this.popupConfig.Dispose();
                 this.popupConfig = new global::PopupControl.Popup(GUI);
                 this.popupConfig.Resizable = true;
                 this.popupConfig.DefaultDropDownDirection = global::System.Windows.Forms.ToolStripDropDownDirection.Right;
