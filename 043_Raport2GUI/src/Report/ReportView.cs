@@ -56,9 +56,9 @@ namespace Raport2_GUI.Report
                 ToolStripComboBox cboZoom = new ToolStripComboBox();
                 cboZoom.DropDownStyle = ComboBoxStyle.DropDownList;
                 cboZoom.Items.AddRange(ZOOM_VALUES);
-                // The drop-down shows 50% while the viewer was set to 100% above; the handler is
+                // The drop-down shows the default zoom the viewer was set to above; the handler is
                 // attached only afterwards, so this selection does not change the zoom.
-                cboZoom.SelectedIndex = 3; // 50%                        
+                cboZoom.SelectedIndex = DEFAULT_ZOOM; // 100%
                 cboZoom.SelectedIndexChanged += new EventHandler(toolStripZoomPercent_Click);
                 panel.Items.Add(cboZoom);
             }
