@@ -176,7 +176,7 @@ namespace SerializeHelper
             {
                 File.Delete(FileName);
             }
-            DirectoryInfo dicInfo = new DirectoryInfo(Path.GetDirectoryName(FileName));
+            DirectoryInfo dicInfo = new DirectoryInfo(Path.GetDirectoryName(Path.GetFullPath(FileName)));
             if (!dicInfo.Exists)
                 dicInfo.Create();
             XmlDocument doc = new XmlDocument();
