@@ -65,8 +65,8 @@ namespace SerializeHelper
             DirectoryInfo directoryInfo = new DirectoryInfo(location);
             FileInfo[] fileInfo = directoryInfo.GetFiles("*.dll");
             var files = fileInfo.Select(f => f.FullName);
-            var assemblies = files.Select(file => Assembly.LoadFile(file));
-            var componentTypes = assemblies.SelectMany(t => t.GetTypes());
+            var assemblies = files.Select(file => TryLoadAssembly(file)).Where(a => a != null);
+            var componentTypes = assemblies.SelectMany(t => GetLoadableTypes(t));
             foreach (var t in componentTypes)
             {
                 if (!(t.IsAbstract || t.IsInterface) && baseType.IsAssignableFrom(t))
@@ -74,6 +74,34 @@ namespace SerializeHelper
             }
             return types;
 
+        }
+
+        private static Assembly TryLoadAssembly(string file)
+        {
+            try
+            {
+                return Assembly.LoadFile(file);
+            }
+            catch (BadImageFormatException)
+            {
+                return null;
+            }
+            catch (FileLoadException)
+            {
+                return null;
+            }
+        }
+
+        private static IEnumerable<Type> GetLoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                return ex.Types.Where(t => t != null);
+            }
         }
         #endregion
 
