@@ -16,10 +16,10 @@ namespace ValueWithUnitLib
         { return left.BaseValue > right.BaseValue; }
 
         public static bool operator ==(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
-        { return left.BaseValue == right.BaseValue; }
+        { return ReferenceEquals(left, null) || ReferenceEquals(right, null) ? ReferenceEquals(left, right) : left.BaseValue == right.BaseValue; }
 
         public static bool operator !=(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
-        { return left.BaseValue != right.BaseValue; }
+        { return ReferenceEquals(left, null) || ReferenceEquals(right, null) ? !ReferenceEquals(left, right) : left.BaseValue != right.BaseValue; }
 
         public static AbsoluteValueWithUnit operator +(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
         {
