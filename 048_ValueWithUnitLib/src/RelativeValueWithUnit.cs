@@ -16,10 +16,14 @@ namespace ValueWithUnitLib
         { return left.BaseValue > right.BaseValue; }
 
         public static bool operator ==(RelativeValueWithUnit left, RelativeValueWithUnit right)
-        { return left.BaseValue == right.BaseValue; }
+        {
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+                return ReferenceEquals(left, right);
+            return left.BaseValue == right.BaseValue;
+        }
 
         public static bool operator !=(RelativeValueWithUnit left, RelativeValueWithUnit right)
-        { return left.BaseValue != right.BaseValue; }
+        { return !(left == right); }
 
         public static RelativeValueWithUnit operator +(RelativeValueWithUnit left, RelativeValueWithUnit right)
         {
