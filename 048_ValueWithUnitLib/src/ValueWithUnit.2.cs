@@ -28,12 +28,14 @@ namespace ValueWithUnitLib
 
         public static bool operator ==(ValueWithUnit u1, ValueWithUnit u2)
         {
+            if (ReferenceEquals(u1, u2)) return true;
+            if (ReferenceEquals(u1, null) || ReferenceEquals(u2, null)) return false;
             return (u1._value == u2._value) && (u1.Unit == u2.Unit);
         }
 
         public static bool operator !=(ValueWithUnit u1, ValueWithUnit u2)
         {
-            return !(u1._value == u2._value) || (u1.Unit != u2.Unit);
+            return !(u1 == u2);
         }
 
         public static ValueWithUnit operator *(ValueWithUnit u1, double number)
