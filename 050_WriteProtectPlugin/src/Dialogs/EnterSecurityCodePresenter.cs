@@ -24,7 +24,7 @@ namespace WriteProtectPlugin.Dialogs
         private void view_BtnOkClicked(object sender, EventArgs e)
         {
             var str = this.view.CustomerSecurityCode; 
-            var regex = new Regex(@"[A-Fa-f0-9]{8}"); 
+            var regex = new Regex(@"^[A-Fa-f0-9]{8}\z"); 
             var match = regex.Match(str);
             if (match.Success)
             {
