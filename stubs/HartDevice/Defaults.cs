@@ -1,7 +1,7 @@
 /*
  * Part of the stand-in for a HART field device behind the Bluetooth modem: the state a new device
  * and modem start with, in one place. Each read command's reply data is sized as the program's
- * parser of that reply expects; the LCD replies (133, 245) follow 053 LCDCommandsLib's layout.
+ * parser of that reply expects; the LCD replies (133, 245) follow LCDCommandsLib's layout.
  */
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 /*
  * Stands in for a HART field device (HART 5) behind the Bluetooth modem: it answers the frames
- * 019 HartFrameLib builds, command 0 on a short frame at its polling address and every command
+ * HartFrameLib builds, command 0 on a short frame at its polling address and every command
  * on a long frame at its own address. Reads answer from stored reply data; writes store their
  * data where the matching read returns it and echo it. No device physics: the values change only
  * when written.

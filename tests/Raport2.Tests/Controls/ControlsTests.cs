@@ -14,7 +14,7 @@ using Point = CommonsLib.Point;
 namespace Raport2.Tests.Controls
 {
     /// <summary>
-    /// The table panel (042 over 041) and the chart (034), each shown in a form under Xvfb.
+    /// The table panel (TablePluginGui over TableLinearizationControls) and the chart (ChartControl), each shown in a form under Xvfb.
     /// </summary>
     public class ControlsTests
     {

@@ -114,7 +114,7 @@ namespace Raport2.Tests.Identity
 
     /// <summary>
     /// Identify, New device, Write, Export and Import through the program's own MainPresenter, with the
-    /// modem plug-in of 005 talking to the device stand-in over the Bluetooth stand-in.
+    /// modem plug-in (QuabeVik) talking to the device stand-in over the Bluetooth stand-in.
     /// </summary>
     [Collection("Configuration")]
     public class MainPathTests : IDisposable
@@ -205,7 +205,7 @@ namespace Raport2.Tests.Identity
             views.Identify();
             Assert.Equal("Brasatra APT-2000ALW", views.DeviceName);
             Assert.Equal(Li24HartCommandsLib.SensorTypes.PT100_3850, ((ComboBox)views.Box("cmbSensorTypes")).SelectedValue);
-            Assert.Equal("0", views.Box("labelDimensions").Text);  // the output table's size, read by 039 on the Li-24 plug-in's device
+            Assert.Equal("0", views.Box("labelDimensions").Text);  // the output table's size, read by OutTablePlugin on the Li-24 plug-in's device
         }
 
         [Fact]

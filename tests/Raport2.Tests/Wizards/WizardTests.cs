@@ -12,7 +12,7 @@ using FixedCurrent = HartCommonFunctionsPlugin.FixedCurrentInLineModeWizard;
 namespace Raport2.Tests.Wizards
 {
     /// <summary>
-    /// The wizards of 016 in the CommonWizard window, shown under Xvfb, over the device stand-in.
+    /// The wizards of HartCommonFunctionsPlugin in the CommonWizard window, shown under Xvfb, over the device stand-in.
     /// </summary>
     public class WizardTests
     {
