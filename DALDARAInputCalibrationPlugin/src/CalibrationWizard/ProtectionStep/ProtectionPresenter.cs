@@ -74,13 +74,13 @@ namespace DALDARAInputCalibrationPlugin.CalibrationWizard.ProtectionStep
 			// Настройка холста...
 			g.Clear(Color.Wheat);
 			Font f = new Font("Arial", 12, FontStyle.Italic);
-			Char[] String = new Char[5];
+			Char[] letters = new Char[5];
 			Random _rnd = new Random();
 
 			for (int i = 0; i < 5; i++)
 			{
-				String[i] = Convert.ToChar(_rnd.Next(65, 90));
-				captchaString += String[i];
+				letters[i] = Convert.ToChar(_rnd.Next(65, 90));
+				captchaString += letters[i];
 			}
 
 			Brush b = new SolidBrush(Color.Red);
