@@ -54,11 +54,7 @@ namespace DALDARAInputCalibrationPlugin
             wizardPresenter.WizardTitle = Properties.Resource.CalibrationOfDALDARA2000Converter;
             // ShowDialog blocks until the wizard closes, so the whole calibration runs inside this
             // handler.
-            if (wizardView.ShowDialog() == DialogResult.Cancel)
-            {
-                wizardView.Dispose();
-                return;
-            }
+            wizardView.ShowDialog();
             wizardView.Dispose();
         }
 

@@ -1,7 +1,7 @@
 /*
  * The local display's settings as the LCD commands (132/133) carry them, one byte each. Bit values
- * the plug-in (LCDConfiguratorPlugin) fixes are kept: the LCD1 choices in bits 0-1 (MPC2/MPC4) or bit 0 (MPC5),
- * ElectronicTemp = 0x04.
+ * the plug-in (LCDConfiguratorPlugin) fixes are kept: the LCD1 choices in bits 0-1 (MPC2/MPC4)
+ * or bit 0 (MPC5), ElectronicTemp = 0x04.
  */
 using System;
 using System.ComponentModel;

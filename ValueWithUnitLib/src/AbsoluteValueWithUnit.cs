@@ -16,10 +16,14 @@ namespace ValueWithUnitLib
         { return left.BaseValue > right.BaseValue; }
 
         public static bool operator ==(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
-        { return ReferenceEquals(left, null) || ReferenceEquals(right, null) ? ReferenceEquals(left, right) : left.BaseValue == right.BaseValue; }
+        {
+            if (ReferenceEquals(left, null) || ReferenceEquals(right, null))
+                return ReferenceEquals(left, right);
+            return left.BaseValue == right.BaseValue;
+        }
 
         public static bool operator !=(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
-        { return ReferenceEquals(left, null) || ReferenceEquals(right, null) ? !ReferenceEquals(left, right) : left.BaseValue != right.BaseValue; }
+        { return !(left == right); }
 
         public static AbsoluteValueWithUnit operator +(AbsoluteValueWithUnit left, AbsoluteValueWithUnit right)
         {

@@ -34,7 +34,6 @@ namespace VelleRel
                 // in the checksum.
                 updatePrefix = BitConverter.ToString(md5.ComputeHash(streamCheckSource.BaseStream));
                 updatePrefix = updatePrefix.Replace("-", string.Empty).ToLower();
-                streamCheckSource.Close();
             }
             return updatePrefix;
         }
