@@ -104,6 +104,17 @@ namespace Li24HartStatusPlugin
             try
             {
                 reportElem.Add(new ReportElement(this.labelSSMod, "SSMode", sSMod, sSMod));
+                reportElem.Add(new ReportElement(this.labelPVStatus, "PVStatus", pVStatus));
+                reportElem.Add(new ReportElement(this.labelSV1Status, "SV1Status", sV1Status));
+                reportElem.Add(new ReportElement(this.labelSV2Status, "SV2Status", sV2Status));
+                reportElem.Add(new ReportElement(this.labelIStatus, "IStatus", iStatus));
+                reportElem.Add(new ReportElement(this.labelCompBlockCh1Status, "CompBlockCh1Status", compBlockCh1Status));
+                reportElem.Add(new ReportElement(this.labelCompBlockCh2Status, "CompBlockCh2Status", compBlockCh2Status));
+                reportElem.Add(new ReportElement(this.labelInputBlockCh1Status, "InputBlockCh1Status", inputBlockCh1Status));
+                reportElem.Add(new ReportElement(this.labelInputBlockCh2Status, "InputBlockCh2Status", inputBlockCh2Status));
+                reportElem.Add(new ReportElement(this.labelInputBlockCJCStatus, "InputBlockCJCStatus", inputBlockCJCStatus));
+                reportElem.Add(new ReportElement(this.labelCJCBlockCh1Status, "CJCBlockCh1Status", cJCBlockCh1Status));
+                reportElem.Add(new ReportElement(this.labelCJCBlockCh2Status, "CJCBlockCh2Status", cJCBlockCh2Status));
             }
             catch (Exception)
             {

@@ -172,6 +172,11 @@ namespace Raport2.Tests.Li24
             host.DoCommands(new ICommand[] { new HartLongCommandTransaction(modem, device, new Command48(device)) });
             host.Read(status);
             Assert.Equal(new[] { "Primary variable out of limits" }, Checked(status));
+
+            // The report holds the channel and block statuses too, as read.
+            var report = status.GetReportSection().Values.ToDictionary(element => element.UniversalName, element => element.Value);
+            Assert.Equal(12, report.Count);
+            Assert.Equal(ConvertersLib.Enum.GetDescription(device.CJCBlockCh2Status, Li24HartCommandsLib.Resource.ResourceManager), report["CJCBlockCh2Status"]);
         }
 
         static string[] Checked(IDevicePlugin plugin)
