@@ -3,8 +3,8 @@
  * filled from values the host has pushed in through the write-only properties. Values and flag
  * names are kept in two dictionaries keyed by item name, so each must be set before its item is
  * chosen. A Read command in any open dialog turns the input panel off and raises OnReadBtnClicked,
- * through which the host can set the properties again. Write does nothing and BtnWriteEnabled is
- * always false.
+ * through which the host can set the properties again, and then hands the open dialog the values
+ * read. Write does nothing and BtnWriteEnabled is always false.
  */
 using System;
 using System.Collections.Generic;
@@ -133,9 +133,7 @@ namespace Mpc3ExtendedStatusPlugin
         {
             // Each case builds a fresh dialog, copies the stored value and names into it, links
             // its Read command, shows it modally, then unlinks and disposes it. A missing key
-            // throws here, so the host must have set that item's properties first. Values set
-            // while a dialog is open update only the dictionaries; the open dialog keeps what it
-            // was given.
+            // throws here, so the host must have set that item's properties first.
             switch (listBox.SelectedIndex)
             {
                 case 0:
@@ -200,12 +198,33 @@ namespace Mpc3ExtendedStatusPlugin
 
         /// <summary>
         /// Shared by all five dialogs; the input panel is switched off first, then the same event
-        /// that Read raises is fired.
+        /// that Read raises is fired. The read is done when Read returns, so the open dialog is
+        /// then given the values just read.
         /// </summary>
         void ItemReadClicked(object sender, EventArgs e)
         {
             screenKeyboard.Enabled = false;
             Read();
+            Form dialog = ((MenuItem)sender).GetMainMenu().GetForm();
+            switch (listBox.SelectedIndex)
+            {
+                case 0:
+                    ((StatusForms.AnalogOutputChannelFixed)dialog).AnalogChannelFixed = (uint)values["AnalogOutputChannelFixed"];
+                    break;
+                case 1:
+                    ((StatusForms.AnalogOutputChannelSaturated)dialog).AnalogChannelSaturated = (uint)values["AnalogOutputChannelSaturated"];
+                    break;
+                case 2:
+                    ((StatusForms.DeviceSpecificStatusDevSpecStatus)dialog).DeviceSpecificStatus = (uint)values["DeviceSpecificStatusDevSpecStatus"];
+                    break;
+                case 3:
+                    ((StatusForms.DeviceSpecificStatusConfChangCtr)dialog).NoOfChanges = (string)values["DeviceSpecificStatusConfChangCtr"];
+                    break;
+                case 4:
+                    ((StatusForms.OperationalModes)dialog).OperateMode1 = (string)values["OperateMode1"];
+                    ((StatusForms.OperationalModes)dialog).OperateMode2 = (string)values["OperateMode2"];
+                    break;
+            }
         }
 
         public void Read()

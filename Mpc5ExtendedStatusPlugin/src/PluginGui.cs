@@ -4,8 +4,9 @@
  * flag-name arrays per group, and raw values (uint bit fields, or strings for the counter and
  * operating modes). Picking a list entry creates the matching dialog, copies its names and value
  * in, and routes the dialog's Read command to ItemReadClicked, which hides the on-screen keyboard
- * and raises the read event so the host can fetch data again. Every key an entry reads must be set
- * before that entry is picked, or the lookup throws KeyNotFoundException.
+ * and raises the read event so the host can fetch data again, then hands the open dialog the
+ * values read. Every key an entry reads must be set before that entry is picked, or the lookup
+ * throws KeyNotFoundException.
  */
 namespace Mpc5ExtendedStatusPlugin
 {
@@ -500,6 +501,47 @@ namespace Mpc5ExtendedStatusPlugin
             // the tab while data is fetched.
             this.screenKeyboard.Enabled = false;
             this.Read();
+
+            // The read is done when Read returns, so the open dialog is given the values just
+            // read, as the case that opened it gave it the earlier ones.
+            Form dialog = ((MenuItem)sender).GetMainMenu().GetForm();
+            switch (this.listBox.SelectedIndex)
+            {
+                case 0:
+                    ((AnalogOutputChannelFixed)dialog).AnalogChannelFixed = (uint)this.values["AnalogOutputChannelFixed"];
+                    break;
+                case 1:
+                    ((AnalogOutputChannelSaturated)dialog).AnalogChannelSaturated = (uint)this.values["AnalogOutputChannelSaturated"];
+                    break;
+                case 2:
+                    ((DeviceSpecificStatusDevSpecStatus)dialog).DeviceSpecificStatus = (uint)this.values["DeviceSpecificStatusDevSpecStatus"];
+                    break;
+                case 3:
+                    ((DeviceSpecificStatusConfChangCtr)dialog).NoOfChanges = (string)this.values["DeviceSpecificStatusConfChangCtr"];
+                    break;
+                case 4:
+                    ((AnalogInputBlockMemDiag)dialog).MemoryDiagnosticsAnalogInputBlock = (uint)this.values["AnalogInputBlockMemDiag"];
+                    break;
+                case 5:
+                    ((PhysicalBlockMemoryDiagnostic)dialog).MemoryDiagnosticsPhysicalBlock = (uint)this.values["PhysicalBlockMemoryDiagnostic"];
+                    break;
+                case 6:
+                    ((PhysicalBlockBlockDiagnostic)dialog).BlockDiagnosticsPhysicalBlock = (uint)this.values["PhysicalBlockBlockDiagnostic"];
+                    break;
+                case 7:
+                    ((SensorBlockMemDiag)dialog).MemoryDiagnosticsSensorBlock = (uint)this.values["SensorBlockMemDiag"];
+                    break;
+                case 8:
+                    ((SensorBlockBlockDiag)dialog).BlockDiagnosticsSensorBlock = (uint)this.values["SensorBlockBlockDiag"];
+                    break;
+                case 9:
+                    ((TransducerBlockMemDiag)dialog).MemoryDiagnosticsTransducerBlock = (uint)this.values["TransducerBlockMemDiag"];
+                    break;
+                case 10:
+                    ((OperationalModes)dialog).OperateMode1 = (string)this.values["OperateMode1"];
+                    ((OperationalModes)dialog).OperateMode2 = (string)this.values["OperateMode2"];
+                    break;
+            }
         }
 
         #region IGui Members

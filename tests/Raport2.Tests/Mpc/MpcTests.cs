@@ -106,6 +106,37 @@ namespace Raport2.Tests.Mpc
             // A SIL device (software revision 2, hardware revision 16 and up) sends the flags as they are.
             modem.Device.SetRevisions(2, 16);
             Assert.Equal((SSModFlags)0xB801, ReadStatus(modem).SSMod);
+
+            // Read in the open dialog shows the flags read anew.
+            var plugin = new Mpc5ExtendedStatusPlugin.DevicePlugin();
+            new StandInHost(modem).Load(modem.Identify(), plugin);
+            var tab = (Mpc5ExtendedStatusPlugin.PluginGui)plugin.Gui;
+            tab.Read();
+            data[2] = 0x00; data[3] = 0x02;
+            uint shown = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<Mpc1ExtendedStatusPlugin.StatusForms.DeviceSpecificStatusDevSpecStatus>().SingleOrDefault();
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                try
+                {
+                    modem.Device.SetAdditionalStatus(data);
+                    dialog.Menu.MenuItems[0].PerformClick();
+                    shown = Find<StatusCheckBoxList.StatusCheckBoxList>(dialog, "listDeviceSpecificStatus").Status;
+                }
+                finally { dialog.Close(); }
+            };
+            using (var form = new Form())
+            {
+                form.Controls.Add(tab);
+                form.Show();
+                timer.Start();
+                Find<ListBox>(tab, "listBox").SelectedIndex = 2;  // shows the dialog until it closes
+            }
+            Assert.Equal(0x0002u, shown);
         }
     }
 }
