@@ -232,6 +232,15 @@ namespace HartProcessVariablePlugin
         /// </summary>
         private void logToFile_ValuesReaded(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A file that could not be read is reported; the recorded points stay then, and when
+            // the user cancelled the import.
+            if (e.Error != null)
+            {
+                CommonsLib.MessageGenerator.DisplayErrorMessage(e.Error);
+                return;
+            }
+            if (e.Cancelled)
+                return;
             List<Data> values = (List<Data>)e.Result;
             lock (sync)
             {

@@ -38,8 +38,8 @@ namespace HartProcessVariablePlugin
         }
 
         /// <summary>
-        /// Result carries the parsed list. Cancelled is always reported as false, and a cancelled
-        /// read yields an empty list.
+        /// Result carries the parsed list, Error what stopped the read, and Cancelled whether the
+        /// user cancelled it.
         /// </summary>
         public event RunWorkerCompletedEventHandler ValuesReaded;
 
@@ -92,9 +92,9 @@ namespace HartProcessVariablePlugin
                 listOfData.Clear();
                 // A row needs a yyyy-MM-dd HH:mm:ss time, then quoted numbers that allow a minus
                 // sign and a comma decimal part. Each process value is followed by a possibly
-                // empty unit made of letters, digits, °, / or Ω. Rows that do not match, such as
-                // the header, are skipped silently.
-                Regex reg = new Regex(@"^\s*(?<T>[0-9]{4}-[0-9]{2}-[0-9]{2}\s[0-9]{2}:[0-9]{2}:[0-9]{2}),(?<C>""-?\d+\,?\d*""),(?<R>""-?\d+\,?\d*""),(?<Pv>""-?\d+\,?\d*""),(?<UPv>[a-zA-Z0-9°/Ω]*),(?<Sv>""-?\d+\,?\d*""),(?<USv>[a-zA-Z0-9°/Ω]*),(?<Tv>""-?\d+\,?\d*""),(?<UTv>[a-zA-Z0-9°/Ω]*),(?<Fv>""-?\d+\,?\d*""),(?<UFv>[a-zA-Z0-9°/Ω]*)\s*$");
+                // empty unit made of letters, digits, °, /, Ω, spaces, parentheses or -. Rows that
+                // do not match, such as the header, are skipped silently.
+                Regex reg = new Regex(@"^\s*(?<T>[0-9]{4}-[0-9]{2}-[0-9]{2}\s[0-9]{2}:[0-9]{2}:[0-9]{2}),(?<C>""-?\d+\,?\d*""),(?<R>""-?\d+\,?\d*""),(?<Pv>""-?\d+\,?\d*""),(?<UPv>[a-zA-Z0-9°/Ω ()-]*),(?<Sv>""-?\d+\,?\d*""),(?<USv>[a-zA-Z0-9°/Ω ()-]*),(?<Tv>""-?\d+\,?\d*""),(?<UTv>[a-zA-Z0-9°/Ω ()-]*),(?<Fv>""-?\d+\,?\d*""),(?<UFv>[a-zA-Z0-9°/Ω ()-]*)\s*$");
                 while (sr.Peek() >= 0)
                 {
                     string line = sr.ReadLine();
@@ -146,7 +146,7 @@ namespace HartProcessVariablePlugin
         {
             if(ValuesReaded != null)
             {
-                RunWorkerCompletedEventArgs ev = new RunWorkerCompletedEventArgs(listOfData, null, false);
+                RunWorkerCompletedEventArgs ev = new RunWorkerCompletedEventArgs(listOfData, e.Error, backgroundWorker.CancellationPending);
                 ValuesReaded(sender, ev);
             }
             this.progressForm.Close();

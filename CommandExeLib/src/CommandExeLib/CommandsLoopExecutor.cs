@@ -2,9 +2,9 @@
  * Cycles endlessly through a fixed set of commands on a background thread until the view reports
  * an abort. Progress is stepped to each command's index as it is run. A CommandExecutor is created
  * once per command in the constructor. Its retry counters therefore persist across rounds, and
- * handler properties set later are pushed into every executor. Each command's result is kept only
- * until the next command runs. The view is then closed with the result of the last command that
- * completed.
+ * handler properties set later are pushed into every executor. The retry limits are copied into
+ * each executor before it runs. Each command's result is kept only until the next command runs.
+ * The view is then closed with the result of the last command that completed.
  */
 using System;
 using System.Collections.Generic;
@@ -119,6 +119,8 @@ namespace CommandExeLib
                // A command whose handler answers Cancel only finishes its own turn, and the loop
                // goes on to the next command.
                var c = commandExecutors[idx];
+               c.maxReplyAfterErrorBeforeMessageIt = maxReplyAfterErrorBeforeMessageIt;
+               c.maxReplyAfterExceptionBeforeMessageIt = maxReplyAfterExceptionBeforeMessageIt;
                c.Execute();
                result = c.Result;
                // The step is the index before incrementing. With three commands, the steps are 0,

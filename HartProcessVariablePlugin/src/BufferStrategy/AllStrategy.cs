@@ -1,5 +1,6 @@
 /*
- * Buffer strategy that applies no time window and returns the very list it is given, not a copy.
+ * Buffer strategy that applies no time window and returns a copy of the list it is given, so the
+ * caller may go through it while new points are added.
  */
 using System.Collections.Generic;
 namespace HartProcessVariablePlugin.BufferStrategy
@@ -10,7 +11,7 @@ namespace HartProcessVariablePlugin.BufferStrategy
 
         public List<Data> Get(List<Data> lData)
         {
-            return lData;
+            return new List<Data>(lData);
         }
     }
 }

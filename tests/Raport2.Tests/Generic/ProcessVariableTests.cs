@@ -6,6 +6,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using ChartControl;
+using CommandExeLib;
+using CommandTransactionLib;
 using HartProcessVariablePlugin;
 using HartProcessVariablePlugin.BufferStrategy;
 using HartUniversalCommandsLib;
@@ -48,6 +50,56 @@ namespace Raport2.Tests.Generic
                 buffer.SetEvent();
                 Assert.Equal(window.Value, buffer.Get().Select(d => d.Values[TypeOfChart.PV].Value));
             }
+
+            // The drawing thread goes through what it got while readings keep coming.
+            buffer.BufferStrategy = new AllStrategy();
+            buffer.SetEvent();
+            List<Data> drawn = buffer.Get();
+            buffer.Add(Point(now, 0));
+            Assert.Equal(4, drawn.Count);
+        }
+
+        /// <summary>A read the device always answers with an error.</summary>
+        class FailingRead : ICommand, ICommandStatus
+        {
+            public int Runs;
+            public void Execute() { Runs++; }
+            public ICommandStatus Status { get { return this; } }
+            public string Description { get { return "Read"; } }
+            public bool IsError { get { return true; } }
+            public bool IsWarning { get { return false; } }
+        }
+
+        /// <summary>The tab as the continuous reading's progress: unticking it aborts the loop.</summary>
+        class ReadingView : Progress.IProgressCallback
+        {
+            public volatile bool Unticked;
+            public readonly ManualResetEvent Ended = new ManualResetEvent(false);
+            public object Invoke(Delegate method, params object[] args) { return method.DynamicInvoke(args); }
+            public void Begin(int minimum, int maximum) { }
+            public void Begin() { }
+            public void SetRange(int minimum, int maximum) { }
+            public void SetText(string text) { }
+            public void StepTo(int value) { }
+            public void Increment(int value) { }
+            public bool IsAborting { get { return Unticked; } }
+            public void End() { Ended.Set(); }
+            public void End(System.Windows.Forms.DialogResult dialogResult) { Ended.Set(); }
+            public IntPtr Handle { get { return IntPtr.Zero; } }
+        }
+
+        [Fact]
+        public void ContinuousReadingReportsAFailingReadAfterTheRetriesSetOnTheLoop()
+        {
+            var read = new FailingRead();
+            var view = new ReadingView();
+            var loop = new CommandsLoopExecutor(view, new ICommand[] { read });
+            loop.maxReplyAfterErrorBeforeMessageIt = 1;
+            int runs = 0;
+            loop.OnCommandError += (sender, e) => { runs = read.Runs; view.Unticked = true; };
+            loop.Execute();
+            Assert.True(view.Ended.WaitOne(TimeSpan.FromSeconds(20)));
+            Assert.Equal(1, runs);
         }
 
         [Fact]
@@ -63,6 +115,7 @@ namespace Raport2.Tests.Generic
                     Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
                     var points = new List<Data> { Point(new DateTime(2024, 3, 5, 13, 2, 3), 25), Point(new DateTime(2024, 3, 5, 13, 2, 4), -4.5) };
                     points.ForEach(d => d.Values[TypeOfChart.FV] = 0.0.CreateAbsoluteValueWithUnit((UnitsCodes)250));
+                    points[1].Values[TypeOfChart.PV] = (-4.5).CreateAbsoluteValueWithUnit(UnitsCodes.in_H2O_60_degrees_F);  // "InH20 (60°F)"
                     var log = new LogToFile();
                     log.SaveValues(file, points);
                     string[] lines = File.ReadAllLines(file);
@@ -81,6 +134,14 @@ namespace Raport2.Tests.Generic
                     Assert.Equal(points.Select(d => d.Time), read.Select(d => d.Time));
                     Assert.Equal(points.SelectMany(d => d.Values.Values.Select(v => v.Value + " " + v.Unit)), read.SelectMany(d => d.Values.Values.Select(v => v.Value + " " + v.Unit)));
                 }
+
+                // A row whose unit is unknown stops the read, and the error reaches the chart.
+                File.AppendAllText(file, "2024-03-05 13:02:05,\"12\",\"50\",\"1\",kPa,\"1\",°C,\"1\",°C,\"1\",xyz\r\n", System.Text.Encoding.Default);
+                Exception error = null;
+                var again = new LogToFile();
+                again.ValuesReaded += (sender, e) => error = e.Error;
+                again.ReadValues(file, null);
+                Assert.IsType<ArgumentException>(error);
             }
             finally
             {
