@@ -70,35 +70,17 @@ namespace Raport2.Tests.Generic
             public bool IsWarning { get { return false; } }
         }
 
-        /// <summary>The tab as the continuous reading's progress: unticking it aborts the loop.</summary>
-        class ReadingView : Progress.IProgressCallback
-        {
-            public volatile bool Unticked;
-            public readonly ManualResetEvent Ended = new ManualResetEvent(false);
-            public object Invoke(Delegate method, params object[] args) { return method.DynamicInvoke(args); }
-            public void Begin(int minimum, int maximum) { }
-            public void Begin() { }
-            public void SetRange(int minimum, int maximum) { }
-            public void SetText(string text) { }
-            public void StepTo(int value) { }
-            public void Increment(int value) { }
-            public bool IsAborting { get { return Unticked; } }
-            public void End() { Ended.Set(); }
-            public void End(System.Windows.Forms.DialogResult dialogResult) { Ended.Set(); }
-            public IntPtr Handle { get { return IntPtr.Zero; } }
-        }
-
         [Fact]
         public void ContinuousReadingReportsAFailingReadAfterTheRetriesSetOnTheLoop()
         {
             var read = new FailingRead();
-            var view = new ReadingView();
+            var view = new Identity.ProgressView();  // unticking the tab aborts the loop
             var loop = new CommandsLoopExecutor(view, new ICommand[] { read });
             loop.maxReplyAfterErrorBeforeMessageIt = 1;
             int runs = 0;
-            loop.OnCommandError += (sender, e) => { runs = read.Runs; view.Unticked = true; };
+            loop.OnCommandError += (sender, e) => { runs = read.Runs; view.Aborting = true; };
             loop.Execute();
-            Assert.True(view.Ended.WaitOne(TimeSpan.FromSeconds(20)));
+            view.ShowDialog();  // waits for the loop's end
             Assert.Equal(1, runs);
         }
 

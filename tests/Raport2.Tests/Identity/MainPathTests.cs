@@ -74,7 +74,8 @@ namespace Raport2.Tests.Identity
         public void SetText(string text) { }
         public void StepTo(int value) { }
         public void Increment(int value) { }
-        public bool IsAborting { get { return false; } }
+        public volatile bool Aborting;
+        public bool IsAborting { get { return Aborting; } }
         public void End() { End(DialogResult.OK); }
         public virtual void End(DialogResult dialogResult) { result = dialogResult; ended.Set(); }
         public string Text { get; set; }
